@@ -1,0 +1,6 @@
+namespace DrariRel.Delegates {
+    /// <summary>
+    /// Callback with no arguments and no result.
+    /// </summary>
+    public delegate void DelegateIsDispose();
+}

@@ -1,0 +1,6 @@
+namespace DrariRel.Delegates {
+    /// <summary>
+    /// True shows the progress bar and false hides it.
+    /// </summary>
+    public delegate void DelegateVisibleProgressBar(bool visible);
+}

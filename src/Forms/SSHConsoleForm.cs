@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+using SharedFormsClasses.Concurrent;
+using SharedFormsClasses.Controls;
+
+namespace DrariRel.Forms
+{
+    public partial class SSHConsoleForm : Form
+    {
+        private bool isShow;
+        /// <summary>
+        /// F: isShow
+        /// P: isShow
+        /// </summary>
+        public bool p_IsShow
+        {
+            get { return isShow; }
+            set { isShow = value; }
+        }
+
+        /// <summary>
+        /// Indica si el panel de texto esta vacio
+        /// </summary>
+        public bool TextBoxIsEmpty
+        {
+            get
+            {
+                bool textEmpty = false;
+                // Reads the text on the UI thread; Invoke blocks until the delegate has run, so
+                // textEmpty is set before it is returned.
+                if (!this.textBox1.InvokeRequired)
+                {
+                    textEmpty = (this.textBox1.Text == string.Empty);
+                }
+                else
+                {
+                    textBox1.Invoke(new MethodInvoker(() =>
+                        {
+                            textEmpty = (this.textBox1.Text == string.Empty);
+                        }
+                        ));
+                }
+
+                return textEmpty;
+            }
+        }
+
+        /// <summary>
+        /// Starts hidden with p_IsShow false; the owner shows it and tracks visibility through
+        /// p_IsShow, which Ctrl+D resets.
+        /// </summary>
+        public SSHConsoleForm(string messageConsole = "")
+        {
+            InitializeComponent();
+
+            p_IsShow = false;
+            Hide();
+
+            if (!messageConsole.Equals(string.Empty))
+            {
+                this.AppendText(messageConsole);
+            }
+
+
+        }
+
+        public void RichtextBoxScrollToCaret()
+        {
+            if (!this.textBox1.InvokeRequired)
+            {
+                // Collapses the selection to the end of the text so ScrollToCaret brings the
+                // newest line into view.
+                this.textBox1.Select(this.textBox1.Text.Length - 1, 0);
+                this.textBox1.ScrollToCaret();
+            }
+            else
+            {
+                this.textBox1.Invoke(new MethodInvoker(
+                    () =>
+                    {
+                        RichtextBoxScrollToCaret();
+                    }
+                ));
+            }
+        }
+
+        public void AppendText(string text)
+        {
+            if (!this.textBox1.InvokeRequired)
+            {
+                // Each segment ending in a newline goes on its own line, prefixed by
+                // Environment.NewLine: "a\nb\n" adds "a" and "b" as two new lines.
+                if (text.Contains("\n"))
+                {
+                    while (text.Contains("\n"))
+                    {
+                        string textToSet = string.Empty;
+                        if (text.IndexOf("\n") != -1)
+                        {
+                            textToSet = text.Substring(0, text.IndexOf("\n"));
+                        }
+                        SafeThread.SetText(this.textBox1, this.textBox1.Text + Environment.NewLine + textToSet);
+                        if (text.IndexOf("\n") != -1)
+                        {
+                            text = text.Substring(text.IndexOf("\n") + 1);
+                        }
+
+                    }
+                    this.RichtextBoxScrollToCaret();
+                }
+                else
+                {
+                    SafeThread.SetText(this.textBox1, this.textBox1.Text + Environment.NewLine + text);
+                }
+            }
+            else
+            {
+                this.textBox1.Invoke(new MethodInvoker(
+                        () =>
+                        {
+                            AppendText(text);
+                        }
+                    ));
+            }
+        }
+
+        public Delegates.DelegateIsDispose delegateIsDispose;
+
+        private void SSHConsoleForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Notifies the owner through delegateIsDispose, if one is set, on every close.
+            if (delegateIsDispose != null)
+                delegateIsDispose();
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (!this.InvokeRequired)
+            {
+                // Ctrl+D hides the form instead of closing it, so it stays alive and keeps
+                // collecting text.
+                if (keyData == (Keys.Control | Keys.D))
+                {
+                    this.Hide();
+                    p_IsShow = false;
+                }
+            }
+            else
+            {
+                Invoke(new MethodInvoker(
+                    () =>
+                    {
+                        this.ProcessDialogKey(keyData);
+                    }
+                ));
+
+            }
+
+            // Runs for every dialog key, not only Ctrl+D, and holds the UI thread for 250 ms.
+            Thread.Sleep(250);
+
+            return base.ProcessDialogKey(keyData);
+        }
+    }
+}
