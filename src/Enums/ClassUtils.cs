@@ -7,7 +7,7 @@ namespace DrariRel.Enums {
         /// <summary>
         /// Maps a pillar to the display name shown to the user.
         /// </summary>
-        public static string GetNamePillar(Pillar pillarSelected) {
+        public static string GetNamePillar(this Pillar pillarSelected) {
             switch (pillarSelected) {
                 case Pillar.LEAKS:
                     return "Leaks";

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrariRel.Helpers;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.Enums;
 using GARRALIA.SharedClasses.Helpers;
 using GARRALIA.SharedClasses.Enums;
@@ -319,12 +320,12 @@ namespace DrariRel.Forms
 
 				Utils.p_forceUpdate = true;
 
-				Utils.delegateApplicationDoEvent += ApplicationDoEventDelegate;
-				Utils.delegateUpdateStatus += UpdateMessageUpdateForm;
-				Utils.delegateSetupProgressBar += SetupProgressBar;
-				Utils.delegateUpdateProgressBar += UpdateProgressBar;
-				Utils.delegateVisibleProgressBar += VisibleProgressBar;
-				Utils.delegateShowMessageBox += ShowMessageBox;
+				Utils.delegateApplicationDoEvent = ApplicationDoEventDelegate;
+				Utils.delegateUpdateStatus = UpdateMessageUpdateForm;
+				Utils.delegateSetupProgressBar = SetupProgressBar;
+				Utils.delegateUpdateProgressBar = UpdateProgressBar;
+				Utils.delegateVisibleProgressBar = VisibleProgressBar;
+				Utils.delegateShowMessageBox = ShowMessageBox;
 
 				Utils.WaitUpdateWavFilesFtpServer = true;
 				SharedMethods.StartThread(new ThreadStart(Utils.DownloadAndDecompressWAVFolder), true, null);
@@ -604,9 +605,9 @@ namespace DrariRel.Forms
 		{
 			try
 			{
-				ShowMessageBoxOK("A new Firmware update is available." + (mode == DrariRel.Enums.Mode.WIFI ? " To update your RAPsodyBox, connect in USB mode." : string.Empty), "Check for updates", false);
+				ShowMessageBoxOK("A new Firmware update is available." + (mode == DrariRel.Enums.Mode.BLUETOOTH ? " To update your RAPsodyBox, connect in USB mode." : string.Empty), "Check for updates", false);
 
-				// Only USB mode runs the update. WIFI only shows the warning and disconnects.
+				// Only USB mode runs the update. Bluetooth only shows the warning and disconnects.
 				if (mode == DrariRel.Enums.Mode.USB)
 				{
 					waitUpdateFirmware = true;
@@ -631,7 +632,7 @@ namespace DrariRel.Forms
 				}
 				else
 				{
-					if (mode == DrariRel.Enums.Mode.WIFI)
+					if (mode == DrariRel.Enums.Mode.BLUETOOTH)
 					{
 						lblWarningFirmwareIsNotUptoDate.SetVisibility(true);
 						Disconnect();

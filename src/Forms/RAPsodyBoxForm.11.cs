@@ -3,13 +3,10 @@ using Renci.SshNet;
 using GARRALIA.SharedClasses;
 using GARRALIA.SharedClasses.Enums;
 using GARRALIA2xxDriverInstallation;
-using DrariRel.Devices;
 using DrariRel.Enums;
 using DrariRel.Helpers;
 using DrariRel.License;
 using DrariRel.Properties;
-using GARRALIAUpdater;
-using GARRALIAUpdater.Classes;
 using SharedFormsClasses.Controls;
 using SharedFormsClasses.Style;
 using SingletonLogger;
@@ -19,9 +16,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Management;
 using System.Windows.Forms;
-using WebserviceInterface.Enums;
-using WebserviceInterface.Helpers;
-using WebserviceInterface.Utils;
 
 namespace DrariRel.Forms
 {
@@ -123,8 +117,8 @@ namespace DrariRel.Forms
                         buttonScenarioSelectedPlayed = buttonScenarioSelected;
                     }
                     Scenar = null;
+                    _continue = true;
                     Scenar = SafeThread.StartParameterizedThread(Scenarii, new object[] { currentScenario, Cursor}, ref listThreads, "Scenar");
-                    this._continue = true;
                 }
                 else
                 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Resources;
 using System.Windows.Forms;
-using Infragistics.Win;
 using GARRALIA.SharedClasses.Enums;
 using GARRALIA.SharedClasses.Helpers;
 using GARRALIA2xxDriverInstallation;
@@ -15,6 +14,7 @@ using SharedFormsClasses.Controls;
 using SharedFormsClasses.Style;
 using DrariRel.Enums;
 using DrariRel.Helpers;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.Properties;
 using DrariRel.Delegates;
 

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Infragistics.Win.UltraWinTabControl;
-using GARRALIAWebserviceInterface;
 using System.IO.Compression;
 using Microsoft.Win32;
 using RJCP.IO.Ports;
-using GARRALIA_SSH;
-using GARRALIAFirmwareUpdater;
-using GARRALIA.Usb.Com;
 using GARRALIA2xxDriverInstallation;
 using SingletonLogger;
 

@@ -12,21 +12,17 @@ using Infragistics.Win.UltraWinTabControl;
 
 using GARRALIA.SharedClasses.Enums;
 using GARRALIA.SharedClasses.Helpers;
-using DrariRel.Controls.Panels;
 using DrariRel.Delegates;
-using DrariRel.Controls;
 using DrariRel.Enums;
 using GARRALIA2xxDriverInstallation;
 using GARRALIA;
 using GARRALIA.SharedClasses;
 using GARRALIA270Updater;
 using GARRALIA270Updater.RAPSODY;
-using GARRALIA270.ABtester.Classes;
-using GARRALIA270Updater.NETWORK;
 using Starksoft.Net.Ftp;
 using SharedFormsClasses.Controls;
-using SSH;
 using DrariRel.Helpers;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.Properties;
 
 namespace DrariRel.Forms

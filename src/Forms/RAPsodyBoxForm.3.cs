@@ -9,38 +9,25 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 
-using SSHCRA;
 using SharedFormsClasses.Controls;
 using Starksoft.Net.Ftp;
 using SingletonLogger;
 
 using GARRALIA.SharedClasses;
-using GARRALIA.SharedClasses.Forms;
-using GARRALIA.SharedClasses.DatabaseManager;
 using SoftwareUpdate;
 using System.Management;
 using System.Security.Cryptography;
-using GARRALIAUpdater;
 using GARRALIA.SharedClasses.Helpers;
 using DrariRel.Helpers;
-using DrariRel.Interfaces;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.Forms.MessageBoxCustom;
 using GARRALIA2xxDriverInstallation;
-using DrariRel.Entities;
 using Infragistics.Win.UltraWinEditors;
 using GARRALIA.SharedClasses.Enums;
 using System.Net.NetworkInformation;
-using WebServiceInterface;
 using DrariRel.Enums;
-using DrariRel.Entities.Databases;
-using DrariRel.Delegates.Forms.RAPsodyBox;
-using DrariRel.Forms.Inputs;
-using DrariRel.Forms.Sounds;
-using DrariRel.Forms.Server_Sweep;
-using DrariRel.Forms.Server_Sweep.Inputs;
 using RJCP.IO.Ports;
 using DrariRel.Delegates;
-using DrariRel.Enums.Compression;
 
 namespace DrariRel.Forms
 {
@@ -61,8 +48,8 @@ namespace DrariRel.Forms
             {
                 bool isUpdateAvailable = false;
                 string versionWAVFIles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
-                // Only in ETHERNET mode is an empty reply retried once.
-                if (versionWAVFIles == string.Empty && mode == Mode.ETHERNET)
+                // Only in Bluetooth mode is an empty reply retried once.
+                if (versionWAVFIles == string.Empty && mode == Mode.BLUETOOTH)
                 {
                     versionWAVFIles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
                 }
@@ -95,8 +82,8 @@ namespace DrariRel.Forms
                         else if (versionWAVFilesInFolder < versionWAVFilesInRAPsodyBox)
                         {
                             Utils.p_forceUpdate = true;
-                            Utils.delegateApplicationDoEvent += new DelegateDoEvents(ApplicationDoEventDelegate);
-                            Utils.delegateUpdateStatus += new DelegateUpdateStatus(UpdateMessageUpdateForm);
+                            Utils.delegateApplicationDoEvent = new DelegateDoEvents(ApplicationDoEventDelegate);
+                            Utils.delegateUpdateStatus = new DelegateUpdateStatus(UpdateMessageUpdateForm);
 
                             Utils.WaitUpdateWavFilesFtpServer = true;
                             SharedMethods.StartThread(new ThreadStart(Utils.DownloadAndDecompressWAVFolder), true, null);
@@ -120,7 +107,7 @@ namespace DrariRel.Forms
                     // ShowDialog returns.
                     if (m_dialogResult)
                     {
-                        // The WAV copy runs only over USB. In ETHERNET mode the user is only told
+                        // The WAV copy runs only over USB. In Bluetooth mode the user is only told
                         // to reconnect.
                         if (mode == Mode.USB)
                         {
@@ -367,9 +354,9 @@ namespace DrariRel.Forms
             if (isConnected)
             {
                 updateFinish = false;
-                // The message is shown in both modes. In ETHERNET mode only the warning label
+                // The message is shown in both modes. In Bluetooth mode only the warning label
                 // follows.
-                ShowMessageBoxOK("A new Firmware update is available." + (mode == Mode.ETHERNET ? " To update your RAPsodyBox, connect in USB mode." : string.Empty), "Check for updates", false);
+                ShowMessageBoxOK("A new Firmware update is available." + (mode == Mode.BLUETOOTH ? " To update your RAPsodyBox, connect in USB mode." : string.Empty), "Check for updates", false);
                 if (mode == Mode.USB)
                 {
                     m_forceUpdate = true;
@@ -398,7 +385,7 @@ namespace DrariRel.Forms
                         SetCursors(Cursors.Default);
                     }
                 }
-                else if (mode == Mode.ETHERNET)
+                else if (mode == Mode.BLUETOOTH)
                 {
                     lblWarningFirmwareIsNotUptoDate.Visible = true;
                 }
@@ -477,7 +464,7 @@ namespace DrariRel.Forms
                 // checks.
                 if (isConnected)
                 {
-                    if (mode == Mode.ETHERNET)
+                    if (mode == Mode.BLUETOOTH)
                     {
                         Point loc = lblWaitUpdate.Location;
                         try
@@ -492,7 +479,7 @@ namespace DrariRel.Forms
                             SafeThread.SetText(lblWaitUpdate, "Loading information from WAVES files.");
                             SafeThread.SetVisibility(lblWaitUpdate, true);
                             SafeThread.SetVisibility(picWaitUpdate, true);
-                            // In ETHERNET mode directories are read synchronously behind the wait
+                            // In Bluetooth mode directories are read synchronously behind the wait
                             // label. In USB mode they are read on a background thread below.
                             GetAllDirectories();
                         }
@@ -819,7 +806,7 @@ namespace DrariRel.Forms
                 ResetForm(sshConsole);
                 return;
             }
-            msg += mode == Mode.ETHERNET ? "\n" : string.Empty;
+            msg += mode == Mode.BLUETOOTH ? "\n" : string.Empty;
             // messageConsole keeps every message. When the console text box is empty, the whole
             // history is written at once; otherwise only the new message is written.
             messageConsole += msg;

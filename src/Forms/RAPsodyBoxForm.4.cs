@@ -379,16 +379,10 @@ namespace DrariRel.Forms
 
                 // Worked example with compensation 0: 70 dB gives (75 - 70) / 0.196 = 25.5,
                 // truncated to 25, so volume 255 - 25 = 230. 75 dB gives 255.
-                result[i] = volMax - (uint)((dBmax - (value[i] + compensation)) / dBstep);
-
-                if (result[i] > volMax)
-                {
-                    result[i] = volMax;
-                }
-                else if (result[i] < volMin)
-                {
-                    result[i] = volMin;
-                }
+                // Computed in double and clamped before the cast, so a step far below dBmax gives
+                // volMin instead of wrapping around.
+                double volume = volMax - Math.Truncate((dBmax - (value[i] + compensation)) / dBstep);
+                result[i] = (uint)Math.Max(volMin, Math.Min(volMax, volume));
             }
             return result;
         }
@@ -634,7 +628,7 @@ namespace DrariRel.Forms
 
                 if (selectedTab == Enums.SelectedTab.PILLAR)
                 {
-                    lblSoundPlayedPillars.Text = Enums.ClassUtils.GetNamePillar(pillarSelected) + " > " + listBoxScenarios.GetItemText(listBoxScenarios.SelectedItem) + " > " + listBoxSoundWav.GetItemText(listBoxSoundWav.SelectedItem);
+                    lblSoundPlayedPillars.Text = Enums.ClassUtils.GetNamePillar(pillarSelected) + " - " + listBoxScenarios.GetItemText(listBoxScenarios.SelectedItem) + " - " + listBoxSoundWav.GetItemText(listBoxSoundWav.SelectedItem);
                 }
             }
             else

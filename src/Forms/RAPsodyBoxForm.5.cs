@@ -7,13 +7,9 @@ using Infragistics.Win.UltraWinEditors;
 using Renci.SshNet;
 using RJCP.IO.Ports;
 using GARRALIA.SharedClasses;
-using GARRALIA.SharedClasses.Controls;
 using GARRALIA.SharedClasses.Helpers;
-using GARRALIA.SharedClasses.Updates;
-using DrariRel.UserControl;
 using DrariRel.Helpers;
-using DrariRel.Models;
-using DrariRel.GARRALIAUpdated;
+using Utils = DrariRel.Helpers.Utils;
 using SharedFormsClasses.Controls;
 using Starksoft.Net.Ftp;
 using System;
@@ -161,25 +157,25 @@ namespace DrariRel.Forms
             // after it are not checked.
             try
             {
-                if (tb1.Text.Equals(this.downloadingWavFilesInTreeviews) && icon1.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                if (tb1.Text.Equals(downloadingWavFilesInTreeviews) && icon1.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(this.downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb1);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb1);
                 }
-                else if (tb2.Text.Equals(this.downloadingWavFilesInTreeviews) && icon2.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (tb2.Text.Equals(downloadingWavFilesInTreeviews) && icon2.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(this.downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb2);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb2);
                 }
-                else if (tb3.Text.Equals(this.downloadingWavFilesInTreeviews) && icon3.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (tb3.Text.Equals(downloadingWavFilesInTreeviews) && icon3.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(this.downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb3);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb3);
                 }
-                else if (tb4.Text.Equals(this.downloadingWavFilesInTreeviews) && icon4.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (tb4.Text.Equals(downloadingWavFilesInTreeviews) && icon4.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(this.downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb4);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb4);
                 }
-                else if (tb5.Text.Equals(this.downloadingWavFilesInTreeviews) && icon5.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (tb5.Text.Equals(downloadingWavFilesInTreeviews) && icon5.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(this.downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb5);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb5);
                 }
             }
             catch (Exception)
@@ -200,10 +196,10 @@ namespace DrariRel.Forms
             string stringTreeView = string.Empty;
             LinkedList<String> linkedListWavAndFolders = new LinkedList<string>();
             string commandListWavFilesPList = "ls -1 -R " + PATH_WAV_FILES.Replace(" ", @"\ ");
-            // The listing is fetched again in USB mode, when the saved copy is empty, or in ROBOX
+            // The listing is fetched again in USB mode, when the saved copy is empty, or in Bluetooth
             // mode when nothing is saved yet. Otherwise the saved copy is reused, because the loop
             // below consumes stringAllFilesWav.
-            if ((mode == Enums.Mode.ROBOX && stringAllFilesWavSave == null) || stringAllFilesWavSave == string.Empty || mode == Enums.Mode.USB)
+            if ((mode == Enums.Mode.BLUETOOTH && stringAllFilesWavSave == null) || stringAllFilesWavSave == string.Empty || mode == Enums.Mode.USB)
             {
                 stringAllFilesWav = this.RunCommand(commandListWavFilesPList, true, true, 500);
                 stringAllFilesWavSave = stringAllFilesWav;

@@ -6,17 +6,13 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinTabs;
 using GARRALIA.SharedClasses;
 using GARRALIA.SharedClasses.Helpers;
-using GARRALIA.SharedClasses.Update;
 using GARRALIA270Updater.RAPSODY;
-using GARRALIA.Update;
 using DrariRel.Enums;
 using DrariRel.Forms;
 using DrariRel.Helpers;
 using SharedFormsClasses.Controls;
-using SharedFormsClasses.Enums;
 using SharedFormsClasses.Style;
 using Infragistics.Win.Misc;
 using DrariRel.Properties;
@@ -247,12 +243,12 @@ namespace DrariRel.Forms
         private void InitRAPsodyBoxSerialClass()
         {
             m_serialCommunication = new RAPsodyboxSerialCommunication(1000, 1000);
-            // delegateClickSelectButton and delegateSendResult are static, and += adds a handler
-            // on every call. A second call would therefore deliver each event twice.
+            // delegateClickSelectButton and delegateSendResult are static, so they are assigned
+            // rather than added to: a second call replaces the handler instead of doubling it.
             // delegateApplicationDoEvent belongs to this instance only.
-            RAPsodyboxSerialCommunication.delegateClickSelectButton += ClickSelectButtonChanged;
+            RAPsodyboxSerialCommunication.delegateClickSelectButton = ClickSelectButtonChanged;
             m_serialCommunication.delegateApplicationDoEvent += ApplicationDoEventDelegate;
-            RAPsodyboxSerialCommunication.delegateSendResult += RecieveResult;
+            RAPsodyboxSerialCommunication.delegateSendResult = RecieveResult;
         }
 
         private List<string> FileSelected()

@@ -7,11 +7,9 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using RJCP.IO.Ports;
-using GARRALIA.SharedClasses.ComService;
 using GARRALIA.SharedClasses.Enums;
 using DrariRel.Enums;
 using DrariRel.Helpers;
-using DrariRel.RAPsodyBoxComService;
 using DrariRel.RAPsodyBoxSettings;
 using DrariRel.XML;
 using SharedFormsClasses.Controls;
@@ -592,7 +590,7 @@ namespace DrariRel.Forms
                 }
                 else
                 {
-                    messagePlay = "STOP" + ((soundPlayed != null) ? soundPlayed.Substring(soundPlayed.LastIndexOf("\\") + 1).Replace("\\ ", " ") : string.Empty);
+                    messagePlay = "STOP" + ((soundPlayed != null) ? soundPlayed.Substring(soundPlayed.LastIndexOf("/") + 1).Replace("\\ ", " ") : string.Empty);
                 }
             }
 

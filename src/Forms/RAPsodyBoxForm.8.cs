@@ -9,20 +9,13 @@ using DrariRel.Helpers;
 using DrariRel.Enums;
 using DrariRel.Forms;
 
-using GARRALIA.SharedClasses.Device;
-using GARRALIA.SharedClasses.Forms;
 using GARRALIA.SharedClasses.Helpers;
-using GARRALIA.SharedClasses.License;
-using GARRALIA.SharedClasses.RAPsodyBox;
-using GARRALIA.SharedClasses.Preferences;
 
 
 using SharedFormsClasses.Controls;
-using SharedFormsClasses.FileTransfer;
 using SharedFormsClasses.Style;
 
 using GARRALIA2xxDriverInstallation;
-using SoftwareUpdate.Forms;
 
 using Utils = DrariRel.Helpers.Utils;
 
@@ -40,7 +33,7 @@ namespace DrariRel.Forms
         {
             if (btn != null)
             {
-                Pillar pillar = GetAndSetPillarSelected(btn);
+                Pillar pillar = GetAndSetPillarSelected(btn, false);
                 // forceResetButton shows the plain image even for the selected pillar. The hover
                 // image wins over both the plain and the selected image. A pillar not listed below
                 // keeps its current image.
@@ -98,7 +91,7 @@ namespace DrariRel.Forms
                     this.Refresh();
 
                     this.buttonPillarSelected = btn;
-                    Pillar tmpPillar = GetAndSetPillarSelected(btn);
+                    Pillar tmpPillar = GetAndSetPillarSelected(btn, false);
                     // Reloads when the pillar changes, or when elementAddToRAPsodyBox is set, so
                     // choosing the same pillar again refreshes its content.
                     if (tmpPillar != this.pillarSelected || elementAddToRAPsodyBox)
@@ -472,7 +465,6 @@ namespace DrariRel.Forms
             }
         }
 
-        private bool findWav;
         /// <summary>
         /// Depth-first search for the first node whose full path contains ".wav". A folder under
         /// such a name matches too. Once findWav is set, remaining siblings at every level are
@@ -770,7 +762,7 @@ namespace DrariRel.Forms
                 //get user informations
                 string userName = GARRALIA.SharedClasses.Helpers.Utils.GetDeviceUser(GARRALIA.SharedClasses.Enums.DeviceFamilyType.RAPsodyBox);
                 string password = GARRALIA.SharedClasses.Helpers.Utils.GetDevicePwd(GARRALIA.SharedClasses.Enums.DeviceFamilyType.RAPsodyBox);
-                using (Renci.SshNet.SftpClient sftpClient = new Renci.SshNet.SftpClient("10.10.10.10", userName, password))
+                using (Renci.SshNet.SftpClient sftpClient = new Renci.SshNet.SftpClient(Utils.RAPSODYBOX_IP_ADDRESS, userName, password))
                 {
                     sftpClient.Connect();
                     if (sftpClient.IsConnected)

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 
 using GARRALIA.SharedClasses.Enums;
 using GARRALIA.SharedClasses.Helpers;
-using GARRALIA.SharedClasses.Models;
-using GARRALIA.SharedClasses.Win32;
 
 using SharedFormsClasses.Controls;
 using SharedFormsClasses.Style;
@@ -19,9 +17,8 @@ using SharedFormsClasses.Style;
 using DrariRel.Delegates;
 using DrariRel.Enums;
 using DrariRel.Helpers;
-using DrariRel.Models;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.Properties;
-using DownloadFileInfo = GARRALIA.SharedClasses.Models.DownloadFileInfo;
 
 namespace DrariRel.Forms {
     public partial class RAPsodyBoxForm :Form {

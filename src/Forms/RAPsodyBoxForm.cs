@@ -5,10 +5,10 @@ using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
 using RJCP.IO.Ports;
 using GARRALIA.SharedClasses.Enums;
-using GARRALIA.SharedClasses.Interfaces;
 using GARRALIA.SharedClasses.Helpers;
 using DrariRel.Enums;
 using DrariRel.Helpers;
+using Utils = DrariRel.Helpers.Utils;
 using DrariRel.RAPsodyBoxSettings;
 using DrariRel.XML;
 using GARRALIA.SharedClasses;
@@ -108,6 +108,7 @@ namespace DrariRel.Forms
         private const int POSITION_X_LABEL_UPDATE_PROGRESS = 375;
         private const int POSITION_X_LABEL_COPY_WAV_FILES = 320;
         private const int VERSION_UPDATE_WAV_FILES = 411901;
+        private const int ZERO = 0, TWO = 2;
 
         private const string checkConnectionRAPsodyBox = "Connection to the RAPsodyBox.";      
         private const string checkUpdateFirmware = "Checking firmware update.";

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using SharedFormsClasses.Concurrent;
 using SharedFormsClasses.Controls;
 
 namespace DrariRel.Forms
@@ -93,7 +92,8 @@ namespace DrariRel.Forms
             if (!this.textBox1.InvokeRequired)
             {
                 // Each segment ending in a newline goes on its own line, prefixed by
-                // Environment.NewLine: "a\nb\n" adds "a" and "b" as two new lines.
+                // Environment.NewLine: "a\nb\n" adds "a" and "b" as two new lines, and the piece after
+                // the last newline ("c" in "a\nc", such as the prompt) goes on a line of its own.
                 if (text.Contains("\n"))
                 {
                     while (text.Contains("\n"))
@@ -110,6 +110,7 @@ namespace DrariRel.Forms
                         }
 
                     }
+                    if (text.Length > 0) SafeThread.SetText(textBox1, textBox1.Text + Environment.NewLine + text);
                     this.RichtextBoxScrollToCaret();
                 }
                 else

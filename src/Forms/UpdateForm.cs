@@ -7,7 +7,6 @@ using DrariRel.Forms.MessageBoxCustom;
 
 using SharedFormsClasses;
 using SharedFormsClasses.Controls;
-using SharedFormsClasses.Concurrent;
 
 namespace DrariRel.Forms
 {

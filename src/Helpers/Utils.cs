@@ -121,7 +121,7 @@ namespace DrariRel.Helpers
         /// </summary>
         public static string RAPSODYBOX_USERNAME = GARRALIA.SharedClasses.Helpers.Utils.GetDeviceUser(DeviceFamilyType.RAP_RAPsody_Box);
         public static string RAPSODYBOX_PASSWORD = GARRALIA.SharedClasses.Helpers.Utils.GetDevicePwd(DeviceFamilyType.RAP_RAPsody_Box);
-        public static string RAPSODYBOX_IP_ADDRESS = "10.10.10.10";
+        public static string RAPSODYBOX_IP_ADDRESS = System.Configuration.ConfigurationManager.AppSettings["RAPsodyBoxIPAddress"] ?? "10.10.10.10";
         public static string APP_NAME = "DrariRel";
         public const SoftwareCode app_SoftwareCode = SoftwareCode.RAPsodyBox;
         #endregion Infos Device
@@ -456,7 +456,7 @@ namespace DrariRel.Helpers
        }
       #endregion Save Parameters XML
         #region Connection
-        public const string URL_SERVER = "ftp.wavfiles.example";
+        public static string URL_SERVER = System.Configuration.ConfigurationManager.AppSettings["WavFilesFtpServer"] ?? "ftp.wavfiles.example";
         public const string URL_RAPSODYBOX = "pub/Software/DrariRel/Wave";
         public static string BASE_URL;
         #endregion Connection

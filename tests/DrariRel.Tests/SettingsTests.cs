@@ -9,13 +9,14 @@ namespace DrariRel.Tests
     {
         public SettingsTests()
         {
-            Directory.CreateDirectory(TestEnvironment.PublicFolder);
+            TestEnvironment.Init();
         }
 
         [Fact]
         public void SettingsStoredAreLoadedBackFromSettingsXml()
         {
-            XMLRAPsodyBoxSettings xml = new XMLRAPsodyBoxSettings();
+            string fileName = Path.Combine(TestEnvironment.PublicFolder, "SettingsTests", "settings.xml");
+            XMLRAPsodyBoxSettings xml = new XMLRAPsodyBoxSettings(fileName);
             xml.OpenDocument();
             RAPsodyBoxSettingsInfo stored = new RAPsodyBoxSettingsInfo
             {
@@ -30,8 +31,8 @@ namespace DrariRel.Tests
             };
             xml.StoreSettingsParameters(stored);
 
-            Assert.True(File.Exists(Path.Combine(TestEnvironment.ConfigFolder, "settings.xml")));
-            XMLRAPsodyBoxSettings reopened = new XMLRAPsodyBoxSettings();
+            Assert.True(File.Exists(fileName));
+            XMLRAPsodyBoxSettings reopened = new XMLRAPsodyBoxSettings(fileName);
             reopened.OpenDocument();
             RAPsodyBoxSettingsInfo loaded = new RAPsodyBoxSettingsInfo();
             reopened.LoadSettingsParameters(ref loaded);

@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DrariRel.Tests
+{
+    /// <summary>
+    /// Finds the dialogs the program opens and answers them as the user does.
+    /// </summary>
+    internal static class Dialogs
+    {
+        /// <summary>
+        /// The open window, other than the main one, whose title or text holds the given text; null when none is open.
+        /// </summary>
+        public static Form Find(string text)
+        {
+            return Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(form => !(form is DrariRel.Forms.RAPsodyBoxForm) && form.Visible &&
+                (form.Text + "\n" + AllText(form)).IndexOf(text, System.StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        /// <summary>
+        /// Clicks the button with the given text in the open window that holds the given text; false when none is open.
+        /// </summary>
+        public static bool Answer(string text, string buttonText)
+        {
+            Form form = Find(text);
+            if (form == null)
+            {
+                return false;
+            }
+            form.BeginInvoke(new System.Action(() => Descendants(form).OfType<Button>().First(button => button.Text == buttonText).PerformClick()));
+            return true;
+        }
+
+        private static string AllText(Control control)
+        {
+            return string.Join("\n", Descendants(control).Select(child => child.Text));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DrariRel.Forms;
+
+namespace DrariRel.Tests
+{
+    /// <summary>
+    /// Runs the main form as the program does, on a UI thread of its own, and reaches into it from the test.
+    /// </summary>
+    internal sealed class FormDriver : IDisposable
+    {
+        private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public RAPsodyBoxForm Form { get; private set; }
+        private readonly Thread m_thread;
+
+        private FormDriver(ThreadStart run)
+        {
+            TestEnvironment.Init();
+            m_thread = new Thread(run) { IsBackground = true };
+            m_thread.SetApartmentState(ApartmentState.STA);
+            m_thread.Start();
+        }
+
+        /// <summary>
+        /// Starts the program through its own Main and waits until its window has been shown and its start-up checks
+        /// (driver, WAV library) are done, closing the message boxes they show.
+        /// </summary>
+        public static FormDriver StartProgram()
+        {
+            MethodInfo main = typeof(DrariRel.Program).GetMethod("Main", ALL);
+            FormDriver driver = new FormDriver(() => main.Invoke(null, null));
+            WaitFor(() => (driver.Form = Application.OpenForms.OfType<RAPsodyBoxForm>().FirstOrDefault()) != null, 30000, "the main window");
+            driver.WaitStarted();
+            return driver;
+        }
+
+        private void WaitStarted()
+        {
+            WaitFor(() =>
+            {
+                Dialogs.Answer("download", "OK");
+                return Form.IsHandleCreated && Get(() => Form.Visible && Form.Enabled && Form.Cursor == Cursors.Default && !DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer);
+            }, 60000, "the end of the start-up checks");
+        }
+
+        /// <summary>
+        /// What the form shows, for the message of a failed wait.
+        /// </summary>
+        public string State()
+        {
+            return Get(() => "visible=" + Form.Visible + " enabled=" + Form.Enabled + " cursor=" + Form.Cursor + " wavUpdate=" + DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer + " forms=" +
+                string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+        }
+
+        /// <summary>
+        /// Runs code on the form's thread and waits for it.
+        /// </summary>
+        public void Invoke(Action action)
+        {
+            Form.Invoke(action);
+        }
+
+        public T Get<T>(Func<T> function)
+        {
+            return (T)Form.Invoke(function);
+        }
+
+        /// <summary>
+        /// A private field of the form, read on its thread.
+        /// </summary>
+        public T Field<T>(string name)
+        {
+            return Get(() => (T)typeof(RAPsodyBoxForm).GetField(name, ALL).GetValue(Form));
+        }
+
+        public T Control<T>(string name) where T : Control
+        {
+            return Field<T>(name);
+        }
+
+        /// <summary>
+        /// Calls a private method of the form on its thread.
+        /// </summary>
+        public object Call(string name, params object[] arguments)
+        {
+            return Get(() => typeof(RAPsodyBoxForm).GetMethods(ALL).First(m => m.Name == name && m.GetParameters().Length == arguments.Length).Invoke(Form, arguments));
+        }
+
+        /// <summary>
+        /// Clicks a button as the user does.
+        /// </summary>
+        public void Click(string buttonName)
+        {
+            Button button = Control<Button>(buttonName);
+            Form.BeginInvoke(new Action(button.PerformClick));
+        }
+
+        public static void WaitFor(Func<bool> condition, int milliseconds, string what)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Waited in vain for " + what + (Application.OpenForms.Count > 0 ? ": " + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : "(hidden)"))) : string.Empty));
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// Closes the window as the user does and waits for the program to end.
+        /// </summary>
+        public void Dispose()
+        {
+            if (Form.IsHandleCreated && !Form.IsDisposed)
+            {
+                Form.BeginInvoke(new Action(Form.Close));
+            }
+            m_thread.Join(60000);
+        }
+    }
+}
