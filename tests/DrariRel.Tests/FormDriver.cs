@@ -57,6 +57,15 @@ namespace DrariRel.Tests
         }
 
         /// <summary>
+        /// Clicks Connect and waits until the program is connected to the box and has read it.
+        /// </summary>
+        public void Connect()
+        {
+            Click("btnConnect");
+            WaitFor(() => Field<bool>("isConnected") && Get(() => Form.Cursor == Cursors.Default && Control<Button>("btnDisconnect").Visible), 60000, "the connection");
+        }
+
+        /// <summary>
         /// Runs code on the form's thread and waits for it.
         /// </summary>
         public void Invoke(Action action)
