@@ -90,7 +90,8 @@ namespace DrariRel.Helpers
                 m_detecting = true;
                 m_readThread = new Thread(ReadPort) { IsBackground = true, Name = "RAPsodyBoxSerialRead" };
                 m_readThread.Start(m_port);
-                m_port.Write("\r");
+                // Ctrl+C first, so that a line left unfinished on the box gives way to a new prompt.
+                m_port.Write("\u0003\r");
                 DateTime start = DateTime.Now;
                 while (!found && (DateTime.Now - start).TotalMilliseconds < m_readTimeout)
                 {

@@ -18,18 +18,43 @@ namespace DrariRel.Tests
         }
 
         /// <summary>
-        /// Clicks the button with the given text in the open window that holds the given text; false when none is open.
+        /// Clicks the button with the given text in the open window that holds the given text, once that window has
+        /// settled, as a user's click comes; true once the window so answered has closed.
         /// </summary>
         public static bool Answer(string text, string buttonText)
         {
-            Form form = Find(text);
-            if (form == null)
+            lock (s_answered)
             {
+                Form answered;
+                if (s_answered.TryGetValue(text, out answered))
+                {
+                    if (answered.IsDisposed || !answered.Visible)
+                    {
+                        s_answered.Remove(text);
+                        return true;
+                    }
+                    return false;
+                }
+                Form form = Find(text);
+                if (form == null || !form.IsHandleCreated)
+                {
+                    return false;
+                }
+                if (!s_firstSeen.ContainsKey(form))
+                {
+                    s_firstSeen[form] = System.DateTime.Now;
+                }
+                if ((System.DateTime.Now - s_firstSeen[form]).TotalMilliseconds >= 500)
+                {
+                    s_answered[text] = form;
+                    form.BeginInvoke(new System.Action(() => Descendants(form).OfType<Button>().First(button => button.Text == buttonText).PerformClick()));
+                }
                 return false;
             }
-            form.BeginInvoke(new System.Action(() => Descendants(form).OfType<Button>().First(button => button.Text == buttonText).PerformClick()));
-            return true;
         }
+
+        private static readonly System.Collections.Generic.Dictionary<Form, System.DateTime> s_firstSeen = new System.Collections.Generic.Dictionary<Form, System.DateTime>();
+        private static readonly System.Collections.Generic.Dictionary<string, Form> s_answered = new System.Collections.Generic.Dictionary<string, Form>();
 
         private static string AllText(Control control)
         {

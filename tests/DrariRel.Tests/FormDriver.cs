@@ -32,8 +32,24 @@ namespace DrariRel.Tests
         public static FormDriver StartProgram()
         {
             MethodInfo main = typeof(DrariRel.Program).GetMethod("Main", ALL);
-            FormDriver driver = new FormDriver(() => main.Invoke(null, null));
-            WaitFor(() => (driver.Form = Application.OpenForms.OfType<RAPsodyBoxForm>().FirstOrDefault()) != null, 30000, "the main window");
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Exception failure = null;
+            FormDriver driver = new FormDriver(() =>
+            {
+                try
+                {
+                    main.Invoke(null, null);
+                }
+                catch (Exception exception)
+                {
+                    failure = exception;
+                }
+            });
+            WaitFor(() => failure != null || (driver.Form = Application.OpenForms.OfType<RAPsodyBoxForm>().FirstOrDefault(form => !before.Contains(form))) != null, 30000, "the main window");
+            if (failure != null)
+            {
+                throw failure;
+            }
             driver.WaitStarted();
             return driver;
         }
@@ -44,7 +60,7 @@ namespace DrariRel.Tests
             {
                 Dialogs.Answer("download", "OK");
                 return Form.IsHandleCreated && Get(() => Form.Visible && Form.Enabled && Form.Cursor == Cursors.Default && !DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer);
-            }, 60000, "the end of the start-up checks");
+            }, 60000, "the end of the start-up checks", State);
         }
 
         /// <summary>
@@ -108,14 +124,31 @@ namespace DrariRel.Tests
             Form.BeginInvoke(new Action(button.PerformClick));
         }
 
-        public static void WaitFor(Func<bool> condition, int milliseconds, string what)
+        /// <summary>
+        /// Clicks a menu item as the user does.
+        /// </summary>
+        public void ClickMenu(string itemName)
+        {
+            ToolStripMenuItem item = Field<ToolStripMenuItem>(itemName);
+            Invoke(item.PerformClick);
+        }
+
+        /// <summary>
+        /// Presses keys on the window, as the user does.
+        /// </summary>
+        public void PressKeys(Keys keys)
+        {
+            Call("ProcessDialogKey", keys);
+        }
+
+        public static void WaitFor(Func<bool> condition, int milliseconds, string what, Func<string> state = null)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {
                 if (DateTime.Now > end)
                 {
-                    throw new TimeoutException("Waited in vain for " + what + (Application.OpenForms.Count > 0 ? ": " + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : "(hidden)"))) : string.Empty));
+                    throw new TimeoutException("Waited in vain for " + what + (state != null ? " (" + state() + ")" : string.Empty) + (Application.OpenForms.Count > 0 ? ": " + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : "(hidden)"))) : string.Empty));
                 }
                 Thread.Sleep(100);
             }
@@ -130,7 +163,10 @@ namespace DrariRel.Tests
             {
                 Form.BeginInvoke(new Action(Form.Close));
             }
-            m_thread.Join(60000);
+            if (!m_thread.Join(30000))
+            {
+                throw new TimeoutException("The program did not end: " + State() + " waitUpdateFirmware=" + Field<bool>("waitUpdateFirmware") + " waitCopyWavFiles=" + Field<bool>("waitCopyWavFiles") + " decompress=" + DrariRel.Helpers.Utils.p_waitDecompress);
+            }
         }
     }
 }
