@@ -690,15 +690,15 @@ namespace DrariRel.Forms
                 bool done = false;
                 for (int i = 0; i < listImages.Count && !done; i++)
                 {
-                    int first = listImages.ElementAt(i).LastIndexOf("\\");
+                    int first = listImages.ElementAt(i).LastIndexOf(Path.DirectorySeparatorChar);
                     string imageName = listImages.ElementAt(i).Substring(first + 1).Replace(".png", string.Empty);
                     // The file name must be the scenario name plus "_", compared without regard to
                     // case. For example, "Lube1_.png" matches "lube1".
                     if (imageName.ToUpper() == nameOfScenario.ToUpper() + "_")
                     {
                         done = true;
-                        // Image.FromFile keeps the file open until the image is disposed.
-                        img = Image.FromFile(listImages.ElementAt(i));
+                        // Read through the file API, which takes the program's backslash paths on Mono too.
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(listImages.ElementAt(i))));
                     }
                 }
             }
@@ -778,12 +778,12 @@ namespace DrariRel.Forms
                             // Each image is loaded before its name is compared, so image holds the
                             // last file read. A search that ends without a match gets NoImage in
                             // the else branch.
-                            image = System.Drawing.Image.FromFile(strings.ElementAt(i));
+                            image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(strings.ElementAt(i))));
                         }
                         catch (OutOfMemoryException) { }
 
                         string fileName = strings.ElementAt(i).ToString();
-                        first = fileName.LastIndexOf(@"\");
+                        first = fileName.LastIndexOf(Path.DirectorySeparatorChar);
 
                         fileName = first != -1 ? fileName.Substring(first + 1) : fileName;
                         first = fileName.Contains(".jpg") ? fileName.LastIndexOf(".jpg") : fileName.Contains(".png") ? fileName.LastIndexOf(".png") : -1;

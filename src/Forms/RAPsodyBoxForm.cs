@@ -314,7 +314,7 @@ namespace DrariRel.Forms
         /// Ce dictionnaire des différents éléments de GARRALIA connecté sur le PC qui pourris être un RAPsodyBox. afin de les connectés
         /// </summary>
         private Dictionary<DeviceFamilyType, int> listDevicePluggedOnPcNoConnected;
-        private Dictionary<string, List<string>> dictionaryAllWavesInformations;
+        private Dictionary<string, List<string>> dictionaryAllWavesInformations = new Dictionary<string, List<string>>();
         private long pcbID;
         private bool isConnectedToPC;
         private int nbPillarsMin;

@@ -11,46 +11,37 @@ namespace DrariRel.Tests
         [Fact]
         public void BluetoothModeConnectsOverTheSerialLinkAndIsKeptForTheNextStart()
         {
-            try
+            using (FormDriver driver = FormDriver.StartProgram())
             {
-                using (FormDriver driver = FormDriver.StartProgram())
-                {
-                    driver.ClickMenu("bluetoothToolStripMenuItem");
-                    Assert.True(driver.Get(() => driver.Control<ComboBox>("cbPortCom").Items.Contains("/dev/ttyUSB7")));
-                    StandInBox box = new StandInBox();
+                driver.ClickMenu("bluetoothToolStripMenuItem");
+                Assert.True(driver.Get(() => driver.Control<ComboBox>("cbPortCom").Items.Contains("/dev/ttyUSB7")));
+                StandInBox box = new StandInBox();
 
-                    driver.Connect();
+                driver.Connect();
 
-                    Assert.Equal("270123456", driver.Get(() => driver.Control<TextBox>("txtTopEquipmentNumber").Text));
-                    Assert.Equal(8, driver.Get(() => driver.Control<TreeView>("treeViewDemoSignals").Nodes.Count));
-                    Assert.Equal(new[] { "Compressed air", "Vacuum" }, driver.Get(() => driver.Control<ListBox>("listBoxScenarios").Items.Cast<object>().Select(item => item.ToString()).ToArray()));
-                    Assert.True(box.Called("amixer set Master"));
-                    Assert.True(box.Called("i2cset -y 1 0x44"));
+                Assert.Equal("270123456", driver.Get(() => driver.Control<TextBox>("txtTopEquipmentNumber").Text));
+                Assert.Equal(8, driver.Get(() => driver.Control<TreeView>("treeViewDemoSignals").Nodes.Count));
+                Assert.Equal(new[] { "Compressed air", "Vacuum" }, driver.Get(() => driver.Control<ListBox>("listBoxScenarios").Items.Cast<object>().Select(item => item.ToString()).ToArray()));
+                Assert.True(box.Called("amixer set Master"));
+                Assert.True(box.Called("i2cset -y 1 0x44"));
 
-                    driver.Click("btnDisconnect");
-                    FormDriver.WaitFor(() => !driver.Field<bool>("isConnected") && driver.Get(() => driver.Control<Button>("btnConnect").Visible), 30000, "the disconnection");
-                    Assert.Null(driver.Get(() => driver.Field<Helpers.RAPsodyboxSerialCommunication>("m_serialCommunication").p_PortName));
-                }
-                Assert.Equal("BLUETOOTH", ProgramSettings.Get("ModeConnection"));
+                driver.Click("btnDisconnect");
+                FormDriver.WaitFor(() => !driver.Field<bool>("isConnected") && driver.Get(() => driver.Control<Button>("btnConnect").Visible), 30000, "the disconnection");
+                Assert.Null(driver.Get(() => driver.Field<Helpers.RAPsodyboxSerialCommunication>("m_serialCommunication").p_PortName));
             }
-            finally
-            {
-                ProgramSettings.Set("ModeConnection", "USB");
-            }
+            Assert.Equal("BLUETOOTH", ProgramSettings.Get("ModeConnection"));
         }
-    
 
         [Fact]
         public void PortSearchPassesOverAPortThatIsNotTheBoxAndClosesIt()
         {
-            ProgramSettings.Set("ModeConnection", "BLUETOOTH");
             ProgramSettings.Set("DefaultComPort", null);
             Process silentPort = Processes.Start("socat", "pty,raw,echo=0,link=/dev/ttyUSB0 pty,raw,echo=0");
             try
             {
                 FormDriver.WaitFor(() => File.Exists("/dev/ttyUSB0"), 5000, "the silent port");
                 string silentTerminal = Processes.Run("readlink", "-f /dev/ttyUSB0").Trim();
-                using (FormDriver driver = FormDriver.StartProgram())
+                using (FormDriver driver = FormDriver.StartProgram("BLUETOOTH"))
                 {
                     driver.Connect();
 
@@ -62,18 +53,16 @@ namespace DrariRel.Tests
             finally
             {
                 silentPort.Kill();
-                ProgramSettings.Set("ModeConnection", "USB");
             }
         }
 
         [Fact]
         public void ConnectWithNoBoxOnAnyPortAsksAboutThePairingAndEnablesTheControlsAgain()
         {
-            ProgramSettings.Set("ModeConnection", "BLUETOOTH");
             File.Move("/dev/ttyUSB7", "/dev/away-ttyUSB7");
             try
             {
-                using (FormDriver driver = FormDriver.StartProgram())
+                using (FormDriver driver = FormDriver.StartProgram("BLUETOOTH"))
                 {
                     driver.Click("btnConnect");
                     FormDriver.WaitFor(() => Dialogs.Answer("paired to the PC via bluetooth", "No"), 60000, "the pairing question");
@@ -84,7 +73,6 @@ namespace DrariRel.Tests
             finally
             {
                 File.Move("/dev/away-ttyUSB7", "/dev/ttyUSB7");
-                ProgramSettings.Set("ModeConnection", "USB");
             }
         }
 
@@ -107,22 +95,14 @@ namespace DrariRel.Tests
         [Fact]
         public void SshConsoleShowsEachCommandAndTheWholeReply()
         {
-            ProgramSettings.Set("ModeConnection", "BLUETOOTH");
-            try
+            using (FormDriver driver = FormDriver.StartProgram("BLUETOOTH"))
             {
-                using (FormDriver driver = FormDriver.StartProgram())
-                {
-                    driver.Connect();
-                    driver.PressKeys(Keys.Control | Keys.S);
+                driver.Connect();
+                driver.PressKeys(Keys.Control | Keys.S);
 
-                    string console = driver.Get(() => ((RichTextBox)Application.OpenForms.OfType<Forms.SSHConsoleForm>().Single().Controls.Find("textBox1", true).Single()).Text);
-                    Assert.Contains("ls -1 -R /home/pi/GARRALIA/wav/", console);
-                    Assert.EndsWith("pi@raspberrypi:~$ ", console);
-                }
-            }
-            finally
-            {
-                ProgramSettings.Set("ModeConnection", "USB");
+                string console = driver.Get(() => ((RichTextBox)Application.OpenForms.OfType<Forms.SSHConsoleForm>().Single().Controls.Find("textBox1", true).Single()).Text);
+                Assert.Contains("ls -1 -R /home/pi/GARRALIA/wav/", console);
+                Assert.EndsWith("pi@raspberrypi:~$ ", console);
             }
         }
     }

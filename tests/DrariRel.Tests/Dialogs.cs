@@ -56,9 +56,21 @@ namespace DrariRel.Tests
         private static readonly System.Collections.Generic.Dictionary<Form, System.DateTime> s_firstSeen = new System.Collections.Generic.Dictionary<Form, System.DateTime>();
         private static readonly System.Collections.Generic.Dictionary<string, Form> s_answered = new System.Collections.Generic.Dictionary<string, Form>();
 
+        /// <summary>
+        /// The titles and texts of the open windows, for the message of a failed wait.
+        /// </summary>
+        public static string Describe()
+        {
+            return string.Join(" | ", Application.OpenForms.Cast<Form>().ToList().Select(form => form.Text + (form is DrariRel.Forms.RAPsodyBoxForm ? string.Empty : ": " + AllText(form))));
+        }
+
+        /// <summary>
+        /// The texts a window shows: those of its controls, and the message of a message box, which Mono draws itself.
+        /// </summary>
         private static string AllText(Control control)
         {
-            return string.Join("\n", Descendants(control).Select(child => child.Text));
+            System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return (message != null ? message.GetValue(control) + "\n" : string.Empty) + string.Join("\n", Descendants(control).Select(child => child.Text));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)

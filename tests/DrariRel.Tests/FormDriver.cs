@@ -26,11 +26,14 @@ namespace DrariRel.Tests
         }
 
         /// <summary>
-        /// Starts the program through its own Main and waits until its window has been shown and its start-up checks
-        /// (driver, WAV library) are done, closing the message boxes they show.
+        /// Starts the program through its own Main, in the given mode and view as a user's earlier session left them,
+        /// and waits until its window has been shown and its start-up checks (driver, WAV library) are done, closing
+        /// the message boxes they show.
         /// </summary>
-        public static FormDriver StartProgram()
+        public static FormDriver StartProgram(string mode = "USB", string view = "PASSIVE_MODE")
         {
+            ProgramSettings.Set("ModeConnection", mode);
+            ProgramSettings.Set("ViewMode", view);
             MethodInfo main = typeof(DrariRel.Program).GetMethod("Main", ALL);
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Exception failure = null;
@@ -69,7 +72,7 @@ namespace DrariRel.Tests
         public string State()
         {
             return Get(() => "visible=" + Form.Visible + " enabled=" + Form.Enabled + " cursor=" + Form.Cursor + " wavUpdate=" + DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer + " forms=" +
-                string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+                Dialogs.Describe());
         }
 
         /// <summary>
@@ -125,6 +128,38 @@ namespace DrariRel.Tests
         }
 
         /// <summary>
+        /// Brings the tab with the given key to the front, as a click on its header does.
+        /// </summary>
+        public void SelectTab(string key)
+        {
+            Invoke(() =>
+            {
+                Infragistics.Win.UltraWinTabControl.UltraTabControl tabs = Control<Infragistics.Win.UltraWinTabControl.UltraTabControl>("ultraTabGeneral");
+                tabs.SelectedTab = tabs.Tabs[key];
+            });
+        }
+
+        /// <summary>
+        /// Clicks the node at the given path (texts joined by "/") of a tree, as the user does.
+        /// </summary>
+        public void ClickNode(string treeName, string path)
+        {
+            Invoke(() =>
+            {
+                TreeView tree = Control<TreeView>(treeName);
+                TreeNodeCollection nodes = tree.Nodes;
+                TreeNode node = null;
+                foreach (string text in path.Split('/'))
+                {
+                    node = nodes.Cast<TreeNode>().First(child => child.Text.Trim() == text);
+                    nodes = node.Nodes;
+                }
+                tree.SelectedNode = node;
+                Call("treeView_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            });
+        }
+
+        /// <summary>
         /// Clicks a menu item as the user does.
         /// </summary>
         public void ClickMenu(string itemName)
@@ -148,7 +183,7 @@ namespace DrariRel.Tests
             {
                 if (DateTime.Now > end)
                 {
-                    throw new TimeoutException("Waited in vain for " + what + (state != null ? " (" + state() + ")" : string.Empty) + (Application.OpenForms.Count > 0 ? ": " + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : "(hidden)"))) : string.Empty));
+                    throw new TimeoutException("Waited in vain for " + what + (state != null ? " (" + state() + ")" : string.Empty) + ": " + Dialogs.Describe());
                 }
                 Thread.Sleep(100);
             }

@@ -33,6 +33,14 @@ namespace DrariRel.Tests
             }
         }
 
+        /// <summary>
+        /// True while the box's play runs.
+        /// </summary>
+        public static bool Playing()
+        {
+            return Processes.Run("pgrep", "-f /home/pi/standin-bin/play").Trim() != string.Empty;
+        }
+
         public bool Called(string call)
         {
             return Calls().Any(line => line.Contains(call));

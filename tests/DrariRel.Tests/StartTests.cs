@@ -22,12 +22,10 @@ namespace DrariRel.Tests
         [Fact]
         public void SavedSettingsGiveTheModeViewAndVolumeAtStart()
         {
-            ProgramSettings.Set("ModeConnection", "BLUETOOTH");
-            ProgramSettings.Set("ViewMode", "INTERACTIVE_MODE");
             ProgramSettings.Set("Volume", "42");
             try
             {
-                using (FormDriver driver = FormDriver.StartProgram())
+                using (FormDriver driver = FormDriver.StartProgram("BLUETOOTH", "INTERACTIVE_MODE"))
                 {
                     Assert.Equal(Enums.Mode.BLUETOOTH, driver.Field<Enums.Mode>("mode"));
                     Assert.Equal(Enums.ViewMode.INTERACTIVE_MODE, driver.Field<Enums.ViewMode>("view"));
@@ -38,8 +36,6 @@ namespace DrariRel.Tests
             }
             finally
             {
-                ProgramSettings.Set("ModeConnection", "USB");
-                ProgramSettings.Set("ViewMode", "PASSIVE_MODE");
                 ProgramSettings.Set("Volume", "50");
             }
         }
