@@ -108,7 +108,7 @@ namespace DrariRel.Tests
                     driver.Call("btnRefreshSound_Click", null, EventArgs.Empty);
 
                     FormDriver.WaitFor(() => driver.Get(() => driver.Control<TreeView>("treeViewContinuousSignals").Nodes.Cast<TreeNode>()
-                        .Single(node => node.Text == "Continuous").Nodes.Cast<TreeNode>().Any(node => node.Text.Trim() == "AddedSince.wav")), 30000, "the added file in the tree");
+                        .Any(folder => folder.Text == "Continuous" && folder.Nodes.Cast<TreeNode>().Any(node => node.Text.Trim() == "AddedSince.wav"))), 30000, "the added file in the tree");
                 }
                 finally
                 {

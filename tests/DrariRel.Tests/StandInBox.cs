@@ -41,6 +41,14 @@ namespace DrariRel.Tests
             return Processes.Run("pgrep", "-f /home/pi/standin-bin/play").Trim() != string.Empty;
         }
 
+        /// <summary>
+        /// Presses the select button of the box once.
+        /// </summary>
+        public static void PressSelectButton()
+        {
+            Processes.Run("timeout", "5 sh -c \"echo pressed > " + Folder + "select-button\"");
+        }
+
         public bool Called(string call)
         {
             return Calls().Any(line => line.Contains(call));
