@@ -689,6 +689,17 @@ namespace DrariRel.Forms
 		}
 
 		/// <summary>
+		/// Shows the delete buttons only for a folder or file that was added to the RAPsodyBox from the program.
+		/// </summary>
+		private void VisibleDeleteButtons()
+		{
+			bool added = GetDirectory_File() == DirectoryOrFile.FILE
+				? listAllAddedFiles.Contains(CurrentSelectedSoundPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE))
+				: listAllAddedDirectories.Contains(CurrentSelectedDirectoryPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE));
+			btnDeleteDemo.Visible = btnDeleteContinuous.Visible = btnDeletePillars.Visible = added;
+		}
+
+		/// <summary>
 		/// Handles the MouseEnter event of the btnDelete event
 		/// </summary>
 		private void btnDelete_MouseEnter(object sender, EventArgs e)

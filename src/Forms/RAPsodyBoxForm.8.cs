@@ -164,6 +164,7 @@ namespace DrariRel.Forms
                     if (listBoxScenarios != null && listBoxScenarios.SelectedItem != null)
                     {
                         CurrentSelectedDirectoryPath = "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/" + pillarSelected.GetNamePillar() + "/" + listBoxScenarios.GetItemText(listBoxScenarios.SelectedItem) + "/";
+                        VisibleDeleteButtons();
                     }
                 }
             }
@@ -390,6 +391,7 @@ namespace DrariRel.Forms
                             }
                         }                                                      
                     }
+                    VisibleDeleteButtons();
                 }
                 catch (Exception) { }
             }
@@ -592,6 +594,7 @@ namespace DrariRel.Forms
                         // Actions are shown only when a sound is actually selected.
                         VisiblePnlActionsPillars(listBoxSoundWav.SelectedIndex > -1);
                         GetDescriptionSoundFilePillars();
+                        VisibleDeleteButtons();
                     }
                 }
                 catch (Exception) { }

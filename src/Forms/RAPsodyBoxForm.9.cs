@@ -470,7 +470,7 @@ namespace DrariRel.Forms {
                         // file.
                         addFileInRAPsodyForm.UpdateProgressBar(numberOfTheFileInList);
 
-                        int j = file.LastIndexOf("\\");
+                        int j = file.LastIndexOf(Path.DirectorySeparatorChar);
                         if (j != -1) {
                             fileName = file.Substring(j + 1);
                         }

@@ -57,6 +57,49 @@ namespace DrariRel.Tests
         private static readonly System.Collections.Generic.Dictionary<string, Form> s_answered = new System.Collections.Generic.Dictionary<string, Form>();
 
         /// <summary>
+        /// Waits for the window that holds the given text to open and settle.
+        /// </summary>
+        public static Form WaitFor(string text)
+        {
+            Form form = null;
+            FormDriver.WaitFor(() => (form = Find(text)) != null && form.IsHandleCreated, 10000, "the window " + text);
+            System.Threading.Thread.Sleep(500);
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks a button of an open window as the user does.
+        /// </summary>
+        public static void Click(Form form, string buttonText)
+        {
+            form.BeginInvoke(new System.Action(() => Descendants(form).OfType<Button>().First(button => button.Text == buttonText).PerformClick()));
+        }
+
+        /// <summary>
+        /// Chooses a file in the open file dialog as the user does: types its path and clicks Open.
+        /// </summary>
+        public static void ChooseFile(string path)
+        {
+            Form dialog = null;
+            FormDriver.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(form => form.Visible && form.GetType().Name == "DialogForm")) != null, 10000, "the file dialog");
+            System.Threading.Thread.Sleep(500);
+            dialog.BeginInvoke(new System.Action(() =>
+            {
+                Descendants(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown && box.GetType() == typeof(ComboBox)).Text = path;
+                Descendants(dialog).OfType<Button>().First(button => button.Text.Replace("&", string.Empty) == "Open").PerformClick();
+            }));
+        }
+
+        /// <summary>
+        /// Closes an open window as the user does, and waits until it is gone.
+        /// </summary>
+        public static void Close(Form form)
+        {
+            form.BeginInvoke(new System.Action(form.Close));
+            FormDriver.WaitFor(() => form.IsDisposed || !form.Visible, 10000, "the window to close");
+        }
+
+        /// <summary>
         /// The titles and texts of the open windows, for the message of a failed wait.
         /// </summary>
         public static string Describe()
