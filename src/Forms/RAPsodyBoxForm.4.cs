@@ -399,6 +399,9 @@ namespace DrariRel.Forms
             // A new XML object is created on each save, and the document is opened before the
             // parameters are stored.
             xmlRAP = new XMLRAPsodyBoxSettings();
+            // Read back first, so that the WAV library version Utils.SaveSettings recorded since the start is kept.
+            xmlRAP.OpenDocument();
+            xmlRAP.LoadSettingsParameters(ref rapsodySettings);
             rapsodySettings.p_modeConnection = mode.ToString();
             rapsodySettings.p_viewMode = view.ToString();
             rapsodySettings.p_volume = ultraTrackBarDemo.Value.ToString();

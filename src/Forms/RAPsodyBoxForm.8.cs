@@ -685,13 +685,13 @@ namespace DrariRel.Forms
                                 String pathToCreate = String.Empty;
                                 // Keeps only the part after the WAV_FILE folder. For example,
                                 // "C:\Res\Wav\Leaks\Scen" becomes "Wav\Leaks\Scen" and then
-                                // "Leaks\Scen". If WAV_FILE plus a backslash is not found,
+                                // "Leaks\Scen". If WAV_FILE plus a separator is not found,
                                 // pathToCreate stays empty and the folder is skipped.
-                                int indexOfBn = itemPath.IndexOf(WAV_FILE + "\\");
+                                int indexOfBn = itemPath.IndexOf(WAV_FILE + Path.DirectorySeparatorChar);
                                 if (indexOfBn != -1)
                                 {
                                     pathToCreate = itemPath.Substring(indexOfBn);
-                                    indexOfBn = pathToCreate.IndexOf("\\");
+                                    indexOfBn = pathToCreate.IndexOf(Path.DirectorySeparatorChar);
 
                                     if (indexOfBn != -1)
                                         pathToCreate = pathToCreate.Substring(indexOfBn + 1);
@@ -791,13 +791,13 @@ namespace DrariRel.Forms
                             // "C:\Res\Wav\Leaks\a b.wav" with WAV_FILE "Wav" becomes "Leaks\a
                             // b.wav", then "Leaks/a\ b.wav", then "Leaks". Prefixed with pathRoot,
                             // that gives "/home/pi/GARRALIA/wav/Leaks".
-                            int indexOfBn = remoteDirectory.IndexOf(WAV_FILE + "\\");
+                            int indexOfBn = remoteDirectory.IndexOf(WAV_FILE + Path.DirectorySeparatorChar);
                             try
                             {
                                 if (indexOfBn != -1)
                                 {
                                     remoteDirectory = remoteDirectory.Substring(indexOfBn);
-                                    indexOfBn = remoteDirectory.IndexOf("\\");
+                                    indexOfBn = remoteDirectory.IndexOf(Path.DirectorySeparatorChar);
 
                                     if (indexOfBn != -1)
                                         remoteDirectory = remoteDirectory.Substring(indexOfBn + 1);

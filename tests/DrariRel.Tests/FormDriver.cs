@@ -15,6 +15,10 @@ namespace DrariRel.Tests
         private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         public RAPsodyBoxForm Form { get; private set; }
+        /// <summary>
+        /// True when the start downloaded the WAV library (its message was answered).
+        /// </summary>
+        public bool DownloadedAtStart { get; private set; }
         private readonly Thread m_thread;
 
         private FormDriver(ThreadStart run)
@@ -26,7 +30,7 @@ namespace DrariRel.Tests
         }
 
         /// <summary>
-        /// Starts the program through its own Main, in the given mode and view as a user's earlier session left them,
+        /// Starts the program through its own entry point, in the given mode and view as a user's earlier session left them,
         /// and waits until its window has been shown and its start-up checks (driver, WAV library) are done, closing
         /// the message boxes they show.
         /// </summary>
@@ -34,14 +38,14 @@ namespace DrariRel.Tests
         {
             ProgramSettings.Set("ModeConnection", mode);
             ProgramSettings.Set("ViewMode", view);
-            MethodInfo main = typeof(DrariRel.Program).GetMethod("Main", ALL);
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Exception failure = null;
             FormDriver driver = new FormDriver(() =>
             {
                 try
                 {
-                    main.Invoke(null, null);
+                    // As the program is started: its entry point runs, and it is the entry assembly.
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(DrariRel.Program).Assembly.Location);
                 }
                 catch (Exception exception)
                 {
@@ -61,8 +65,9 @@ namespace DrariRel.Tests
         {
             WaitFor(() =>
             {
-                Dialogs.Answer("download", "OK");
-                return Form.IsHandleCreated && Get(() => Form.Visible && Form.Enabled && Form.Cursor == Cursors.Default && !DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer);
+                DownloadedAtStart |= Dialogs.Answer("download", "OK");
+                return Form.IsHandleCreated && Get(() => Form.Visible && Form.Cursor == Cursors.Default && !DrariRel.Helpers.Utils.WaitUpdateWavFilesFtpServer) &&
+                    !Field<Thread>("m_StartupCheckUpdatesThread").IsAlive;
             }, 60000, "the end of the start-up checks", State);
         }
 
@@ -81,6 +86,14 @@ namespace DrariRel.Tests
         public void Connect()
         {
             Click("btnConnect");
+            WaitConnected();
+        }
+
+        /// <summary>
+        /// Waits until the program is connected to the box and has read it.
+        /// </summary>
+        public void WaitConnected()
+        {
             WaitFor(() => Field<bool>("isConnected") && Get(() => Form.Cursor == Cursors.Default && Control<Button>("btnDisconnect").Visible), 60000, "the connection");
         }
 
@@ -165,7 +178,7 @@ namespace DrariRel.Tests
         public void ClickMenu(string itemName)
         {
             ToolStripMenuItem item = Field<ToolStripMenuItem>(itemName);
-            Invoke(item.PerformClick);
+            Form.BeginInvoke(new Action(item.PerformClick));
         }
 
         /// <summary>
