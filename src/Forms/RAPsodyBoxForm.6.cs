@@ -217,7 +217,7 @@ namespace DrariRel.Forms
                     m_deviceInfo.p_EquipmentNr != 0)
                 {
                     SafeThread.SetText(txtTopEquipmentNumber, m_deviceInfo.p_EquipmentNr.ToString());
-                    SafeThread.SetVisibility(txtTopEquipmentNumber, true);
+                    SafeThread.SetVisibility(pnlEqNumber, true);
                 }
             }
             catch(Exception exc)

@@ -15,6 +15,7 @@ namespace DrariRel.Tests
                 driver.Connect();
 
                 Assert.Equal("270123456", driver.Get(() => driver.Control<TextBox>("txtTopEquipmentNumber").Text));
+                Assert.True(driver.Get(() => driver.Control<TextBox>("txtTopEquipmentNumber").Visible));
                 Assert.Equal(8, driver.Get(() => driver.Control<TreeView>("treeViewDemoSignals").Nodes.Count));
                 Assert.Contains("Continuous", driver.Get(() => driver.Control<TreeView>("treeViewContinuousSignals").Nodes.Cast<TreeNode>().Select(node => node.Text).ToList()));
                 Assert.Equal(new[] { "Compressed air", "Vacuum" }, driver.Get(() => driver.Control<ListBox>("listBoxScenarios").Items.Cast<object>().Select(item => item.ToString()).ToArray()));
