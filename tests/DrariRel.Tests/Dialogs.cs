@@ -47,7 +47,7 @@ namespace DrariRel.Tests
                 if ((System.DateTime.Now - s_firstSeen[form]).TotalMilliseconds >= 500)
                 {
                     s_answered[text] = form;
-                    form.BeginInvoke(new System.Action(() => Descendants(form).OfType<Button>().First(button => button.Text == buttonText).PerformClick()));
+                    Click(form, buttonText);
                 }
                 return false;
             }

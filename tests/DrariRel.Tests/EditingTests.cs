@@ -20,13 +20,10 @@ namespace DrariRel.Tests
         public void FolderAddedOnTheBoxIsRecordedShownAndThenDeleted()
         {
             string folder = StandInBox.Folder + "wav/Continuous/Added folder";
-            using (FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE"))
+            using (FormDriver driver = StartOnTheContinuousFolder())
             {
                 try
                 {
-                    driver.Connect();
-                    driver.SelectTab("Continuous Signals");
-                    driver.ClickNode("treeViewContinuousSignals", "Continuous");
 
                     driver.Click("btnAddDirectory_Continuous");
                     Form dialog = Dialogs.WaitFor("Add a folder in the RAPsodyBox");
@@ -56,11 +53,8 @@ namespace DrariRel.Tests
         [Fact]
         public void EmptyFolderNameIsAnsweredByTheMessageAndCreatesNothing()
         {
-            using (FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE"))
+            using (FormDriver driver = StartOnTheContinuousFolder())
             {
-                driver.Connect();
-                driver.SelectTab("Continuous Signals");
-                driver.ClickNode("treeViewContinuousSignals", "Continuous");
                 string[] before = Directory.GetFileSystemEntries(StandInBox.Folder + "wav/Continuous");
 
                 driver.Click("btnAddDirectory_Continuous");
@@ -80,13 +74,10 @@ namespace DrariRel.Tests
             string source = Path.Combine(TestEnvironment.PublicFolder, "New sound.wav");
             string copied = StandInBox.Folder + "wav/Continuous/New sound.wav";
             File.Copy(StandInBox.Folder + "wav/Continuous/ContinuousNoise.wav", source, true);
-            using (FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE"))
+            using (FormDriver driver = StartOnTheContinuousFolder())
             {
                 try
                 {
-                    driver.Connect();
-                    driver.SelectTab("Continuous Signals");
-                    driver.ClickNode("treeViewContinuousSignals", "Continuous");
 
                     driver.Click("btnAddFile_Continuous");
                     Form dialog = Dialogs.WaitFor("Add files in the RAPsodyBox");
@@ -152,6 +143,18 @@ namespace DrariRel.Tests
             {
                 File.Delete(sound);
             }
+        }
+
+        /// <summary>
+        /// Starts the program in the interactive view, connects and selects the Continuous folder of the continuous tree.
+        /// </summary>
+        private static FormDriver StartOnTheContinuousFolder()
+        {
+            FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE");
+            driver.Connect();
+            driver.SelectTab("Continuous Signals");
+            driver.ClickNode("treeViewContinuousSignals", "Continuous");
+            return driver;
         }
 
         /// <summary>
