@@ -203,8 +203,9 @@ namespace DrariRel.Forms
                     ChangeImageButton();
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Utils.LogMessage("Playing or stopping the sound failed : " + exc.Message, LogLevel.ERROR);
             }
         }
         

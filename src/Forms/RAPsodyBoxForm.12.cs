@@ -922,9 +922,14 @@ namespace DrariRel.Forms
 			{
 				string num = numericUpDown1.ActiveControl.Text;
 				// A comma is turned into a point and the text is parsed as en-US, so either
-				// decimal separator works. Non-numeric text throws FormatException, and a value
-				// outside Minimum and Maximum throws on assignment.
-				Decimal dUS = Convert.ToDecimal(num.Replace(Constants.COMMA, Constants.POINT), new CultureInfo(Constants.CULTURE_EN_US));
+				// decimal separator works. Text that is no number leaves the value as it was, and a
+				// value outside Minimum and Maximum is brought back within them, as the control does.
+				Decimal dUS;
+				if (!Decimal.TryParse(num.Replace(Constants.COMMA, Constants.POINT), NumberStyles.Number, new CultureInfo(Constants.CULTURE_EN_US), out dUS))
+				{
+					return;
+				}
+				dUS = Math.Min(Math.Max(dUS, numericUpDown1.Minimum), numericUpDown1.Maximum);
 				numericUpDown1.Value = dUS;
 
 				if (num.Replace(Constants.COMMA, Constants.POINT) != numericUpDown1.Value.ToString().Replace(Constants.COMMA, Constants.POINT))

@@ -62,7 +62,8 @@ namespace DrariRel.Forms
                 }
 
                 // With "1.5\n2.0" the default returns "2.0" and getAutoComp returns "1.5". With
-                // "1.5\n" (nothing after the newline) both return "1.5".
+                // "1.5\n" (nothing after the newline) both return "1.5", and with more lines the
+                // default returns the last one.
                 i = result.IndexOf("\n");   //from the list of compensation values, get just the last one
                 if (i != -1)
                 {
@@ -73,7 +74,7 @@ namespace DrariRel.Forms
                     }
                     else
                     {
-                        result = result.Substring(i + 1);
+                        result = last.TrimEnd('\r', '\n').Split('\n').Last();
                     }
                 }
 

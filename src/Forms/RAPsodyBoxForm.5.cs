@@ -389,7 +389,9 @@ namespace DrariRel.Forms
 			}
             else if (node.TreeView == treeViewDemoSignals)
             {
-                stringParentPath = "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/";
+                // While the demo tree is built, the pillar folder is still its first node and the
+                // node paths start with its name; ManageTreeViews removes it afterwards.
+                stringParentPath = treeViewDemoSignals.Nodes[0].Name == "GARRALIA 8 Pillars" ? "/home/pi/GARRALIA/wav/" : "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/";
             }
 
             return stringParentPath;

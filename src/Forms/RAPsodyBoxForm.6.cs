@@ -118,8 +118,9 @@ namespace DrariRel.Forms
                         if (index != -1)
                         {
                             // Skips the colon and the one space after it, so "SENSOR TYPE:
-                            // contact" gives "contact". A line without a colon is kept whole.
-                            lineDescription = lineDescription.Substring(lineDescription.IndexOf(":") + 2);
+                            // contact" gives "contact" and a line ending in the colon gives an
+                            // empty value. A line without a colon is kept whole.
+                            lineDescription = lineDescription.Substring(Math.Min(lineDescription.IndexOf(":") + 2, lineDescription.Length));
                         }
 
                         // If the same tag comes up twice, the first value is kept.

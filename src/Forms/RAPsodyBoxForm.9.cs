@@ -623,12 +623,12 @@ namespace DrariRel.Forms {
                         copyCurrentSelectedDirectoryPath.Substring(copyCurrentSelectedDirectoryPath.Length - 1).Equals("/")) {
                         copyCurrentSelectedDirectoryPath = copyCurrentSelectedDirectoryPath.Substring(0, copyCurrentSelectedDirectoryPath.Length - 1);
                         if (selectedTab == SelectedTab.PILLAR) {
-                            // On the Pillar tab the selected path is a scenario directory, so one
-                            // level is dropped and the new directory becomes its sibling. Example:
-                            // ".../GARRALIA 8 Pillars/<pillar>/<scenario>/" gives ".../GARRALIA 8
-                            // Pillars/<pillar>/" + name.
+                            // On the Pillar tab a selected scenario directory loses one level, so
+                            // the new directory becomes its sibling. Example: ".../GARRALIA 8
+                            // Pillars/<pillar>/<scenario>/" gives ".../GARRALIA 8 Pillars/<pillar>/"
+                            // + name. A pillar with no scenario selected is kept, as the dialog shows.
                             int i = copyCurrentSelectedDirectoryPath.LastIndexOf("/");
-                            if (i != -1) {
+                            if (i != -1 && copyCurrentSelectedDirectoryPath.Substring(0, i + 1).Replace("\\ ", " ") != "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/") {
                                 copyCurrentSelectedDirectoryPath = copyCurrentSelectedDirectoryPath.Substring(0, i + 1);
                             }
                         }

@@ -51,6 +51,41 @@ namespace DrariRel.Tests
     
 
         [Fact]
+        public void FolderAddedOnAPillarWithoutScenariosGoesIntoThePillar()
+        {
+            string pillar = StandInBox.Folder + "wav/GARRALIA 8 Pillars/Tightness/";
+            string[] created = { pillar + "New scenario", StandInBox.Folder + "wav/GARRALIA 8 Pillars/New scenario" };
+            Directory.Move(pillar + "Door seal", StandInBox.Folder + "Door seal");
+            try
+            {
+                using (FormDriver driver = FormDriver.StartProgram())
+                {
+                    driver.Connect();
+                    driver.Click("btnTightnessPillar");
+                    FormDriver.WaitFor(() => driver.Field<string>("CurrentSelectedDirectoryPath").EndsWith("/Tightness/"), 10000, "the empty pillar");
+
+                    driver.Click("btnAddDirectory_pillar");
+                    Form dialog = Dialogs.WaitFor("Add a folder in the RAPsodyBox");
+                    dialog.Invoke(new System.Action(() => dialog.Controls.Find("txtName", true).Single().Text = "New scenario"));
+                    Dialogs.Click(dialog, "Add folder");
+
+                    FormDriver.WaitFor(() => created.Any(Directory.Exists), 10000, "the folder on the box");
+                    Dialogs.Close(dialog);
+                    Assert.True(Directory.Exists(created[0]));
+                }
+            }
+            finally
+            {
+                foreach (string folder in created.Where(Directory.Exists))
+                {
+                    Directory.Delete(folder, true);
+                }
+                Directory.Move(StandInBox.Folder + "Door seal", pillar + "Door seal");
+                File.WriteAllText(StandInBox.Folder + "RAPsodyBoxAddedDirectories.txt", string.Empty);
+            }
+        }
+
+        [Fact]
         public void EmptyFolderNameIsAnsweredByTheMessageAndCreatesNothing()
         {
             using (FormDriver driver = StartOnTheContinuousFolder())
@@ -142,6 +177,31 @@ namespace DrariRel.Tests
             finally
             {
                 File.Delete(sound);
+            }
+        }
+
+        [Fact]
+        public void DescriptionWithAFieldLeftEmptyStillFillsTheOtherFields()
+        {
+            string sound = StandInBox.Folder + "wav/GARRALIA 8 Pillars/Valves/Passing valve/Undescribed.wav";
+            string descriptions = Path.Combine(TestEnvironment.ConfigFolder, "RAPsodyBox_270123456", "DescriptionDemo.txt");
+            string original = File.Exists(descriptions) ? File.ReadAllText(descriptions) : null;
+            File.Copy(StandInBox.Folder + "wav/Continuous/ContinuousTone.wav", sound, true);
+            Directory.CreateDirectory(Path.GetDirectoryName(descriptions));
+            File.WriteAllText(descriptions, "DescriptionDemo\r\n_begin_ /home/pi/GARRALIA/wav/GARRALIA 8 Pillars/Valves/Passing valve/Undescribed.wav\r\n" +
+                "- SENSOR TYPE: Contact\r\n- ASSET AND CONDITION:\r\n- OBSERVATIONS: Hiss\r\n- INTERPRETATION: Passing\r\n- CAUSE: Worn seat\r\n_end_\r\n");
+            try
+            {
+                using (FormDriver driver = StartOnTheSound())
+                {
+                    Assert.Equal("Passing", driver.Get(() => driver.Control<Label>("lblInterpretationPillars").Text));
+                    Assert.Equal("Worn seat", driver.Get(() => driver.Control<Label>("lblCausePillars_").Text));
+                }
+            }
+            finally
+            {
+                File.Delete(sound);
+                if (original != null) File.WriteAllText(descriptions, original); else File.Delete(descriptions);
             }
         }
 

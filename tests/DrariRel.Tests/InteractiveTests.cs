@@ -47,6 +47,19 @@ namespace DrariRel.Tests
                         driver.Call("cbManual_Click", driver.Control<CheckBox>("cbManual"), System.EventArgs.Empty);
                     });
 
+                    // A typed value above the box's maximum, then an emptied box, confirmed with Enter.
+                    foreach (string typed in new[] { "1500", string.Empty })
+                    {
+                        driver.Invoke(() =>
+                        {
+                            NumericUpDown compensation = driver.Control<NumericUpDown>("numericUpDown1");
+                            compensation.Select();
+                            compensation.ActiveControl.Text = typed;
+                        });
+                        driver.Call("numericUpDown1_KeyUp", null, new KeyEventArgs(Keys.Return));
+                        Assert.Equal(1000m, driver.Get(() => driver.Control<NumericUpDown>("numericUpDown1").Value));
+                    }
+
                     driver.Invoke(() => driver.Control<NumericUpDown>("numericUpDown1").Value = 3.5m);
                     driver.Click("btnSetDefaultCompensation");
                     FormDriver.WaitFor(() => Dialogs.Answer("Change default value compensation", "Yes"), 10000, "the question");

@@ -95,25 +95,28 @@ namespace DrariRel.Tests
         }
 
         [Fact]
-        public void RefreshShowsAFileAddedOnTheBoxSince()
+        public void RefreshShowsAFileAddedOnTheBoxSinceAndKeepsTheDemoFilesAddedFromTheProgramMarked()
         {
             string added = StandInBox.Folder + "wav/Continuous/AddedSince.wav";
-            using (FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE"))
+            File.WriteAllText(StandInBox.Folder + "RAPsodyBoxAddedFiles.txt", StandInBox.Folder + "wav/GARRALIA 8 Pillars/Leaks/Compressed air/LeakAir2.wav\n");
+            try
             {
-                driver.Connect();
-                driver.SelectTab("Continuous Signals");
-                File.Copy(StandInBox.Folder + "wav/Continuous/ContinuousTone.wav", added);
-                try
+                using (FormDriver driver = FormDriver.StartProgram(view: "INTERACTIVE_MODE"))
                 {
+                    driver.Connect();
+                    driver.SelectTab("Continuous Signals");
+                    File.Copy(StandInBox.Folder + "wav/Continuous/ContinuousTone.wav", added);
                     driver.Call("btnRefreshSound_Click", null, EventArgs.Empty);
 
                     FormDriver.WaitFor(() => driver.Get(() => driver.Control<TreeView>("treeViewContinuousSignals").Nodes.Cast<TreeNode>()
                         .Any(folder => folder.Text == "Continuous" && folder.Nodes.Cast<TreeNode>().Any(node => node.Text.Trim() == "AddedSince.wav"))), 30000, "the added file in the tree");
+                    Assert.Equal(System.Drawing.Color.DeepPink, driver.Get(() => driver.Control<TreeView>("treeViewDemoSignals").Nodes.Find("LeakAir2.wav", true).Single().ForeColor));
                 }
-                finally
-                {
-                    File.Delete(added);
-                }
+            }
+            finally
+            {
+                File.Delete(added);
+                File.WriteAllText(StandInBox.Folder + "RAPsodyBoxAddedFiles.txt", string.Empty);
             }
         }
     }
