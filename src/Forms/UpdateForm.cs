@@ -238,9 +238,14 @@ namespace DrariRel.Forms
                     SetCursor(Cursors.Default);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    // The process did not run to its end: the waits are released, so that the
+                    // form can be used and closed again, and the error is shown.
+                    this.waitCopyWavFiles = this.waitUpdateFirmware = this.p_waitCopyWavFilesInPC = false;
+                    this.EnableControls(true);
+                    SetCursor(Cursors.Default);
+                    this.UpdateStatus("The update failed: " + ex.Message);
                 }
             }
             else

@@ -171,6 +171,9 @@ namespace DrariRel.Helpers
                 {
                     localFileStream.Close();
                 }
+                // Removed again, so a later download on this instance counts its bytes once.
+                ftp.TransferProgress -= new EventHandler<TransferProgressEventArgs>(ftp_TransferProgress);
+                ftp.TransferComplete -= new EventHandler<TransferCompleteEventArgs>(ftp_TransferComplete);
                 try
                 {
                     // Close FTP connection

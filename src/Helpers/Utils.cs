@@ -448,8 +448,9 @@ namespace DrariRel.Helpers
                 xmlRAP.OpenDocument();
                 xmlRAP.StoreSettingsParameters(rapsodySettings);
            }
-           catch (Exception)
+           catch (Exception ex)
            {
+               LogMessage("SaveSettings : " + ex.Message, LogLevel.ERROR);
                return;
            }
            
@@ -581,8 +582,9 @@ namespace DrariRel.Helpers
                         }
                         
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LogMessage("DownloadAndDecompressWAVFolder : " + ex.Message, LogLevel.ERROR);
                     }
                     finally
                     {

@@ -159,9 +159,8 @@ namespace DrariRel.XML
         /// <returns>Params in the element.</returns>
         private string ReadInElement(XmlNode xmlNode, string name)
         {
-            // Returns the inner markup of the last direct child element named name, or null when
-            // there is none. InnerXml keeps escapes, so a stored "a&amp;b" comes back as
-            // "a&amp;b", not "a&b".
+            // Returns the text of the last direct child element named name, or null when there
+            // is none. Escapes are read back, so a stored "a&amp;b" comes back as "a&b".
             string s = null;
 
             try
@@ -170,7 +169,7 @@ namespace DrariRel.XML
                 {
                     if (node.NodeType == XmlNodeType.Element && (node.LocalName.Equals(name)))
                     {
-                        s = node.InnerXml;
+                        s = node.InnerText;
                     }
                 }
             }
@@ -335,10 +334,8 @@ namespace DrariRel.XML
                 {
                     if (node.NodeType == XmlNodeType.Element && (node.LocalName.Equals(name)))
                     {
-                        // Setting InnerXml parses value as markup: "a<b" or a bare "&" throws
-                        // XmlException, and "<x/>" becomes a child element. Text that needs those
-                        // characters must be escaped first.
-                        node.InnerXml = value;
+                        // Stored as text, so "a<b" or a bare "&" is escaped in the file.
+                        node.InnerText = value;
                         elementExist = true;
                     }
                 }
@@ -346,7 +343,7 @@ namespace DrariRel.XML
                 if (!elementExist)
                 {
                     XmlElement elem = m_xmlDoc.CreateElement(name);
-                    elem.InnerXml = value;
+                    elem.InnerText = value;
                     xmlNode.InsertAfter(elem, xmlNode.LastChild);
                 }
 
@@ -1212,9 +1209,8 @@ namespace DrariRel.XML
         {
             try
             {
-                // The write order sets the element order in a new file. Values are parsed as
-                // markup, so a path like "C:\a&b" throws and stops the remaining writes; each
-                // earlier value is already saved.
+                // The write order sets the element order in a new file. Values are stored as text,
+                // so a path like "C:\a&b" is kept as it is.
                 WriteSubElement(m_settingsElement, m_sotwareCode, rapsodyBoxSettings.p_sotwareCode);
                 WriteSubElement(m_settingsElement, m_appname, rapsodyBoxSettings.p_appname);
                 WriteSubElement(m_settingsElement, m_lastVersionFTP, rapsodyBoxSettings.p_lastVersionFTP);

@@ -25,7 +25,7 @@ namespace DrariRel.Tests
                 p_lastVersionFTP = "1.0.1911",
                 p_modeConnection = "BLUETOOTH",
                 p_viewMode = "INTERACTIVE_MODE",
-                p_pathResources = "Resources",
+                p_pathResources = "/opt/R&D <2026>/Resources",
                 p_volume = "42",
                 p_defaultComPort = "/dev/ttyUSB7"
             };
@@ -40,6 +40,7 @@ namespace DrariRel.Tests
             Assert.Equal("1.0.1911", loaded.p_lastVersionFTP);
             Assert.Equal("BLUETOOTH", loaded.p_modeConnection);
             Assert.Equal("INTERACTIVE_MODE", loaded.p_viewMode);
+            Assert.Equal("/opt/R&D <2026>/Resources", loaded.p_pathResources);
             Assert.Equal("42", loaded.p_volume);
             Assert.Equal("/dev/ttyUSB7", loaded.p_defaultComPort);
         }
