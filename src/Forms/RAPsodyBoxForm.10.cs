@@ -500,9 +500,17 @@ namespace DrariRel.Forms
 										 "Check for updates", false);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-
+				Utils.LogMessage("StartProcessActions : " + ex.Message, LogLevel.ERROR);
+			}
+			finally
+			{
+				// The update dialog waits on these flags: whatever happened, the actions are over.
+				if (updateForm != null)
+				{
+					updateForm.p_waitCopyWavFiles = updateForm.p_waitUpdateFirmware = updateForm.p_waitCopyWavFilesInPC = false;
+				}
 			}
 		}
 
@@ -696,7 +704,7 @@ namespace DrariRel.Forms
 				{
 					if (!updater.Online.p_deviceRegistered)
 					{
-						lblWarningFirmwareIsNotUptoDate.Visible = true;
+						lblWarningFirmwareIsNotUptoDate.SetVisibility(true);
 						InitTextBoxAndIcon(updateFirmware, STATUS_ICON.UNCHECKED, null);
 					}
 					else

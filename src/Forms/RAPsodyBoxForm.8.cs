@@ -716,8 +716,11 @@ namespace DrariRel.Forms
                     CopyWavFilesWindowsToLinux();
 
                     // Failures for single folders and files are swallowed in the inner handlers,
-                    // so only exceptions that escape them lead to the unchecked icon.
+                    // so only exceptions that escape them, such as a failed SFTP connection, lead
+                    // to the unchecked icon.
                     InitTextBoxAndIcon(updateWavFiles, STATUS_ICON.CHECKED);                    
+                    // Only a finished copy records the new version, so a failed one is offered again.
+                    string result = RunCommand("echo version: " + versionWAVFilesInFolder + " > /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", true, true, 500);
                 }
             }
             catch (Exception) 
@@ -727,12 +730,9 @@ namespace DrariRel.Forms
             finally
             {
                 // This finally block runs even when the copy threw or WAV_FILE is empty. So the
-                // version file is still written and the wait flags are always cleared, which lets
-                // the play buttons enable again.
+                // wait flags are always cleared, which lets the play buttons enable again.
                 string dateBegin = (DateTime.Now.Day) + "/" + (DateTime.Now.Month) + "/" + DateTime.Now.Year;
                 string timeBegin = (DateTime.Now.Hour) + ":" + (DateTime.Now.Minute) + ":" + (DateTime.Now.Second);
-
-                string result = RunCommand("echo version: " + versionWAVFilesInFolder + " > /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", true, true, 500);
 
                 // The play buttons and pillar selection check these flags. Leaving either set
                 // would keep them disabled.
@@ -845,7 +845,12 @@ namespace DrariRel.Forms
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                // Passed on, so that the caller marks the WAV update as failed.
+                UpdateStatus("An error occurred at the copy of the WAV files: " + ex.Message);
+                throw;
+            }
             finally
             {
                 // Shown only when the counter reached the number of listed files.

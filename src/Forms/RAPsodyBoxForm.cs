@@ -745,12 +745,6 @@ namespace DrariRel.Forms
                 // too. Only the deletion of an older folder is skipped for -1.
                 if (versionWAVFilesInFolder < LAST_VERSION_OF_WAV_FILES)
                 {
-                    // Controls stay disabled for the whole download so that the library cannot be
-                    // played or edited while it is being replaced.
-                    EnableAllControls(false);
-
-                    SetCursors(Cursors.WaitCursor);
-
                     // Si la version existe on supprime le dossier qui contient les wavs
                     // puis on appel DownloadWavFilesFromServerToPc
                     if (versionWAVFilesInFolder != -1)
@@ -770,6 +764,13 @@ namespace DrariRel.Forms
                             Directory.Delete(wavFolderVersion, true);
                         }
                     }
+
+                    // Controls stay disabled for the whole download so that the library cannot be
+                    // played or edited while it is being replaced. They are disabled only here, after
+                    // the old folder is deleted, so that a failed delete leaves them usable.
+                    EnableAllControls(false);
+
+                    SetCursors(Cursors.WaitCursor);
 
                     // The finally block re-enables the controls and restores the cursor even when
                     // the download throws. The exception still leaves this handler after that.

@@ -109,6 +109,37 @@ namespace DrariRel.Tests
         }
 
         [Fact]
+        public void WavLibraryCopyThatCannotReachTheBoxLeavesItsOlderVersionRecorded()
+        {
+            string versionLog = StandInBox.Folder + "RAPsodyBoxVersionWAVFiles.log";
+            string original = File.ReadAllText(versionLog);
+            string address = DrariRel.Helpers.Utils.RAPSODYBOX_IP_ADDRESS;
+            File.WriteAllText(versionLog, "version: 101900\n");
+            // No SFTP server answers on this loopback address.
+            DrariRel.Helpers.Utils.RAPSODYBOX_IP_ADDRESS = "127.0.0.2";
+            try
+            {
+                using (FormDriver driver = FormDriver.StartProgram())
+                {
+                    driver.Click("btnConnect");
+                    FormDriver.WaitFor(() => Dialogs.Answer("An update of the WAV files is available", "Yes"), 30000, "the question of the WAV update");
+                    // The row of the WAV copy in the connection's status list, once the copy has ended.
+                    System.Func<int> row = () => driver.Get(() => Enumerable.Range(1, 5).FirstOrDefault(i => driver.Control<TextBox>("tb" + i).Text == "WAV files up to date."));
+                    FormDriver.WaitFor(() => row() != 0, 60000, "the end of the copy");
+                    driver.WaitConnected();
+
+                    Assert.Equal(DrariRel.Enums.STATUS_ICON.UNCHECKED, driver.Get(() => driver.Control<PictureBox>("icon" + row()).Tag));
+                    Assert.Equal("version: 101900", File.ReadAllText(versionLog).Trim());
+                }
+            }
+            finally
+            {
+                DrariRel.Helpers.Utils.RAPSODYBOX_IP_ADDRESS = address;
+                File.WriteAllText(versionLog, original);
+            }
+        }
+
+        [Fact]
         public void LicenceWindowShowsTheValuesOfTheLicenceFile()
         {
             using (FormDriver driver = FormDriver.StartProgram())
