@@ -142,7 +142,10 @@ namespace DrariRel.Forms
                     ExitPlaySound(false, true);
                 }
             }
-            catch (NullReferenceException) { }
+            catch (NullReferenceException exc)
+            {
+                Utils.LogMessage("Starting or stopping the scenario failed : " + exc.Message, LogLevel.ERROR);
+            }
         }
 
         /// <summary>
@@ -278,6 +281,11 @@ namespace DrariRel.Forms
                     this.compensation = Convert.ToDouble(numericUpDown1.Value, new CultureInfo("en-US"));
                 }
             }
+            else
+            {
+                // Unticking manual ticks auto, so auto's rule and value apply.
+                cbAuto_Click(sender, e);
+            }
         }
 
         private void cbAirborneInteractive_Click(object sender, EventArgs e)
@@ -362,6 +370,11 @@ namespace DrariRel.Forms
                     // numericUpDown1_ValueChanged.
                     this.numericUpDown1.Value = (decimal)this.compensation;
                 }
+            }
+            else
+            {
+                // Unticking auto ticks manual, so the value becomes editable again.
+                cbManual_Click(sender, e);
             }
         }
 
@@ -699,7 +712,7 @@ namespace DrariRel.Forms
                     cbAuto.Enabled = true;
                     cbManual.Enabled = true;
                     numericUpDown1.Enabled = cbManual.Checked;
-                    btnSetDefaultCompensation.Enabled = true;
+                    btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
                     var isPlayState = btnPlaySoundInteractive.Image.Equals(Resources.icoStop);

@@ -236,7 +236,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnAddDirectory_MouseEnter(object sender, EventArgs e)
 		{
-			ToolTip toolTip = new ToolTip();
+			ToolTip toolTip = toolTip1;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;
@@ -271,7 +271,7 @@ namespace DrariRel.Forms
 		private void btnAddFile_MouseEnter(object sender, EventArgs e)
 		{
 
-			ToolTip toolTip = new ToolTip();
+			ToolTip toolTip = toolTip1;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;
@@ -623,9 +623,9 @@ namespace DrariRel.Forms
 				ManageTreeViews();
 				ChangeColorAfterDeleteOrAddFile();
 			}
-			catch (Exception)
+			catch (Exception exc)
 			{
-
+				Utils.LogMessage("Deleting in the RAPsodyBox failed : " + exc.Message, LogLevel.ERROR);
 			}
 		}
 
@@ -704,7 +704,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnDelete_MouseEnter(object sender, EventArgs e)
 		{
-			ToolTip toolTip = new ToolTip();
+			ToolTip toolTip = toolTip1;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;
@@ -761,6 +761,7 @@ namespace DrariRel.Forms
 				}
 
 				e.Graphics.DrawString(listBoxScenarios.Items[e.Index].ToString(), f, myBrush, e.Bounds, StringFormat.GenericDefault);
+				if (f != e.Font) f.Dispose();
 
 				e.DrawFocusRectangle();
 			}
@@ -792,6 +793,7 @@ namespace DrariRel.Forms
 				}
 
 				e.Graphics.DrawString(listBoxSoundWav.Items[e.Index].ToString(), f, myBrush, e.Bounds, StringFormat.GenericDefault);
+				if (f != e.Font) f.Dispose();
 				e.DrawFocusRectangle();
 			}
 			catch (ArgumentOutOfRangeException)

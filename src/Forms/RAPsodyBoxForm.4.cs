@@ -333,7 +333,12 @@ namespace DrariRel.Forms
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception exc)
+            {
+                // A stop aborts this thread; only other errors are reported.
+                if (!(exc is System.Threading.ThreadAbortException))
+                    Helpers.Utils.LogMessage("The scenario stopped on an error : " + exc.Message, LogLevel.ERROR);
+            }
         }
 
 

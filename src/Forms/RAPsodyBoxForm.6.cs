@@ -36,10 +36,11 @@ namespace DrariRel.Forms
                 bool soundWithDescriptionFiles = false;
                 string soundFilenameSelected =
                     listBoxSoundWav.GetItemText(listBoxSoundWav.SelectedItem).Replace(".wav", string.Empty);
-                // Built-in sounds are looked up by file name, without ".wav", in the embedded
-                // DescriptionDemo resource. The add/edit button is hidden for them.
-                string lines = Properties.Resources.DescriptionDemo;
-                int index = lines.IndexOf(soundFilenameSelected);
+                // Built-in sounds are looked up by file name, without ".wav", on an entry's
+                // "_begin_ <name>" line of the embedded DescriptionDemo resource. The add/edit
+                // button is hidden for them.
+                string lines = Properties.Resources.DescriptionDemo.Replace("\r", string.Empty);
+                int index = lines.IndexOf("_begin_ " + soundFilenameSelected + "\n");
                 string specificLines = string.Empty;
                 // This is not a built-in sound, so look in the custom DescriptionDemo.txt for this
                 // equipment number. It is keyed by the full sound path with "\ " turned into " ".
@@ -101,9 +102,9 @@ namespace DrariRel.Forms
                     // Each line becomes the value of the next TagDescriptionFilePillar in enum
                     // declaration order. The field lines of an entry must therefore follow that
                     // order, starting at SENSOR TYPE. The loop stops once no line break remains,
-                    // so a last line with no trailing newline is not read.
+                    // so a last line with no trailing newline is not read, or after the last tag.
                     while ((specificLines.Contains("\n") || specificLines.Contains("\r")) &&
-                           specificLines != "_")
+                           specificLines != "_" && index2 < list.Count)
                     {
                         TagDescriptionFilePillar tagDescriptionFile = list[index2];
                         index2++;
@@ -173,8 +174,9 @@ namespace DrariRel.Forms
                     lblOutputPilllars.Text = "-";
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Helpers.Utils.LogMessage("Reading the description of the sound failed : " + exc.Message, GARRALIA.SharedClasses.Enums.LogLevel.ERROR);
             }
         }
 

@@ -646,8 +646,8 @@ namespace DrariRel.Forms {
                     }
 
                     // Output containing "mkdir: " is taken as a mkdir error and reported as an
-                    // existing directory.
-                    if (!resultCreateDirectory.Contains("mkdir: ")) {
+                    // existing directory. Without a path no mkdir ran, and nothing is recorded.
+                    if (serverFilePath != string.Empty && !resultCreateDirectory.Contains("mkdir: ")) {
                         // The path is quoted the same way as the soxi command in
                         // GetAllDirectories.
                         m_rapsodyBoxSSHCommunication.RunCommand("echo Exemple File > '" + (serverFilePath + FILE_CREATION_DIRECTORY).Replace("\\ ", " ").Replace("'", "'\\''") + "'");
@@ -659,7 +659,8 @@ namespace DrariRel.Forms {
                     } else {
                         addDirectoryInRAPsodyForm.UpdateStatus("The " + serverFilePath + " directory already exists!");
                     }
-                } catch (Exception) { 
+                } catch (Exception exc) {
+                    Utils.LogMessage("Adding the directory in the RAPsodyBox failed : " + exc.Message, LogLevel.ERROR);
                 } finally {
                     // The flag is set at the start of the try block, so in USB mode the refresh
                     // below runs after success and after failure alike.
