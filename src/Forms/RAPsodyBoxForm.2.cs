@@ -144,11 +144,11 @@ namespace DrariRel.Forms
             }
             finally
             {
-                waitConnection = false;
                 // On success the controls were restored above or by Connect, so only a caught
-                // exception needs it here.
+                // exception needs it here. The flag is left to a Connect already started.
                 if (error)
                 {
+                    waitConnection = false;
                     EnableControls(true);
                     SetCursors(Cursors.Default);
                 }
@@ -271,10 +271,16 @@ namespace DrariRel.Forms
                     else
                     {
                         RAPsodyboxSerialCommunication.waitAction = true;
-                        m_serialCommunication.WriteCommand(command);
-                        ThreadSleep(millisec);
-                        result = m_serialCommunication.ReadText();
-                        RAPsodyboxSerialCommunication.waitAction = false;
+                        try
+                        {
+                            m_serialCommunication.WriteCommand(command);
+                            ThreadSleep(millisec);
+                            result = m_serialCommunication.ReadText();
+                        }
+                        finally
+                        {
+                            RAPsodyboxSerialCommunication.waitAction = false;
+                        }
                     }
                 }
 

@@ -148,8 +148,10 @@ namespace DrariRel.Forms
                     InitTextBoxAndIcon(checkUpdateWavFiles, STATUS_ICON.CHECKED);
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Utils.LogMessage("Checking the WAV files of the RAPsodyBox failed : " + exc.Message, LogLevel.ERROR);
+                InitTextBoxAndIcon(checkUpdateWavFiles, STATUS_ICON.UNCHECKED);
             }
         }
         #endregion 

@@ -104,9 +104,9 @@ namespace DrariRel.Forms
                 }
                 if (result != string.Empty)
                 {
-                    // Needs at least nine characters after the echoed command, or Substring
-                    // throws. Those nine characters are the equipment number.
-                    result = result.Substring(0, 9);
+                    // The nine characters after the echoed command are the equipment number. A
+                    // shorter reply gives no number.
+                    result = result.Length >= 9 ? result.Substring(0, 9) : string.Empty;
                 }
                 if (int.TryParse(result, out equipmentNr))
                 {
@@ -198,7 +198,7 @@ namespace DrariRel.Forms
             }
             if (response != string.Empty)
             {
-                response = response.Substring(0, 9);
+                response = response.Length >= 9 ? response.Substring(0, 9) : string.Empty;
             }
             if (int.TryParse(response, out equipmentNr))
             {
@@ -668,8 +668,9 @@ namespace DrariRel.Forms
                 txtTopView.Text = view == ViewMode.INTERACTIVE_MODE ? interactiveToolStripMenuItem.Text : passiveToolStripMenuItem.Text;
                 VisibleConnectionsButtons();
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Utils.LogMessage("Changing the view failed : " + exc.Message, LogLevel.ERROR);
             }
             finally
             {
@@ -852,11 +853,11 @@ namespace DrariRel.Forms
                 if (pathNode.Contains("/") || pathNode.Contains("\\"))
                 {
                     // For a file path only its folder is appended, cut at the last '/' or, if
-                    // there is none, the last '\'. Its spaces are not escaped. On the continuous
+                    // there is none, the last '\'. Its spaces are escaped too. On the continuous
                     // tab "Demo\a.wav" gives "/home/pi/GARRALIA/wav/Demo/".
                     string path = pathNode.Substring(0, (pathNode.LastIndexOf("/") != -1) ? pathNode.LastIndexOf("/") : pathNode.LastIndexOf("\\"));
 
-                    CurrentSelectedDirectoryPath += path.Replace(@"\", "/");
+                    CurrentSelectedDirectoryPath += path.Replace(@"\", "/").Replace(" ", "\\ ");
                 }
             }
             else

@@ -203,7 +203,7 @@ namespace DrariRel.Forms
                 tmpNode2 = selectedNodePlayed.Parent;
 
                 isParent = tmpNode2 == currentNode;
-                while (tmpNode2.Parent != null && !isParent)
+                while (tmpNode2 != null && tmpNode2.Parent != null && !isParent)
                 {
                     tmpNode.Add(tmpNode2);
                     tmpNode2 = tmpNode2.Parent;
@@ -554,7 +554,7 @@ namespace DrariRel.Forms
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new MethodInvoker(delegate { SelectInFile(selectedItem); }));
+                this.Invoke(new MethodInvoker(delegate { SelectInFile(selectedItem, selectedAuto); }));
             }
             else
             {
@@ -626,12 +626,11 @@ namespace DrariRel.Forms
         /// <summary>
         /// Creates a folder on the box through a shell command, so spaces are escaped as "\ ". A
         /// reply containing "mkdir:" without "File exists" counts as a failure. Then the first path
-        /// segment is created and the text after the first slash goes to a new call. The recursion
-        /// ends when nothing is left after a slash.
+        /// segment is created and the text after the first slash goes to a new call, below that
+        /// segment. The recursion ends when nothing is left after a slash.
         /// </summary>
-        private void CreateDirectoryInRAPsodyBox(String pathDirectory)
+        private void CreateDirectoryInRAPsodyBox(String pathDirectory, String directoryRoot = "/home/pi/GARRALIA/wav/")
         {
-            String directoryRoot = "/home/pi/GARRALIA/wav/";
             int indexFirstSlash = -1;
             string reply = String.Empty;
 
@@ -646,9 +645,10 @@ namespace DrariRel.Forms
                 if (indexFirstSlash != -1)
                 {
                     m_rapsodyBoxSSHCommunication.CreateDirectoryInRAPsodyBox(directoryRoot + pathDirectory.Substring(0, indexFirstSlash).Replace(" ", "\\ "));
+                    directoryRoot += pathDirectory.Substring(0, indexFirstSlash).Replace(" ", "\\ ") + "/";
                     pathDirectory = pathDirectory.Substring(indexFirstSlash + 1);
                     if (pathDirectory != String.Empty)
-                        CreateDirectoryInRAPsodyBox(pathDirectory);
+                        CreateDirectoryInRAPsodyBox(pathDirectory, directoryRoot);
                 }
                 else if (pathDirectory != String.Empty)
                 {
@@ -778,10 +778,6 @@ namespace DrariRel.Forms
                         //My loop for loop for save all files in RAPsodyBox
                         foreach (string currentFilePath in allFilesInDirectory)
                         {
-                            // Counted before the upload, so files whose upload fails still advance
-                            // the bar and the counter.
-                            fileCopied++;
-
                             //Update Progress bar value
                             UpdateProgressBar(fileCopied);
 
@@ -827,6 +823,8 @@ namespace DrariRel.Forms
 
                                     fileStream.Close();
                                 }
+                                // Counted after the upload, so only copied files count.
+                                fileCopied++;
 
                                 // For example, 3 of 8 files gives 0.375, shown as 37%.
                                 double progressPercent = ((double)fileCopied / (double)allFilesInDirectory.Count);
