@@ -174,16 +174,16 @@ namespace DrariRel.Forms
                 }
             }
 
-            if (this.waitCopyWavFiles)
+            // With several flags set, only the notice of the last one is made, so the firmware
+            // message wins.
+            if (this.waitCopyWavFiles && !this.p_waitCopyWavFilesInPC && !this.waitUpdateFirmware)
             {
                 this.loading = new Loading("Please wait for the software to save wav files into RAPsodyBox.", this);
             }
-            if (this.p_waitCopyWavFilesInPC)
+            if (this.p_waitCopyWavFilesInPC && !this.waitUpdateFirmware)
             {
                 this.loading = new Loading("Please wait for the software to save wav images files into PC.", this);
             }
-            // With several flags set, each Loading is created in turn and the field keeps the last
-            // one, so the firmware message wins.
             if (this.waitUpdateFirmware)
             {
                 this.loading = new Loading("Please wait for the software to save the data in the device and on Extranet.", this);

@@ -164,6 +164,7 @@ namespace DrariRel.Helpers
             catch (Exception ex)
             {
                 UpdateLog("ERROR:" + ex.Message, LogLevel.Error);
+                m_delegateShowMessageBox?.Invoke("The download of the WAV files failed: " + ex.Message, "Downloading WAVES files");
             }
             finally
             {
@@ -184,8 +185,9 @@ namespace DrariRel.Helpers
                 {
                     UpdateLog(ex.Message, LogLevel.Error);
                 }
-                // show msg box
-                m_delegateShowMessageBox?.Invoke("The download of the " + m_remoteFile + " file is finished.", "Downloading WAVES files");                
+                // show msg box, only when the file arrived whole; a failure was shown above
+                if (m_success)
+                    m_delegateShowMessageBox?.Invoke("The download of the " + m_remoteFile + " file is finished.", "Downloading WAVES files");                
                 m_DelegateVisibleProgressBar?.Invoke(false);
             }
 

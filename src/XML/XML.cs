@@ -148,6 +148,7 @@ namespace DrariRel.XML
             catch (Exception ex)
             {
                 Console.WriteLine("Cannot open XML document.\n" + ex.Message);
+                throw;
             }
         }
 
@@ -422,11 +423,11 @@ namespace DrariRel.XML
                 {
                     XmlElement element = m_xmlDoc.CreateElement(elementName);
 
-                    root.InsertAfter(element, root.LastChild);
+                    node = root.InsertAfter(element, root.LastChild);
                 }
 
-                // Replaces every child of the root, all sections included, with value parsed as
-                // markup.
+                // Replaces every child of the node (the root, or the element just added), all
+                // sections included, with value parsed as markup.
                 node.InnerXml = value;
 
                 if (m_configFileName != null)
