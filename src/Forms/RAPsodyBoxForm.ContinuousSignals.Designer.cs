@@ -2,7 +2,7 @@ namespace DrariRel.Forms
 {
 		partial class RAPsodyBoxForm
 		{
-				private void InitializeComponentPart3()
+				private void InitializeContinuousSignalsPage()
 				{
 						Infragistics.Win.Appearance appearance28 = new Infragistics.Win.Appearance();
 						Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();

@@ -778,10 +778,10 @@ namespace DrariRel.Forms
             this.lblInputFile_interactive.BackColor = System.Drawing.Color.White;
             this.lblInputFile_interactive.Font = new System.Drawing.Font("Century Gothic", 9F);
 			
-			InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+			InitializeInteractiveAndDemoPages();
+            InitializeContinuousSignalsPage();
+            InitializePillarsPage();
+            InitializeTabsAndMenu();
         }
         #endregion
     }

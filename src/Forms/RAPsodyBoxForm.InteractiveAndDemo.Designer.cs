@@ -12,7 +12,7 @@ namespace DrariRel.Forms
         /// <summary>
         /// Lays out both pages; compensation spinner runs -1000 to 1000 in 0.5 steps.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeInteractiveAndDemoPages()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DrariRel.Forms.RAPsodyBoxForm));
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();

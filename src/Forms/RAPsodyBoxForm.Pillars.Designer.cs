@@ -4,7 +4,7 @@ namespace DrariRel.Forms
 
     public partial class RAPsodyBoxForm : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart4()
+        private void InitializePillarsPage()
         {
             Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();

@@ -10,7 +10,7 @@ namespace DrariRel.Forms
       /// Required method for Designer support - do not modify
       /// the contents of this method with the code editor.
       /// </summary>
-      private void InitializeComponentPart5()
+      private void InitializeTabsAndMenu()
       {
          System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RAPsodyBoxForm));
          Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
