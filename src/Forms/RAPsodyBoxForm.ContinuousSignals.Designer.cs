@@ -470,7 +470,7 @@ namespace DrariRel.Forms
 						this.btnAddFile_Continuous.TabIndex = 180;
 						this.btnAddFile_Continuous.Tag = "";
 						this.btnAddFile_Continuous.UseVisualStyleBackColor = false;
-						this.btnAddFile_Continuous.Click += new System.EventHandler(this.btnAddFile__Click);
+						this.btnAddFile_Continuous.Click += new System.EventHandler(this.btnAddFile_Click);
 						this.btnAddFile_Continuous.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
 						this.btnAddFile_Continuous.MouseHover += new System.EventHandler(this.btnAddFile_MouseEnter);
 						// 
@@ -719,7 +719,7 @@ namespace DrariRel.Forms
 						this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 						this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 282F));
 						this.tableLayoutPanel1.Controls.Add(this.gbPillars, 0, 0);
-						this.tableLayoutPanel1.Controls.Add(this.pnlMidllePillars, 1, 0);
+						this.tableLayoutPanel1.Controls.Add(this.pnlMiddlePillars, 1, 0);
 						this.tableLayoutPanel1.Controls.Add(this.pnlActionsPillars, 2, 0);
 						this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
 						this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);

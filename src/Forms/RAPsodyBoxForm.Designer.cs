@@ -58,7 +58,7 @@ namespace DrariRel.Forms
             this.cbManual = new System.Windows.Forms.CheckBox();
             this.lblOutputInteractive = new System.Windows.Forms.Label();
             this.cbRepeatLoop = new System.Windows.Forms.CheckBox();
-            this.lblStep_ = new System.Windows.Forms.Label();
+            this.lblStepTop = new System.Windows.Forms.Label();
             this.lblStep = new System.Windows.Forms.Label();
             this.cbAuto = new System.Windows.Forms.CheckBox();
             this.btnResetCompensation = new System.Windows.Forms.Button();
@@ -154,9 +154,9 @@ namespace DrariRel.Forms
             this.btnSteamPillar = new System.Windows.Forms.Button();
             this.btnLeaksPillar = new System.Windows.Forms.Button();
             this.btnLubricationPillar = new System.Windows.Forms.Button();
-            this.pnlMidllePillars = new System.Windows.Forms.Panel();
+            this.pnlMiddlePillars = new System.Windows.Forms.Panel();
             this.gbDescriptionWavPillars = new Infragistics.Win.Misc.UltraGroupBox();
-            this.lblCausePillars_ = new System.Windows.Forms.Label();
+            this.lblCausePillars = new System.Windows.Forms.Label();
             this.lblSensorTypePillarsTop = new System.Windows.Forms.Label();
             this.lblInterpretationPillars = new System.Windows.Forms.Label();
             this.lblCausePillarsTop = new System.Windows.Forms.Label();
@@ -174,14 +174,14 @@ namespace DrariRel.Forms
             this.gbScenarios = new Infragistics.Win.Misc.UltraGroupBox();
             this.listBoxScenarios = new System.Windows.Forms.ListBox();
             this.pnlActionsPillars = new System.Windows.Forms.TableLayoutPanel();
-            this.gbActionsPIllars = new Infragistics.Win.Misc.UltraGroupBox();
+            this.gbActionsPillars = new Infragistics.Win.Misc.UltraGroupBox();
             this.btnDeletePillars = new System.Windows.Forms.Button();
             this.btnAddFile_pillar = new System.Windows.Forms.Button();
             this.btnAddDirectory_pillar = new System.Windows.Forms.Button();
             this.btnPlaySoundPillars = new System.Windows.Forms.Button();
             this.lblSoundPlayedPillarsTop = new System.Windows.Forms.Label();
             this.btnZoomSignalPillars = new System.Windows.Forms.Button();
-            this.lblOutputPilllars = new System.Windows.Forms.Label();
+            this.lblOutputPillars = new System.Windows.Forms.Label();
             this.label44 = new System.Windows.Forms.Label();
             this.lblOutputPillarsTop = new System.Windows.Forms.Label();
             this.maskedTBVolumePillars = new System.Windows.Forms.MaskedTextBox();
@@ -311,7 +311,7 @@ namespace DrariRel.Forms
             ((System.ComponentModel.ISupportInitialize)(this.gbPillars)).BeginInit();
             this.gbPillars.SuspendLayout();
             this.tlpPillars.SuspendLayout();
-            this.pnlMidllePillars.SuspendLayout();
+            this.pnlMiddlePillars.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbDescriptionWavPillars)).BeginInit();
             this.gbDescriptionWavPillars.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbSignalImage)).BeginInit();
@@ -322,8 +322,8 @@ namespace DrariRel.Forms
             ((System.ComponentModel.ISupportInitialize)(this.gbScenarios)).BeginInit();
             this.gbScenarios.SuspendLayout();
             this.pnlActionsPillars.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gbActionsPIllars)).BeginInit();
-            this.gbActionsPIllars.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gbActionsPillars)).BeginInit();
+            this.gbActionsPillars.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraTrackBarPillars)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gbInfosFileWavPillars)).BeginInit();
             this.gbInfosFileWavPillars.SuspendLayout();

@@ -189,7 +189,7 @@ namespace DrariRel.Forms
 		/// <summary>
 		/// The handler for the btnFile click to add a file
 		/// </summary>
-		private void btnAddFile__Click(object sender, EventArgs e)
+		private void btnAddFile_Click(object sender, EventArgs e)
 		{
 			bool canAddFileOrfolder = CanAddAFolderOrFile();
 
@@ -905,13 +905,13 @@ namespace DrariRel.Forms
 		#region Windows Methods
 
 		/// <summary>
-		/// Handles the TextChanged event of the lblOutputPilllars control.
+		/// Handles the TextChanged event of the lblOutputPillars control.
 		/// </summary>
-		private void lblOutputPilllars_TextChanged(object sender, EventArgs e)
+		private void lblOutputPillars_TextChanged(object sender, EventArgs e)
 		{
 			// "-" means no output, so both labels are hidden.
-			SafeThread.SetVisibility(lblOutputPillarsTop, lblOutputPilllars.Text == "-" ? false : true);
-			SafeThread.SetVisibility(lblOutputPilllars, lblOutputPilllars.Text == "-" ? false : true);
+			SafeThread.SetVisibility(lblOutputPillarsTop, lblOutputPillars.Text == "-" ? false : true);
+			SafeThread.SetVisibility(lblOutputPillars, lblOutputPillars.Text == "-" ? false : true);
 		}
 
 		/// <summary>

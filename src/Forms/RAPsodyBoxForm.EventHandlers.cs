@@ -86,7 +86,7 @@ namespace DrariRel.Forms
                     btnSetDefaultCompensation.Enabled = false;
                     btnResetCompensation.Enabled = false;
 
-                    lblStep_.Visible = true;
+                    lblStepTop.Visible = true;
                     lblStep.Visible = true;
 
                     this.btnPlayInteractiveIsPlay = false;
@@ -129,7 +129,7 @@ namespace DrariRel.Forms
                     btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
-                    lblStep_.Visible = false;
+                    lblStepTop.Visible = false;
                     lblStep.Visible = false;
                     this.InitLabelStep();
 
@@ -383,7 +383,7 @@ namespace DrariRel.Forms
             InitModeConnection(Mode.USB);
         }
 
-        private void BluetoothToolStripMenuItem_Click(object sender, EventArgs e)
+        private void bluetoothToolStripMenuItem_Click(object sender, EventArgs e)
         {
             InitModeConnection(Mode.BLUETOOTH);
         }
@@ -721,7 +721,7 @@ namespace DrariRel.Forms
                     {
                         ExitPlaySound(false, true);
                     }
-                    lblStep_.Visible = false;
+                    lblStepTop.Visible = false;
                     lblStep.Visible = false;
                     ExitGPIO();
                     if (isPlay)

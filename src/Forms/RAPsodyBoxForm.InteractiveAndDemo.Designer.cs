@@ -81,7 +81,7 @@ namespace DrariRel.Forms
             this.gbActionScenario.Controls.Add(this.cbManual);
             this.gbActionScenario.Controls.Add(this.lblOutputInteractive);
             this.gbActionScenario.Controls.Add(this.cbRepeatLoop);
-            this.gbActionScenario.Controls.Add(this.lblStep_);
+            this.gbActionScenario.Controls.Add(this.lblStepTop);
             this.gbActionScenario.Controls.Add(this.lblStep);
             this.gbActionScenario.Controls.Add(this.cbAuto);
             this.gbActionScenario.Controls.Add(this.btnResetCompensation);
@@ -191,18 +191,18 @@ namespace DrariRel.Forms
             this.cbRepeatLoop.UseVisualStyleBackColor = false;
             this.cbRepeatLoop.Click += new System.EventHandler(this.cbRepeatLoop_Click);
 
-            // lblStep_
-            this.lblStep_.AutoSize = true;
-            this.lblStep_.BackColor = System.Drawing.Color.White;
-            this.lblStep_.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblStep_.ForeColor = System.Drawing.Color.FromArgb(0, 99, 176);
-            this.lblStep_.Location = new System.Drawing.Point(8, 245);
-            this.lblStep_.Margin = new System.Windows.Forms.Padding(3);
-            this.lblStep_.Name = "lblStep_";
-            this.lblStep_.Size = new System.Drawing.Size(42, 16);
-            this.lblStep_.TabIndex = 172;
-            this.lblStep_.Text = "Step : ";
-            this.lblStep_.Visible = false;
+            // lblStepTop
+            this.lblStepTop.AutoSize = true;
+            this.lblStepTop.BackColor = System.Drawing.Color.White;
+            this.lblStepTop.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStepTop.ForeColor = System.Drawing.Color.FromArgb(0, 99, 176);
+            this.lblStepTop.Location = new System.Drawing.Point(8, 245);
+            this.lblStepTop.Margin = new System.Windows.Forms.Padding(3);
+            this.lblStepTop.Name = "lblStepTop";
+            this.lblStepTop.Size = new System.Drawing.Size(42, 16);
+            this.lblStepTop.TabIndex = 172;
+            this.lblStepTop.Text = "Step : ";
+            this.lblStepTop.Visible = false;
 
             // lblStep
             this.lblStep.AutoSize = true;
@@ -797,7 +797,7 @@ namespace DrariRel.Forms
             this.btnAddFile_demo.TabIndex = 174;
             this.btnAddFile_demo.Tag = "";
             this.btnAddFile_demo.UseVisualStyleBackColor = false;
-            this.btnAddFile_demo.Click += new System.EventHandler(this.btnAddFile__Click);
+            this.btnAddFile_demo.Click += new System.EventHandler(this.btnAddFile_Click);
             this.btnAddFile_demo.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
             this.btnAddFile_demo.MouseHover += new System.EventHandler(this.btnAddFile_MouseEnter);
 

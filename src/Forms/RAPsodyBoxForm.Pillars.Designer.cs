@@ -115,20 +115,20 @@ namespace DrariRel.Forms
             this.btnLubricationPillar.MouseEnter += new System.EventHandler(this.btnPillars_MouseEnter);
             this.btnLubricationPillar.MouseLeave += new System.EventHandler(this.btnPillars_MouseLeave);
             //
-            // pnlMidllePillars
+            // pnlMiddlePillars
             //
-            this.pnlMidllePillars.BackColor = System.Drawing.SystemColors.Control;
-            this.pnlMidllePillars.Controls.Add(this.gbDescriptionWavPillars);
-            this.pnlMidllePillars.Controls.Add(this.gbSignalImage);
-            this.pnlMidllePillars.Controls.Add(this.gbListSoundWav);
-            this.pnlMidllePillars.Controls.Add(this.gbScenarios);
-            this.pnlMidllePillars.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlMidllePillars.Location = new System.Drawing.Point(115, 4);
-            this.pnlMidllePillars.Margin = new System.Windows.Forms.Padding(0);
-            this.pnlMidllePillars.Name = "pnlMidllePillars";
-            this.pnlMidllePillars.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.pnlMidllePillars.Size = new System.Drawing.Size(603, 625);
-            this.pnlMidllePillars.TabIndex = 170;
+            this.pnlMiddlePillars.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlMiddlePillars.Controls.Add(this.gbDescriptionWavPillars);
+            this.pnlMiddlePillars.Controls.Add(this.gbSignalImage);
+            this.pnlMiddlePillars.Controls.Add(this.gbListSoundWav);
+            this.pnlMiddlePillars.Controls.Add(this.gbScenarios);
+            this.pnlMiddlePillars.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlMiddlePillars.Location = new System.Drawing.Point(115, 4);
+            this.pnlMiddlePillars.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlMiddlePillars.Name = "pnlMiddlePillars";
+            this.pnlMiddlePillars.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.pnlMiddlePillars.Size = new System.Drawing.Size(603, 625);
+            this.pnlMiddlePillars.TabIndex = 170;
             //
             // gbDescriptionWavPillars
             //
@@ -144,7 +144,7 @@ namespace DrariRel.Forms
             this.gbDescriptionWavPillars.ContentPadding.Left = 3;
             this.gbDescriptionWavPillars.ContentPadding.Right = 3;
             this.gbDescriptionWavPillars.ContentPadding.Top = 3;
-            this.gbDescriptionWavPillars.Controls.Add(this.lblCausePillars_);
+            this.gbDescriptionWavPillars.Controls.Add(this.lblCausePillars);
             this.gbDescriptionWavPillars.Controls.Add(this.lblSensorTypePillarsTop);
             this.gbDescriptionWavPillars.Controls.Add(this.lblInterpretationPillars);
             this.gbDescriptionWavPillars.Controls.Add(this.lblCausePillarsTop);
@@ -164,18 +164,18 @@ namespace DrariRel.Forms
             this.gbDescriptionWavPillars.TabIndex = 153;
             this.gbDescriptionWavPillars.Text = "Description";
             //
-            // lblCausePillars_
+            // lblCausePillars
             //
-            this.lblCausePillars_.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblCausePillars_.BackColor = System.Drawing.Color.White;
-            this.lblCausePillars_.Font = new System.Drawing.Font("Century Gothic", 9F);
-            this.lblCausePillars_.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.lblCausePillars_.Location = new System.Drawing.Point(7, 131);
-            this.lblCausePillars_.Margin = new System.Windows.Forms.Padding(2);
-            this.lblCausePillars_.Name = "lblCausePillars_";
-            this.lblCausePillars_.Size = new System.Drawing.Size(568, 40);
-            this.lblCausePillars_.TabIndex = 4;
-            this.lblCausePillars_.Text = "-";
+            this.lblCausePillars.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblCausePillars.BackColor = System.Drawing.Color.White;
+            this.lblCausePillars.Font = new System.Drawing.Font("Century Gothic", 9F);
+            this.lblCausePillars.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.lblCausePillars.Location = new System.Drawing.Point(7, 131);
+            this.lblCausePillars.Margin = new System.Windows.Forms.Padding(2);
+            this.lblCausePillars.Name = "lblCausePillars";
+            this.lblCausePillars.Size = new System.Drawing.Size(568, 40);
+            this.lblCausePillars.TabIndex = 4;
+            this.lblCausePillars.Text = "-";
             //
             // lblSensorTypePillarsTop
             //
@@ -453,7 +453,7 @@ namespace DrariRel.Forms
             this.pnlActionsPillars.BackColor = System.Drawing.SystemColors.Control;
             this.pnlActionsPillars.ColumnCount = 1;
             this.pnlActionsPillars.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.pnlActionsPillars.Controls.Add(this.gbActionsPIllars, 0, 0);
+            this.pnlActionsPillars.Controls.Add(this.gbActionsPillars, 0, 0);
             this.pnlActionsPillars.Controls.Add(this.gbInfosFileWavPillars, 0, 1);
             this.pnlActionsPillars.Location = new System.Drawing.Point(718, 4);
             this.pnlActionsPillars.Margin = new System.Windows.Forms.Padding(0);
@@ -464,40 +464,40 @@ namespace DrariRel.Forms
             this.pnlActionsPillars.Size = new System.Drawing.Size(282, 625);
             this.pnlActionsPillars.TabIndex = 153;
             //
-            // gbActionsPIllars
+            // gbActionsPillars
             //
             appearance21.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.gbActionsPIllars.Appearance = appearance21;
-            this.gbActionsPIllars.BorderStyle = Infragistics.Win.Misc.GroupBoxBorderStyle.Office2003;
+            this.gbActionsPillars.Appearance = appearance21;
+            this.gbActionsPillars.BorderStyle = Infragistics.Win.Misc.GroupBoxBorderStyle.Office2003;
             appearance22.BackColor = System.Drawing.Color.White;
             appearance22.BorderColor = System.Drawing.Color.Silver;
             appearance22.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.gbActionsPIllars.ContentAreaAppearance = appearance22;
-            this.gbActionsPIllars.ContentPadding.Bottom = 3;
-            this.gbActionsPIllars.ContentPadding.Left = 3;
-            this.gbActionsPIllars.ContentPadding.Right = 3;
-            this.gbActionsPIllars.ContentPadding.Top = 3;
-            this.gbActionsPIllars.Controls.Add(this.btnDeletePillars);
-            this.gbActionsPIllars.Controls.Add(this.btnAddFile_pillar);
-            this.gbActionsPIllars.Controls.Add(this.btnAddDirectory_pillar);
-            this.gbActionsPIllars.Controls.Add(this.btnPlaySoundPillars);
-            this.gbActionsPIllars.Controls.Add(this.lblSoundPlayedPillarsTop);
-            this.gbActionsPIllars.Controls.Add(this.btnZoomSignalPillars);
-            this.gbActionsPIllars.Controls.Add(this.lblOutputPilllars);
-            this.gbActionsPIllars.Controls.Add(this.label44);
-            this.gbActionsPIllars.Controls.Add(this.lblOutputPillarsTop);
-            this.gbActionsPIllars.Controls.Add(this.maskedTBVolumePillars);
-            this.gbActionsPIllars.Controls.Add(this.lblSoundPlayedPillars);
-            this.gbActionsPIllars.Controls.Add(this.ultraTrackBarPillars);
-            this.gbActionsPIllars.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gbActionsPIllars.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.gbActionsPIllars.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopCenter;
-            this.gbActionsPIllars.Location = new System.Drawing.Point(4, 4);
-            this.gbActionsPIllars.Margin = new System.Windows.Forms.Padding(4);
-            this.gbActionsPIllars.Name = "gbActionsPIllars";
-            this.gbActionsPIllars.Size = new System.Drawing.Size(274, 272);
-            this.gbActionsPIllars.TabIndex = 153;
-            this.gbActionsPIllars.Text = "Actions";
+            this.gbActionsPillars.ContentAreaAppearance = appearance22;
+            this.gbActionsPillars.ContentPadding.Bottom = 3;
+            this.gbActionsPillars.ContentPadding.Left = 3;
+            this.gbActionsPillars.ContentPadding.Right = 3;
+            this.gbActionsPillars.ContentPadding.Top = 3;
+            this.gbActionsPillars.Controls.Add(this.btnDeletePillars);
+            this.gbActionsPillars.Controls.Add(this.btnAddFile_pillar);
+            this.gbActionsPillars.Controls.Add(this.btnAddDirectory_pillar);
+            this.gbActionsPillars.Controls.Add(this.btnPlaySoundPillars);
+            this.gbActionsPillars.Controls.Add(this.lblSoundPlayedPillarsTop);
+            this.gbActionsPillars.Controls.Add(this.btnZoomSignalPillars);
+            this.gbActionsPillars.Controls.Add(this.lblOutputPillars);
+            this.gbActionsPillars.Controls.Add(this.label44);
+            this.gbActionsPillars.Controls.Add(this.lblOutputPillarsTop);
+            this.gbActionsPillars.Controls.Add(this.maskedTBVolumePillars);
+            this.gbActionsPillars.Controls.Add(this.lblSoundPlayedPillars);
+            this.gbActionsPillars.Controls.Add(this.ultraTrackBarPillars);
+            this.gbActionsPillars.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbActionsPillars.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gbActionsPillars.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopCenter;
+            this.gbActionsPillars.Location = new System.Drawing.Point(4, 4);
+            this.gbActionsPillars.Margin = new System.Windows.Forms.Padding(4);
+            this.gbActionsPillars.Name = "gbActionsPillars";
+            this.gbActionsPillars.Size = new System.Drawing.Size(274, 272);
+            this.gbActionsPillars.TabIndex = 153;
+            this.gbActionsPillars.Text = "Actions";
             //
             // btnDeletePillars
             //
@@ -544,7 +544,7 @@ namespace DrariRel.Forms
             this.btnAddFile_pillar.TabIndex = 181;
             this.btnAddFile_pillar.Tag = "";
             this.btnAddFile_pillar.UseVisualStyleBackColor = false;
-            this.btnAddFile_pillar.Click += new System.EventHandler(this.btnAddFile__Click);
+            this.btnAddFile_pillar.Click += new System.EventHandler(this.btnAddFile_Click);
             this.btnAddFile_pillar.MouseEnter += new System.EventHandler(this.btnAddFile_MouseEnter);
             this.btnAddFile_pillar.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
             //
@@ -635,20 +635,20 @@ namespace DrariRel.Forms
             this.btnZoomSignalPillars.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             this.btnZoomSignalPillars.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             //
-            // lblOutputPilllars
+            // lblOutputPillars
             //
-            this.lblOutputPilllars.AutoSize = true;
-            this.lblOutputPilllars.BackColor = System.Drawing.Color.White;
-            this.lblOutputPilllars.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblOutputPilllars.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.lblOutputPilllars.Location = new System.Drawing.Point(8, 152);
-            this.lblOutputPilllars.Margin = new System.Windows.Forms.Padding(3);
-            this.lblOutputPilllars.Name = "lblOutputPilllars";
-            this.lblOutputPilllars.Size = new System.Drawing.Size(12, 17);
-            this.lblOutputPilllars.TabIndex = 2;
-            this.lblOutputPilllars.Text = "-";
-            this.lblOutputPilllars.Visible = false;
-            this.lblOutputPilllars.TextChanged += new System.EventHandler(this.lblOutputPilllars_TextChanged);
+            this.lblOutputPillars.AutoSize = true;
+            this.lblOutputPillars.BackColor = System.Drawing.Color.White;
+            this.lblOutputPillars.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblOutputPillars.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.lblOutputPillars.Location = new System.Drawing.Point(8, 152);
+            this.lblOutputPillars.Margin = new System.Windows.Forms.Padding(3);
+            this.lblOutputPillars.Name = "lblOutputPillars";
+            this.lblOutputPillars.Size = new System.Drawing.Size(12, 17);
+            this.lblOutputPillars.TabIndex = 2;
+            this.lblOutputPillars.Text = "-";
+            this.lblOutputPillars.Visible = false;
+            this.lblOutputPillars.TextChanged += new System.EventHandler(this.lblOutputPillars_TextChanged);
             //
             // label44
             //

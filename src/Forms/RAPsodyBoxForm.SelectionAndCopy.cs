@@ -424,7 +424,7 @@ namespace DrariRel.Forms
                     this.picSignalPillars.Image = Properties.Resources.NoImage;
                     ClearGbDescriptionWav(gbDescriptionWavPillars);
                     this.btnAddDescription.Visible = false;
-                    this.lblOutputPilllars.Text = "-";
+                    this.lblOutputPillars.Text = "-";
                     ClearGbDescriptionWav(gbInfosFileWavPillars);
                 }
             }
@@ -457,7 +457,7 @@ namespace DrariRel.Forms
                     ClearGbDescriptionWav(gbDescriptionWavPillars);
                     ClearGbDescriptionWav(gbInfosFileWavPillars);
                     picSignalPillars.Image = Properties.Resources.NoImage;
-                    lblOutputPilllars.Text = "-";
+                    lblOutputPillars.Text = "-";
                 }
             }
             else

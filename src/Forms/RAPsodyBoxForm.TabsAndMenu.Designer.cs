@@ -192,7 +192,7 @@ namespace DrariRel.Forms
          this.bluetoothToolStripMenuItem.Name = "bluetoothToolStripMenuItem";
          this.bluetoothToolStripMenuItem.Size = new System.Drawing.Size(134, 22);
          this.bluetoothToolStripMenuItem.Text = "Bluetooth";
-         this.bluetoothToolStripMenuItem.Click += new System.EventHandler(this.BluetoothToolStripMenuItem_Click);
+         this.bluetoothToolStripMenuItem.Click += new System.EventHandler(this.bluetoothToolStripMenuItem_Click);
          // 
          // helpToolStripMenuItem
          // 
@@ -595,7 +595,7 @@ namespace DrariRel.Forms
          this.gbPillars.ResumeLayout(false);
          this.tlpPillars.ResumeLayout(false);
          this.tlpPillars.PerformLayout();
-         this.pnlMidllePillars.ResumeLayout(false);
+         this.pnlMiddlePillars.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbDescriptionWavPillars)).EndInit();
          this.gbDescriptionWavPillars.ResumeLayout(false);
          this.gbDescriptionWavPillars.PerformLayout();
@@ -608,9 +608,9 @@ namespace DrariRel.Forms
          ((System.ComponentModel.ISupportInitialize)(this.gbScenarios)).EndInit();
          this.gbScenarios.ResumeLayout(false);
          this.pnlActionsPillars.ResumeLayout(false);
-         ((System.ComponentModel.ISupportInitialize)(this.gbActionsPIllars)).EndInit();
-         this.gbActionsPIllars.ResumeLayout(false);
-         this.gbActionsPIllars.PerformLayout();
+         ((System.ComponentModel.ISupportInitialize)(this.gbActionsPillars)).EndInit();
+         this.gbActionsPillars.ResumeLayout(false);
+         this.gbActionsPillars.PerformLayout();
          ((System.ComponentModel.ISupportInitialize)(this.ultraTrackBarPillars)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.gbInfosFileWavPillars)).EndInit();
          this.gbInfosFileWavPillars.ResumeLayout(false);

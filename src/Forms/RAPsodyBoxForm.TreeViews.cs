@@ -575,7 +575,7 @@ namespace DrariRel.Forms
         private void ResetInteractiveTab()
         {
             this.btnPlaySoundInteractive.Image = Resources.icoPlay_64;
-            lblStep_.Visible = lblStep.Visible = false;
+            lblStepTop.Visible = lblStep.Visible = false;
             step = 0;
             this.InitLabelStep();
             this.flpButtonsScenarios.Controls.Clear();
@@ -609,7 +609,7 @@ namespace DrariRel.Forms
         {
             listBoxSoundWav.Items.Clear();
             listBoxScenarios.Items.Clear();
-            lblOutputPilllars.Text = "-";
+            lblOutputPillars.Text = "-";
 
             lblSoundPlayedPillars.Text = "-";
             this.lblSoundPlayedPillars.Visible = false;

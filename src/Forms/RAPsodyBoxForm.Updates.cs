@@ -801,7 +801,7 @@ namespace DrariRel.Forms
 		{
 			// Les balises
 			lblSensorTypePillars.Tag = TagDescriptionFilePillar.SENSOR_TYPE;
-			lblCausePillars_.Tag = TagDescriptionFilePillar.CAUSE;
+			lblCausePillars.Tag = TagDescriptionFilePillar.CAUSE;
 			lblInterpretationPillars.Tag = TagDescriptionFilePillar.INTERPRETATION;
 			lblObservationPillars.Tag = TagDescriptionFilePillar.OBSERVATION;
 			lblAssetAndConditionPillars.Tag = TagDescriptionFilePillar.ASSET_AND_CONDITION;

@@ -148,7 +148,7 @@ namespace DrariRel.Forms
 
                     Refresh();
                     string currentSensorType = lblSensorTypePillars.Text.ToLower();
-                    lblOutputPilllars.Text = lblSensorTypePillars.Text;
+                    lblOutputPillars.Text = lblSensorTypePillars.Text;
 
                     // Both sensor types give 51, contact alone gives 34, and anything else gives
                     // 17. The test is done on the lower-cased label, so case in the file does not
@@ -159,8 +159,8 @@ namespace DrariRel.Forms
                             ? 34
                             : 17;
 
-                    if (totalPiezo == 0 && lblOutputPilllars.Text != string.Empty &&
-                        lblOutputPilllars.Text != "-")
+                    if (totalPiezo == 0 && lblOutputPillars.Text != string.Empty &&
+                        lblOutputPillars.Text != "-")
                     {
                         totalPiezo = 51;
                     }
@@ -171,7 +171,7 @@ namespace DrariRel.Forms
                     // pillar labels are cleared.
                     btnAddDescription.Visible = true;
                     ClearGbDescriptionWav(gbDescriptionWavPillars);
-                    lblOutputPilllars.Text = "-";
+                    lblOutputPillars.Text = "-";
                 }
             }
             catch (Exception exc)
@@ -474,7 +474,7 @@ namespace DrariRel.Forms
                 lblSoundPlayedPillarsTop.Visible = false;
                 lblSoundPlayedPillars.Visible = false;
                 lblSoundPlayedPillars.Text = "-";
-                lblOutputPilllars.Text = "-";
+                lblOutputPillars.Text = "-";
                 listBoxSoundWav.Items.Clear();
                 listBoxScenarios.Items.Clear();
             }

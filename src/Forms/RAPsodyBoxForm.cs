@@ -365,7 +365,7 @@ namespace DrariRel.Forms
         private PictureBox picBoxConnection;
         private UltraTabPageControl ultraTabPageInteractiveSequence;
         private Label lblOutputInteractive;
-        private Label lblStep_;
+        private Label lblStepTop;
         private Button btnResetCompensation;
         private CheckBox cbAirborneInteractive;
         private Label lblVolumeCompensation;
@@ -430,13 +430,13 @@ namespace DrariRel.Forms
         private Label lblDuration_PillarsTop;
         private Button btnZoomSignalPillars;
         private MaskedTextBox maskedTBVolumePillars;
-        private Label lblOutputPilllars;
+        private Label lblOutputPillars;
         private Label lblOutputPillarsTop;
         private Button btnPlaySoundPillars;
         private UltraTrackBar ultraTrackBarPillars;
         private Label label44;
-        private Panel pnlMidllePillars;
-        private Label lblCausePillars_;
+        private Panel pnlMiddlePillars;
+        private Label lblCausePillars;
         private Label lblCausePillarsTop;
         private Label lblAssetAndConditionPillars;
         private Label lblObservationPillars;
@@ -514,7 +514,7 @@ namespace DrariRel.Forms
         private UltraGroupBox gbScenarios;
         private UltraGroupBox gbListSoundWav;
         private UltraGroupBox gbInfosFileWavPillars;
-        private UltraGroupBox gbActionsPIllars;
+        private UltraGroupBox gbActionsPillars;
         private UltraGroupBox gbSignalImage;
         private UltraGroupBox gbDescriptionWavPillars;
         private UltraGroupBox gbPillars;

@@ -166,7 +166,7 @@ namespace DrariRel.Tests
 
                 using (FormDriver driver = StartOnTheSound())
                 {
-                    Assert.Equal("Worn seat", driver.Get(() => driver.Control<Label>("lblCausePillars_").Text));
+                    Assert.Equal("Worn seat", driver.Get(() => driver.Control<Label>("lblCausePillars").Text));
                     Assert.Equal("Edit description", driver.Get(() => driver.Control<Button>("btnAddDescription").Text));
                     driver.Click("btnAddDescription");
                     Form dialog = Dialogs.WaitFor("Description of Undescribed.wav");
@@ -195,7 +195,7 @@ namespace DrariRel.Tests
                 using (FormDriver driver = StartOnTheSound())
                 {
                     Assert.Equal("Passing", driver.Get(() => driver.Control<Label>("lblInterpretationPillars").Text));
-                    Assert.Equal("Worn seat", driver.Get(() => driver.Control<Label>("lblCausePillars_").Text));
+                    Assert.Equal("Worn seat", driver.Get(() => driver.Control<Label>("lblCausePillars").Text));
                 }
             }
             finally
