@@ -33,7 +33,7 @@ namespace DrariRel.Forms
             this.picBoxConnection = new System.Windows.Forms.PictureBox();
             this.ultraTabPageInteractiveSequence = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.splitContainerInteractive = new System.Windows.Forms.SplitContainer();
-            this.panel3 = new System.Windows.Forms.Panel();
+            this.pnlButtonScenarios = new System.Windows.Forms.Panel();
             this.gbButtonScenarios = new Infragistics.Win.Misc.UltraGroupBox();
             this.flpButtonsScenarios = new System.Windows.Forms.FlowLayoutPanel();
             this.tlpInteractiveSequence = new System.Windows.Forms.TableLayoutPanel();
@@ -62,12 +62,12 @@ namespace DrariRel.Forms
             this.lblStep = new System.Windows.Forms.Label();
             this.cbAuto = new System.Windows.Forms.CheckBox();
             this.btnResetCompensation = new System.Windows.Forms.Button();
-            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownCompensation = new System.Windows.Forms.NumericUpDown();
             this.cbAirborneInteractive = new System.Windows.Forms.CheckBox();
             this.cbContactInteractive = new System.Windows.Forms.CheckBox();
             this.lblVolumeCompensation = new System.Windows.Forms.Label();
             this.btnSetDefaultCompensation = new System.Windows.Forms.Button();
-            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.tlpPicAndDescriptionScenario = new System.Windows.Forms.TableLayoutPanel();
             this.gbDescriptionScenario = new Infragistics.Win.Misc.UltraGroupBox();
             this.txtDescriptionScenarioInteractive = new System.Windows.Forms.TextBox();
             this.gbPicSignalInteractive = new Infragistics.Win.Misc.UltraGroupBox();
@@ -253,7 +253,7 @@ namespace DrariRel.Forms
             this.splitContainerInteractive.Panel1.SuspendLayout();
             this.splitContainerInteractive.Panel2.SuspendLayout();
             this.splitContainerInteractive.SuspendLayout();
-            this.panel3.SuspendLayout();
+            this.pnlButtonScenarios.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbButtonScenarios)).BeginInit();
             this.gbButtonScenarios.SuspendLayout();
             this.tlpInteractiveSequence.SuspendLayout();
@@ -263,8 +263,8 @@ namespace DrariRel.Forms
             this.pnlActionScenario.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbActionScenario)).BeginInit();
             this.gbActionScenario.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
-            this.tableLayoutPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCompensation)).BeginInit();
+            this.tlpPicAndDescriptionScenario.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbDescriptionScenario)).BeginInit();
             this.gbDescriptionScenario.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gbPicSignalInteractive)).BeginInit();
@@ -575,7 +575,7 @@ namespace DrariRel.Forms
             // 
             // splitContainerInteractive.Panel1
             // 
-            this.splitContainerInteractive.Panel1.Controls.Add(this.panel3);
+            this.splitContainerInteractive.Panel1.Controls.Add(this.pnlButtonScenarios);
             // 
             // splitContainerInteractive.Panel2
             // 
@@ -584,16 +584,16 @@ namespace DrariRel.Forms
             this.splitContainerInteractive.SplitterDistance = 268;
             this.splitContainerInteractive.TabIndex = 3;
             // 
-            // panel3
+            // pnlButtonScenarios
             // 
-            this.panel3.Controls.Add(this.gbButtonScenarios);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Margin = new System.Windows.Forms.Padding(0);
-            this.panel3.Name = "panel3";
-            this.panel3.Padding = new System.Windows.Forms.Padding(4, 4, 0, 3);
-            this.panel3.Size = new System.Drawing.Size(268, 633);
-            this.panel3.TabIndex = 0;            this.gbButtonScenarios.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.pnlButtonScenarios.Controls.Add(this.gbButtonScenarios);
+            this.pnlButtonScenarios.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlButtonScenarios.Location = new System.Drawing.Point(0, 0);
+            this.pnlButtonScenarios.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlButtonScenarios.Name = "pnlButtonScenarios";
+            this.pnlButtonScenarios.Padding = new System.Windows.Forms.Padding(4, 4, 0, 3);
+            this.pnlButtonScenarios.Size = new System.Drawing.Size(268, 633);
+            this.pnlButtonScenarios.TabIndex = 0;            this.gbButtonScenarios.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
             this.gbButtonScenarios.BorderStyle = Infragistics.Win.Misc.GroupBoxBorderStyle.Office2003Ribbon;
 			this.gbButtonScenarios.ContentAreaAppearance.BackColor = System.Drawing.Color.White;
 			this.gbButtonScenarios.ContentAreaAppearance.BorderColor = System.Drawing.Color.Silver;
@@ -628,7 +628,7 @@ namespace DrariRel.Forms
             this.tlpInteractiveSequence.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tlpInteractiveSequence.Controls.Add(this.pnlDescriptionWavInteractive, 1, 1);
             this.tlpInteractiveSequence.Controls.Add(this.pnlActionScenario, 1, 0);
-            this.tlpInteractiveSequence.Controls.Add(this.tableLayoutPanel2, 0, 0);
+            this.tlpInteractiveSequence.Controls.Add(this.tlpPicAndDescriptionScenario, 0, 0);
             this.tlpInteractiveSequence.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpInteractiveSequence.Location = new System.Drawing.Point(0, 0);
             this.tlpInteractiveSequence.Name = "tlpInteractiveSequence";

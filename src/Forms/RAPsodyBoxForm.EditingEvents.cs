@@ -915,14 +915,14 @@ namespace DrariRel.Forms
 		}
 
 		/// <summary>
-		/// Handles the KeyUp event of the numericUpDown1 control.
+		/// Handles the KeyUp event of the numericUpDownCompensation control.
 		/// </summary>
-		private void numericUpDown1_KeyUp(object sender, KeyEventArgs e)
+		private void numericUpDownCompensation_KeyUp(object sender, KeyEventArgs e)
 		{
 
 			if (e.KeyCode == Keys.Return)
 			{
-				string num = numericUpDown1.ActiveControl.Text;
+				string num = numericUpDownCompensation.ActiveControl.Text;
 				// A comma is turned into a point and the text is parsed as en-US, so either
 				// decimal separator works. Text that is no number leaves the value as it was, and a
 				// value outside Minimum and Maximum is brought back within them, as the control does.
@@ -931,12 +931,12 @@ namespace DrariRel.Forms
 				{
 					return;
 				}
-				dUS = Math.Min(Math.Max(dUS, numericUpDown1.Minimum), numericUpDown1.Maximum);
-				numericUpDown1.Value = dUS;
+				dUS = Math.Min(Math.Max(dUS, numericUpDownCompensation.Minimum), numericUpDownCompensation.Maximum);
+				numericUpDownCompensation.Value = dUS;
 
-				if (num.Replace(Constants.COMMA, Constants.POINT) != numericUpDown1.Value.ToString().Replace(Constants.COMMA, Constants.POINT))
+				if (num.Replace(Constants.COMMA, Constants.POINT) != numericUpDownCompensation.Value.ToString().Replace(Constants.COMMA, Constants.POINT))
 				{
-					numericUpDown1.Value = dUS;
+					numericUpDownCompensation.Value = dUS;
 				}
 			}
 		}

@@ -82,7 +82,7 @@ namespace DrariRel.Forms
                 {
                     cbAuto.Enabled = false;
                     cbManual.Enabled = false;
-                    numericUpDown1.Enabled = false;
+                    numericUpDownCompensation.Enabled = false;
                     btnSetDefaultCompensation.Enabled = false;
                     btnResetCompensation.Enabled = false;
 
@@ -125,7 +125,7 @@ namespace DrariRel.Forms
                     cbAuto.Enabled = true;
                     cbManual.Enabled = true;
                     // The compensation value can only be edited in manual mode.
-                    numericUpDown1.Enabled = cbManual.Checked;
+                    numericUpDownCompensation.Enabled = cbManual.Checked;
                     btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
@@ -230,11 +230,11 @@ namespace DrariRel.Forms
             if (m_dialogResult)
             {
                 _Compensation();
-                SetCompensation(this.numericUpDown1.Value.ToString(), false);
+                SetCompensation(this.numericUpDownCompensation.Value.ToString(), false);
             }
             // compensationAuto takes the box value whatever the user answers. cbAuto_Click later
             // copies it back into compensation.
-            compensationAuto = (double)this.numericUpDown1.Value;
+            compensationAuto = (double)this.numericUpDownCompensation.Value;
         }
 
         private void btnResetValueCompensation_Click(object sender, EventArgs e)
@@ -272,13 +272,13 @@ namespace DrariRel.Forms
         {
             // Auto and manual are kept mutually exclusive.
             this.cbAuto.Checked = !cbManual.Checked;
-            this.numericUpDown1.Enabled = true;
+            this.numericUpDownCompensation.Enabled = true;
             if (this.cbManual.Checked)
             {
                 btnSetDefaultCompensation.Enabled = true;
-                if (Convert.ToDouble(numericUpDown1.Value, new CultureInfo("en-US")) != this.compensation)
+                if (Convert.ToDouble(numericUpDownCompensation.Value, new CultureInfo("en-US")) != this.compensation)
                 {
-                    this.compensation = Convert.ToDouble(numericUpDown1.Value, new CultureInfo("en-US"));
+                    this.compensation = Convert.ToDouble(numericUpDownCompensation.Value, new CultureInfo("en-US"));
                 }
             }
             else
@@ -355,20 +355,20 @@ namespace DrariRel.Forms
         private void cbAuto_Click(object sender, EventArgs e)
         {
             this.cbManual.Checked = !cbAuto.Checked;
-            this.numericUpDown1.Enabled = false;
+            this.numericUpDownCompensation.Enabled = false;
             if (this.cbAuto.Checked)
             {
-                this.numericUpDown1.Enabled = false;
+                this.numericUpDownCompensation.Enabled = false;
                 btnSetDefaultCompensation.Enabled = false;
                 // Auto mode restores the stored automatic compensation into both the field and the
                 // box.
                 this.compensation = this.compensationAuto;
-                if (Convert.ToDouble(numericUpDown1.Value, new CultureInfo("en-US")) != this.compensation)
+                if (Convert.ToDouble(numericUpDownCompensation.Value, new CultureInfo("en-US")) != this.compensation)
                 {
                     // Setting Value outside the box's Minimum..Maximum range throws
                     // ArgumentOutOfRangeException. Setting it also raises
-                    // numericUpDown1_ValueChanged.
-                    this.numericUpDown1.Value = (decimal)this.compensation;
+                    // numericUpDownCompensation_ValueChanged.
+                    this.numericUpDownCompensation.Value = (decimal)this.compensation;
                 }
             }
             else
@@ -711,7 +711,7 @@ namespace DrariRel.Forms
                 {
                     cbAuto.Enabled = true;
                     cbManual.Enabled = true;
-                    numericUpDown1.Enabled = cbManual.Checked;
+                    numericUpDownCompensation.Enabled = cbManual.Checked;
                     btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
@@ -756,12 +756,12 @@ namespace DrariRel.Forms
             }
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownCompensation_ValueChanged(object sender, EventArgs e)
         {
             // While a sound plays, box changes do not alter the compensation in use.
             if (!isPlay)
             {
-                this.compensation = (double)this.numericUpDown1.Value;
+                this.compensation = (double)this.numericUpDownCompensation.Value;
             }
         }
         

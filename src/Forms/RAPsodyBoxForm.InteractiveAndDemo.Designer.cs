@@ -85,7 +85,7 @@ namespace DrariRel.Forms
             this.gbActionScenario.Controls.Add(this.lblStep);
             this.gbActionScenario.Controls.Add(this.cbAuto);
             this.gbActionScenario.Controls.Add(this.btnResetCompensation);
-            this.gbActionScenario.Controls.Add(this.numericUpDown1);
+            this.gbActionScenario.Controls.Add(this.numericUpDownCompensation);
             this.gbActionScenario.Controls.Add(this.cbAirborneInteractive);
             this.gbActionScenario.Controls.Add(this.cbContactInteractive);
             this.gbActionScenario.Controls.Add(this.lblVolumeCompensation);
@@ -247,34 +247,34 @@ namespace DrariRel.Forms
             this.btnResetCompensation.UseVisualStyleBackColor = false;
             this.btnResetCompensation.Click += new System.EventHandler(this.btnResetValueCompensation_Click);
 
-            // numericUpDown1
-            this.numericUpDown1.BackColor = System.Drawing.Color.White;
-            this.numericUpDown1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.numericUpDown1.DecimalPlaces = 1;
-            this.numericUpDown1.Enabled = false;
-            this.numericUpDown1.Font = new System.Drawing.Font("Century Gothic", 9F);
-            this.numericUpDown1.ForeColor = System.Drawing.Color.FromArgb(0, 99, 176);
-            this.numericUpDown1.Increment = new decimal(new int[] {
+            // numericUpDownCompensation
+            this.numericUpDownCompensation.BackColor = System.Drawing.Color.White;
+            this.numericUpDownCompensation.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numericUpDownCompensation.DecimalPlaces = 1;
+            this.numericUpDownCompensation.Enabled = false;
+            this.numericUpDownCompensation.Font = new System.Drawing.Font("Century Gothic", 9F);
+            this.numericUpDownCompensation.ForeColor = System.Drawing.Color.FromArgb(0, 99, 176);
+            this.numericUpDownCompensation.Increment = new decimal(new int[] {
             5,
             0,
             0,
             65536});
-            this.numericUpDown1.Location = new System.Drawing.Point(11, 120);
-            this.numericUpDown1.Maximum = new decimal(new int[] {
+            this.numericUpDownCompensation.Location = new System.Drawing.Point(11, 120);
+            this.numericUpDownCompensation.Maximum = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.numericUpDown1.Minimum = new decimal(new int[] {
+            this.numericUpDownCompensation.Minimum = new decimal(new int[] {
             1000,
             0,
             0,
             -2147483648});
-            this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(64, 22);
-            this.numericUpDown1.TabIndex = 1;
-            this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
-            this.numericUpDown1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown1_KeyUp);
+            this.numericUpDownCompensation.Name = "numericUpDownCompensation";
+            this.numericUpDownCompensation.Size = new System.Drawing.Size(64, 22);
+            this.numericUpDownCompensation.TabIndex = 1;
+            this.numericUpDownCompensation.ValueChanged += new System.EventHandler(this.numericUpDownCompensation_ValueChanged);
+            this.numericUpDownCompensation.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDownCompensation_KeyUp);
 
             // cbAirborneInteractive
             this.cbAirborneInteractive.AutoSize = true;
@@ -330,22 +330,22 @@ namespace DrariRel.Forms
             this.btnSetDefaultCompensation.UseVisualStyleBackColor = false;
             this.btnSetDefaultCompensation.Click += new System.EventHandler(this.btnChangeValueCompensation_Click);
 
-            // tableLayoutPanel2
-            this.tableLayoutPanel2.ColumnCount = 1;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel2.Controls.Add(this.gbDescriptionScenario, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.gbPicSignalInteractive, 0, 0);
-            this.tableLayoutPanel2.Dock = DockStyle.Fill;
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(4, 0);
-            this.tableLayoutPanel2.Margin = new Padding(4, 0, 8, 0);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.Padding = new Padding(0, 0, 0, 3);
-            this.tableLayoutPanel2.RowCount = 2;
-            this.tlpInteractiveSequence.SetRowSpan(this.tableLayoutPanel2, 2);
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 66.56F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.44F));
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(410, 633);
-            this.tableLayoutPanel2.TabIndex = 0;
+            // tlpPicAndDescriptionScenario
+            this.tlpPicAndDescriptionScenario.ColumnCount = 1;
+            this.tlpPicAndDescriptionScenario.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpPicAndDescriptionScenario.Controls.Add(this.gbDescriptionScenario, 0, 1);
+            this.tlpPicAndDescriptionScenario.Controls.Add(this.gbPicSignalInteractive, 0, 0);
+            this.tlpPicAndDescriptionScenario.Dock = DockStyle.Fill;
+            this.tlpPicAndDescriptionScenario.Location = new System.Drawing.Point(4, 0);
+            this.tlpPicAndDescriptionScenario.Margin = new Padding(4, 0, 8, 0);
+            this.tlpPicAndDescriptionScenario.Name = "tlpPicAndDescriptionScenario";
+            this.tlpPicAndDescriptionScenario.Padding = new Padding(0, 0, 0, 3);
+            this.tlpPicAndDescriptionScenario.RowCount = 2;
+            this.tlpInteractiveSequence.SetRowSpan(this.tlpPicAndDescriptionScenario, 2);
+            this.tlpPicAndDescriptionScenario.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 66.56F));
+            this.tlpPicAndDescriptionScenario.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.44F));
+            this.tlpPicAndDescriptionScenario.Size = new System.Drawing.Size(410, 633);
+            this.tlpPicAndDescriptionScenario.TabIndex = 0;
 
             // gbDescriptionScenario
             appearance3.ForeColor = System.Drawing.Color.FromArgb(0, 99, 176);

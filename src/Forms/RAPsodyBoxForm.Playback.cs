@@ -87,7 +87,7 @@ namespace DrariRel.Forms
                     // by the catch, and the fields keep their previous values.
                     compensation = Convert.ToDouble(result.Replace(",", "."), new CultureInfo("en-US"));
                     // Goes through SafeThread because this can run off the UI thread.
-                    SharedFormsClasses.Controls.SafeThread.SetValue(numericUpDown1, (decimal)compensation);
+                    SharedFormsClasses.Controls.SafeThread.SetValue(numericUpDownCompensation, (decimal)compensation);
                     compensationAuto = compensation;
                 }
             }
@@ -250,7 +250,7 @@ namespace DrariRel.Forms
 
                                     // The offset currently in the spin box is applied to every row
                                     // of both tables.
-                                    compensation = (double)numericUpDown1.Value;   //actual compensation
+                                    compensation = (double)numericUpDownCompensation.Value;   //actual compensation
 
                                     cancel = ConvertdBtoVolSSH(dBcancel, compensation);
                                     verb = ConvertdBtoVolSSH(dBverb, compensation);

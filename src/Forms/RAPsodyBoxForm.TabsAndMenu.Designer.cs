@@ -529,7 +529,7 @@ namespace DrariRel.Forms
          this.splitContainerInteractive.Panel2.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.splitContainerInteractive)).EndInit();
          this.splitContainerInteractive.ResumeLayout(false);
-         this.panel3.ResumeLayout(false);
+         this.pnlButtonScenarios.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbButtonScenarios)).EndInit();
          this.gbButtonScenarios.ResumeLayout(false);
          this.tlpInteractiveSequence.ResumeLayout(false);
@@ -541,8 +541,8 @@ namespace DrariRel.Forms
          ((System.ComponentModel.ISupportInitialize)(this.gbActionScenario)).EndInit();
          this.gbActionScenario.ResumeLayout(false);
          this.gbActionScenario.PerformLayout();
-         ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
-         this.tableLayoutPanel2.ResumeLayout(false);
+         ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCompensation)).EndInit();
+         this.tlpPicAndDescriptionScenario.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbDescriptionScenario)).EndInit();
          this.gbDescriptionScenario.ResumeLayout(false);
          this.gbDescriptionScenario.PerformLayout();

@@ -681,7 +681,7 @@ namespace DrariRel.Forms
                 cbManual.Enabled = enable;
                 // The compensation value and its default button stay disabled unless manual
                 // compensation is checked.
-                numericUpDown1.Enabled = (enable && cbManual.Checked);
+                numericUpDownCompensation.Enabled = (enable && cbManual.Checked);
                 btnSetDefaultCompensation.Enabled = (enable && cbManual.Checked);
                 btnResetCompensation.Enabled = enable;
                 cbAirborneInteractive.Enabled = enable;

@@ -371,7 +371,7 @@ namespace DrariRel.Forms
         private Label lblVolumeCompensation;
         private Button btnSetDefaultCompensation;
         private CheckBox cbContactInteractive;
-        private NumericUpDown numericUpDown1;
+        private NumericUpDown numericUpDownCompensation;
         private CheckBox cbAuto;
         private CheckBox cbRepeatLoop;
         private CheckBox cbManual;
@@ -508,7 +508,7 @@ namespace DrariRel.Forms
         private Panel pnlMode;
         private Label lblTopMode;
         private TextBox txtTopMode;
-        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tlpPicAndDescriptionScenario;
         private TableLayoutPanel tlpPillars;
         private TableLayoutPanel pnlActionsPillars;
         private UltraGroupBox gbScenarios;
@@ -536,7 +536,7 @@ namespace DrariRel.Forms
         private SplitContainer splitContainerContinuousSignal;
         private Panel panel1;
         private SplitContainer splitContainerInteractive;
-        private Panel panel3;
+        private Panel pnlButtonScenarios;
         private SplitContainer splitContainerDemoSignal;
         private Panel panel2;
         private Label lblStep;

@@ -52,20 +52,20 @@ namespace DrariRel.Tests
                     {
                         driver.Invoke(() =>
                         {
-                            NumericUpDown compensation = driver.Control<NumericUpDown>("numericUpDown1");
+                            NumericUpDown compensation = driver.Control<NumericUpDown>("numericUpDownCompensation");
                             compensation.Select();
                             compensation.ActiveControl.Text = typed;
                         });
-                        driver.Call("numericUpDown1_KeyUp", null, new KeyEventArgs(Keys.Return));
-                        Assert.Equal(1000m, driver.Get(() => driver.Control<NumericUpDown>("numericUpDown1").Value));
+                        driver.Call("numericUpDownCompensation_KeyUp", null, new KeyEventArgs(Keys.Return));
+                        Assert.Equal(1000m, driver.Get(() => driver.Control<NumericUpDown>("numericUpDownCompensation").Value));
                     }
 
-                    driver.Invoke(() => driver.Control<NumericUpDown>("numericUpDown1").Value = 3.5m);
+                    driver.Invoke(() => driver.Control<NumericUpDown>("numericUpDownCompensation").Value = 3.5m);
                     driver.Click("btnSetDefaultCompensation");
                     FormDriver.WaitFor(() => Dialogs.Answer("Change default value compensation", "Yes"), 10000, "the question");
                     FormDriver.WaitFor(() => File.ReadAllText(compensationFile) == "2.5\n3.5\n", 10000, "the compensation on the box");
 
-                    driver.Invoke(() => driver.Control<NumericUpDown>("numericUpDown1").Value = 4.5m);
+                    driver.Invoke(() => driver.Control<NumericUpDown>("numericUpDownCompensation").Value = 4.5m);
                     driver.Click("btnSetDefaultCompensation");
                     FormDriver.WaitFor(() => Dialogs.Answer("Change default value compensation", "No"), 10000, "the question");
                     Assert.Equal("2.5\n3.5\n", File.ReadAllText(compensationFile));
