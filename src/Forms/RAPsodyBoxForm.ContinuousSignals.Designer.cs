@@ -23,16 +23,16 @@ namespace DrariRel.Forms
 						this.ultraTrackBarDemo.ValueObject = 50;
 						this.ultraTrackBarDemo.ValueChanged += new System.EventHandler(this.ultraTrackBar_ValueChanged);
 
-						this.label19.AutoSize = true;
-						this.label19.BackColor = System.Drawing.Color.White;
-						this.label19.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-						this.label19.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-						this.label19.Location = new System.Drawing.Point(8, 117);
-						this.label19.Margin = new System.Windows.Forms.Padding(3);
-						this.label19.Name = "label19";
-						this.label19.Size = new System.Drawing.Size(59, 16);
-						this.label19.TabIndex = 129;
-						this.label19.Text = "Volume :";
+						this.lblVolumeDemo.AutoSize = true;
+						this.lblVolumeDemo.BackColor = System.Drawing.Color.White;
+						this.lblVolumeDemo.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+						this.lblVolumeDemo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+						this.lblVolumeDemo.Location = new System.Drawing.Point(8, 117);
+						this.lblVolumeDemo.Margin = new System.Windows.Forms.Padding(3);
+						this.lblVolumeDemo.Name = "lblVolumeDemo";
+						this.lblVolumeDemo.Size = new System.Drawing.Size(59, 16);
+						this.lblVolumeDemo.TabIndex = 129;
+						this.lblVolumeDemo.Text = "Volume :";
 						// 
 						// cbAirborneDemo
 						// 
@@ -49,17 +49,17 @@ namespace DrariRel.Forms
 						this.cbAirborneDemo.Click += new System.EventHandler(this.cbAirborneDemo_Click);
 
 						// 
-						// panel4
+						// pnlPicDemoSignal
 						// 
-						this.panel4.Controls.Add(this.gbPicDemoSignal);
-						this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
-						this.panel4.Location = new System.Drawing.Point(0, 0);
-						this.panel4.Margin = new System.Windows.Forms.Padding(0);
-						this.panel4.Name = "panel4";
-						this.panel4.Padding = new System.Windows.Forms.Padding(0, 4, 4, 3);
-						this.tlpDemoSignals.SetRowSpan(this.panel4, 2);
-						this.panel4.Size = new System.Drawing.Size(419, 633);
-						this.panel4.TabIndex = 185;
+						this.pnlPicDemoSignal.Controls.Add(this.gbPicDemoSignal);
+						this.pnlPicDemoSignal.Dock = System.Windows.Forms.DockStyle.Fill;
+						this.pnlPicDemoSignal.Location = new System.Drawing.Point(0, 0);
+						this.pnlPicDemoSignal.Margin = new System.Windows.Forms.Padding(0);
+						this.pnlPicDemoSignal.Name = "pnlPicDemoSignal";
+						this.pnlPicDemoSignal.Padding = new System.Windows.Forms.Padding(0, 4, 4, 3);
+						this.tlpDemoSignals.SetRowSpan(this.pnlPicDemoSignal, 2);
+						this.pnlPicDemoSignal.Size = new System.Drawing.Size(419, 633);
+						this.pnlPicDemoSignal.TabIndex = 185;
 						// 
 						// gbPicDemoSignal
 						// 
@@ -118,7 +118,7 @@ namespace DrariRel.Forms
 						// 
 						// splitContainerContinuousSignal.Panel1
 						// 
-						this.splitContainerContinuousSignal.Panel1.Controls.Add(this.panel1);
+						this.splitContainerContinuousSignal.Panel1.Controls.Add(this.pnlTreeViewContinuousSignals);
 						// 
 						// splitContainerContinuousSignal.Panel2
 						// 
@@ -127,16 +127,16 @@ namespace DrariRel.Forms
 						this.splitContainerContinuousSignal.SplitterDistance = 268;
 						this.splitContainerContinuousSignal.TabIndex = 3;
 						// 
-						// panel1
+						// pnlTreeViewContinuousSignals
 						// 
-						this.panel1.Controls.Add(this.gbTreeViewContinuousSignals);
-						this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-						this.panel1.Location = new System.Drawing.Point(0, 0);
-						this.panel1.Margin = new System.Windows.Forms.Padding(0);
-						this.panel1.Name = "panel1";
-						this.panel1.Padding = new System.Windows.Forms.Padding(4, 4, 4, 3);
-						this.panel1.Size = new System.Drawing.Size(268, 633);
-						this.panel1.TabIndex = 0;
+						this.pnlTreeViewContinuousSignals.Controls.Add(this.gbTreeViewContinuousSignals);
+						this.pnlTreeViewContinuousSignals.Dock = System.Windows.Forms.DockStyle.Fill;
+						this.pnlTreeViewContinuousSignals.Location = new System.Drawing.Point(0, 0);
+						this.pnlTreeViewContinuousSignals.Margin = new System.Windows.Forms.Padding(0);
+						this.pnlTreeViewContinuousSignals.Name = "pnlTreeViewContinuousSignals";
+						this.pnlTreeViewContinuousSignals.Padding = new System.Windows.Forms.Padding(4, 4, 4, 3);
+						this.pnlTreeViewContinuousSignals.Size = new System.Drawing.Size(268, 633);
+						this.pnlTreeViewContinuousSignals.TabIndex = 0;
 						// 
 						// gbTreeViewContinuousSignals
 						// 
@@ -188,7 +188,7 @@ namespace DrariRel.Forms
 						this.tlpContinuousSignals.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
 						this.tlpContinuousSignals.Controls.Add(this.gbDescriptionWavContinuousSignals, 1, 1);
 						this.tlpContinuousSignals.Controls.Add(this.gbActionContinuousSignal, 1, 0);
-						this.tlpContinuousSignals.Controls.Add(this.panel5, 0, 0);
+						this.tlpContinuousSignals.Controls.Add(this.pnlPicContinuousSignal, 0, 0);
 						this.tlpContinuousSignals.Dock = System.Windows.Forms.DockStyle.Fill;
 						this.tlpContinuousSignals.Location = new System.Drawing.Point(0, 0);
 						this.tlpContinuousSignals.Margin = new System.Windows.Forms.Padding(0);
@@ -413,7 +413,7 @@ namespace DrariRel.Forms
 						this.gbActionContinuousSignal.Controls.Add(this.maskedTBVolumeContinuous);
 						this.gbActionContinuousSignal.Controls.Add(this.cbContactContinuous);
 						this.gbActionContinuousSignal.Controls.Add(this.ultraTrackBarContinuous);
-						this.gbActionContinuousSignal.Controls.Add(this.label21);
+						this.gbActionContinuousSignal.Controls.Add(this.lblVolumeContinuous);
 						this.gbActionContinuousSignal.Controls.Add(this.cbAirborneContinuous);
 						this.gbActionContinuousSignal.Dock = System.Windows.Forms.DockStyle.Fill;
 						this.gbActionContinuousSignal.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -623,18 +623,18 @@ namespace DrariRel.Forms
 						this.ultraTrackBarContinuous.ValueObject = 50;
 						this.ultraTrackBarContinuous.ValueChanged += new System.EventHandler(this.ultraTrackBar_ValueChanged);
 						// 
-						// label21
+						// lblVolumeContinuous
 						// 
-						this.label21.AutoSize = true;
-						this.label21.BackColor = System.Drawing.Color.White;
-						this.label21.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-						this.label21.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-						this.label21.Location = new System.Drawing.Point(8, 117);
-						this.label21.Margin = new System.Windows.Forms.Padding(3);
-						this.label21.Name = "label21";
-						this.label21.Size = new System.Drawing.Size(59, 16);
-						this.label21.TabIndex = 129;
-						this.label21.Text = "Volume :";
+						this.lblVolumeContinuous.AutoSize = true;
+						this.lblVolumeContinuous.BackColor = System.Drawing.Color.White;
+						this.lblVolumeContinuous.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+						this.lblVolumeContinuous.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+						this.lblVolumeContinuous.Location = new System.Drawing.Point(8, 117);
+						this.lblVolumeContinuous.Margin = new System.Windows.Forms.Padding(3);
+						this.lblVolumeContinuous.Name = "lblVolumeContinuous";
+						this.lblVolumeContinuous.Size = new System.Drawing.Size(59, 16);
+						this.lblVolumeContinuous.TabIndex = 129;
+						this.lblVolumeContinuous.Text = "Volume :";
 						// 
 						// cbAirborneContinuous
 						// 
@@ -650,17 +650,17 @@ namespace DrariRel.Forms
 						this.cbAirborneContinuous.UseVisualStyleBackColor = false;
 						this.cbAirborneContinuous.Click += new System.EventHandler(this.cbAirborneContinuous_Click);
 						// 
-						// panel5
+						// pnlPicContinuousSignal
 						// 
-						this.panel5.Controls.Add(this.gbPicContinuousSignal);
-						this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
-						this.panel5.Location = new System.Drawing.Point(0, 0);
-						this.panel5.Margin = new System.Windows.Forms.Padding(0);
-						this.panel5.Name = "panel5";
-						this.panel5.Padding = new System.Windows.Forms.Padding(0, 4, 4, 3);
-						this.tlpContinuousSignals.SetRowSpan(this.panel5, 2);
-						this.panel5.Size = new System.Drawing.Size(420, 633);
-						this.panel5.TabIndex = 182;
+						this.pnlPicContinuousSignal.Controls.Add(this.gbPicContinuousSignal);
+						this.pnlPicContinuousSignal.Dock = System.Windows.Forms.DockStyle.Fill;
+						this.pnlPicContinuousSignal.Location = new System.Drawing.Point(0, 0);
+						this.pnlPicContinuousSignal.Margin = new System.Windows.Forms.Padding(0);
+						this.pnlPicContinuousSignal.Name = "pnlPicContinuousSignal";
+						this.pnlPicContinuousSignal.Padding = new System.Windows.Forms.Padding(0, 4, 4, 3);
+						this.tlpContinuousSignals.SetRowSpan(this.pnlPicContinuousSignal, 2);
+						this.pnlPicContinuousSignal.Size = new System.Drawing.Size(420, 633);
+						this.pnlPicContinuousSignal.TabIndex = 182;
 						// 
 						// gbPicContinuousSignal
 						// 
@@ -706,29 +706,29 @@ namespace DrariRel.Forms
 						// 
 						// ultraTabPage_Pillars
 						// 
-						this.ultraTabPage_Pillars.Controls.Add(this.tableLayoutPanel1);
+						this.ultraTabPage_Pillars.Controls.Add(this.tlpPillarsPage);
 						this.ultraTabPage_Pillars.Location = new System.Drawing.Point(-10000, -10000);
 						this.ultraTabPage_Pillars.Name = "ultraTabPage_Pillars";
 						this.ultraTabPage_Pillars.Size = new System.Drawing.Size(1004, 633);
 						// 
-						// tableLayoutPanel1
+						// tlpPillarsPage
 						// 
-						this.tableLayoutPanel1.BackColor = System.Drawing.SystemColors.Control;
-						this.tableLayoutPanel1.ColumnCount = 3;
-						this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 111F));
-						this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-						this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 282F));
-						this.tableLayoutPanel1.Controls.Add(this.gbPillars, 0, 0);
-						this.tableLayoutPanel1.Controls.Add(this.pnlMiddlePillars, 1, 0);
-						this.tableLayoutPanel1.Controls.Add(this.pnlActionsPillars, 2, 0);
-						this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-						this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-						this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-						this.tableLayoutPanel1.Padding = new System.Windows.Forms.Padding(4);
-						this.tableLayoutPanel1.RowCount = 1;
-						this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-						this.tableLayoutPanel1.Size = new System.Drawing.Size(1004, 633);
-						this.tableLayoutPanel1.TabIndex = 0;
+						this.tlpPillarsPage.BackColor = System.Drawing.SystemColors.Control;
+						this.tlpPillarsPage.ColumnCount = 3;
+						this.tlpPillarsPage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 111F));
+						this.tlpPillarsPage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+						this.tlpPillarsPage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 282F));
+						this.tlpPillarsPage.Controls.Add(this.gbPillars, 0, 0);
+						this.tlpPillarsPage.Controls.Add(this.pnlMiddlePillars, 1, 0);
+						this.tlpPillarsPage.Controls.Add(this.pnlActionsPillars, 2, 0);
+						this.tlpPillarsPage.Dock = System.Windows.Forms.DockStyle.Fill;
+						this.tlpPillarsPage.Location = new System.Drawing.Point(0, 0);
+						this.tlpPillarsPage.Name = "tlpPillarsPage";
+						this.tlpPillarsPage.Padding = new System.Windows.Forms.Padding(4);
+						this.tlpPillarsPage.RowCount = 1;
+						this.tlpPillarsPage.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+						this.tlpPillarsPage.Size = new System.Drawing.Size(1004, 633);
+						this.tlpPillarsPage.TabIndex = 0;
 						// 
 						// gbPillars
 						// 

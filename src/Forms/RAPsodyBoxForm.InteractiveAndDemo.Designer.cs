@@ -437,23 +437,23 @@ namespace DrariRel.Forms
             this.splitContainerDemoSignal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainerDemoSignal.Location = new System.Drawing.Point(0, 0);
             this.splitContainerDemoSignal.Name = "splitContainerDemoSignal";
-            this.splitContainerDemoSignal.Panel1.Controls.Add(this.panel2);
+            this.splitContainerDemoSignal.Panel1.Controls.Add(this.pnlTreeViewDemoSignals);
             this.splitContainerDemoSignal.Panel2.Controls.Add(this.tlpDemoSignals);
             this.splitContainerDemoSignal.Size = new System.Drawing.Size(1004, 633);
             this.splitContainerDemoSignal.SplitterDistance = 268;
             this.splitContainerDemoSignal.TabIndex = 2;
 
             //
-            // panel2
+            // pnlTreeViewDemoSignals
             //
-            this.panel2.Controls.Add(this.gbTreeViewDemoSignals);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Margin = new System.Windows.Forms.Padding(0);
-            this.panel2.Name = "panel2";
-            this.panel2.Padding = new Padding(4, 4, 4, 3);
-            this.panel2.Size = new System.Drawing.Size(268, 633);
-            this.panel2.TabIndex = 0;
+            this.pnlTreeViewDemoSignals.Controls.Add(this.gbTreeViewDemoSignals);
+            this.pnlTreeViewDemoSignals.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlTreeViewDemoSignals.Location = new System.Drawing.Point(0, 0);
+            this.pnlTreeViewDemoSignals.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlTreeViewDemoSignals.Name = "pnlTreeViewDemoSignals";
+            this.pnlTreeViewDemoSignals.Padding = new Padding(4, 4, 4, 3);
+            this.pnlTreeViewDemoSignals.Size = new System.Drawing.Size(268, 633);
+            this.pnlTreeViewDemoSignals.TabIndex = 0;
 
             // 
             // gbTreeViewDemoSignals
@@ -505,7 +505,7 @@ namespace DrariRel.Forms
             this.tlpDemoSignals.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tlpDemoSignals.Controls.Add(this.gbDescriptionWavDemoSignals, 1, 1);
             this.tlpDemoSignals.Controls.Add(this.gbActionDemoSignal, 1, 0);
-            this.tlpDemoSignals.Controls.Add(this.panel4, 0, 0);
+            this.tlpDemoSignals.Controls.Add(this.pnlPicDemoSignal, 0, 0);
             this.tlpDemoSignals.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpDemoSignals.Location = new System.Drawing.Point(0, 0);
             this.tlpDemoSignals.Name = "tlpDemoSignals";
@@ -718,7 +718,7 @@ namespace DrariRel.Forms
             this.gbActionDemoSignal.Controls.Add(this.maskedTBVolumeDemo);
             this.gbActionDemoSignal.Controls.Add(this.cbContactDemo);
             this.gbActionDemoSignal.Controls.Add(this.ultraTrackBarDemo);
-            this.gbActionDemoSignal.Controls.Add(this.label19);
+            this.gbActionDemoSignal.Controls.Add(this.lblVolumeDemo);
             this.gbActionDemoSignal.Controls.Add(this.cbAirborneDemo);
             this.gbActionDemoSignal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbActionDemoSignal.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -484,7 +484,7 @@ namespace DrariRel.Forms
             this.gbActionsPillars.Controls.Add(this.lblSoundPlayedPillarsTop);
             this.gbActionsPillars.Controls.Add(this.btnZoomSignalPillars);
             this.gbActionsPillars.Controls.Add(this.lblOutputPillars);
-            this.gbActionsPillars.Controls.Add(this.label44);
+            this.gbActionsPillars.Controls.Add(this.lblVolumePillars);
             this.gbActionsPillars.Controls.Add(this.lblOutputPillarsTop);
             this.gbActionsPillars.Controls.Add(this.maskedTBVolumePillars);
             this.gbActionsPillars.Controls.Add(this.lblSoundPlayedPillars);
@@ -650,17 +650,17 @@ namespace DrariRel.Forms
             this.lblOutputPillars.Visible = false;
             this.lblOutputPillars.TextChanged += new System.EventHandler(this.lblOutputPillars_TextChanged);
             //
-            // label44
+            // lblVolumePillars
             //
-            this.label44.AutoSize = true;
-            this.label44.BackColor = System.Drawing.Color.White;
-            this.label44.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label44.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.label44.Location = new System.Drawing.Point(8, 79);
-            this.label44.Name = "label44";
-            this.label44.Size = new System.Drawing.Size(53, 16);
-            this.label44.TabIndex = 1;
-            this.label44.Text = "Volume";
+            this.lblVolumePillars.AutoSize = true;
+            this.lblVolumePillars.BackColor = System.Drawing.Color.White;
+            this.lblVolumePillars.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVolumePillars.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.lblVolumePillars.Location = new System.Drawing.Point(8, 79);
+            this.lblVolumePillars.Name = "lblVolumePillars";
+            this.lblVolumePillars.Size = new System.Drawing.Size(53, 16);
+            this.lblVolumePillars.TabIndex = 1;
+            this.lblVolumePillars.Text = "Volume";
             //
             // lblOutputPillarsTop
             //
@@ -747,7 +747,7 @@ namespace DrariRel.Forms
             this.gbInfosFileWavPillars.Controls.Add(this.lblFileSize_Pillars);
             this.gbInfosFileWavPillars.Controls.Add(this.lblSamplerate_Pillars);
             this.gbInfosFileWavPillars.Controls.Add(this.lblDuration_PillarsTop);
-            this.gbInfosFileWavPillars.Controls.Add(this.label63);
+            this.gbInfosFileWavPillars.Controls.Add(this.lblSamplerate_PillarsTop);
             this.gbInfosFileWavPillars.Controls.Add(this.lblDuration_Pillars);
             this.gbInfosFileWavPillars.Controls.Add(this.lblPrecision_Pillars);
             this.gbInfosFileWavPillars.Controls.Add(this.lblBitRate_PillarsTop);
@@ -865,18 +865,18 @@ namespace DrariRel.Forms
             this.lblDuration_PillarsTop.TabIndex = 6;
             this.lblDuration_PillarsTop.Text = "Duration :";
             //
-            // label63
+            // lblSamplerate_PillarsTop
             //
-            this.label63.AutoSize = true;
-            this.label63.BackColor = System.Drawing.Color.White;
-            this.label63.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label63.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.label63.Location = new System.Drawing.Point(8, 175);
-            this.label63.Margin = new System.Windows.Forms.Padding(3);
-            this.label63.Name = "label63";
-            this.label63.Size = new System.Drawing.Size(81, 16);
-            this.label63.TabIndex = 2;
-            this.label63.Text = "Samplerate :";
+            this.lblSamplerate_PillarsTop.AutoSize = true;
+            this.lblSamplerate_PillarsTop.BackColor = System.Drawing.Color.White;
+            this.lblSamplerate_PillarsTop.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSamplerate_PillarsTop.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.lblSamplerate_PillarsTop.Location = new System.Drawing.Point(8, 175);
+            this.lblSamplerate_PillarsTop.Margin = new System.Windows.Forms.Padding(3);
+            this.lblSamplerate_PillarsTop.Name = "lblSamplerate_PillarsTop";
+            this.lblSamplerate_PillarsTop.Size = new System.Drawing.Size(81, 16);
+            this.lblSamplerate_PillarsTop.TabIndex = 2;
+            this.lblSamplerate_PillarsTop.Text = "Samplerate :";
             //
             // lblDuration_Pillars
             //

@@ -554,7 +554,7 @@ namespace DrariRel.Forms
          this.splitContainerDemoSignal.Panel2.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.splitContainerDemoSignal)).EndInit();
          this.splitContainerDemoSignal.ResumeLayout(false);
-         this.panel2.ResumeLayout(false);
+         this.pnlTreeViewDemoSignals.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbTreeViewDemoSignals)).EndInit();
          this.gbTreeViewDemoSignals.ResumeLayout(false);
          this.tlpDemoSignals.ResumeLayout(false);
@@ -565,7 +565,7 @@ namespace DrariRel.Forms
          this.gbActionDemoSignal.ResumeLayout(false);
          this.gbActionDemoSignal.PerformLayout();
          ((System.ComponentModel.ISupportInitialize)(this.ultraTrackBarDemo)).EndInit();
-         this.panel4.ResumeLayout(false);
+         this.pnlPicDemoSignal.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbPicDemoSignal)).EndInit();
          this.gbPicDemoSignal.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.picSignalDemo)).EndInit();
@@ -574,7 +574,7 @@ namespace DrariRel.Forms
          this.splitContainerContinuousSignal.Panel2.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.splitContainerContinuousSignal)).EndInit();
          this.splitContainerContinuousSignal.ResumeLayout(false);
-         this.panel1.ResumeLayout(false);
+         this.pnlTreeViewContinuousSignals.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbTreeViewContinuousSignals)).EndInit();
          this.gbTreeViewContinuousSignals.ResumeLayout(false);
          this.tlpContinuousSignals.ResumeLayout(false);
@@ -585,12 +585,12 @@ namespace DrariRel.Forms
          this.gbActionContinuousSignal.ResumeLayout(false);
          this.gbActionContinuousSignal.PerformLayout();
          ((System.ComponentModel.ISupportInitialize)(this.ultraTrackBarContinuous)).EndInit();
-         this.panel5.ResumeLayout(false);
+         this.pnlPicContinuousSignal.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbPicContinuousSignal)).EndInit();
          this.gbPicContinuousSignal.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.picSignalContinuous)).EndInit();
          this.ultraTabPage_Pillars.ResumeLayout(false);
-         this.tableLayoutPanel1.ResumeLayout(false);
+         this.tlpPillarsPage.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.gbPillars)).EndInit();
          this.gbPillars.ResumeLayout(false);
          this.tlpPillars.ResumeLayout(false);
