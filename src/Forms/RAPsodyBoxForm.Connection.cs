@@ -334,7 +334,7 @@ namespace DrariRel.Forms
             // Connect uses isPCConnectedToInternet to decide whether the Extranet registration is
             // checked.
             isPCConnectedToInternet = Utils.NetworkConnectionStatus();
-            SafeThread.SetImage(pictureBox1,
+            SafeThread.SetImage(picBoxCheckInternet,
                 isPCConnectedToInternet ? Resources.check
                                     : Resources.error);
             SafeThread.InvokeMethod(this, this.Refresh, false);
@@ -874,7 +874,7 @@ namespace DrariRel.Forms
             SafeThread.SetVisibility(lblWaitUpdate, visible);
             SafeThread.SetText(lblWaitUpdate, message);
             SafeThread.SetVisibility(picWaitUpdate, visible);
-            SafeThread.SetVisibility(progressBar1, visible);
+            SafeThread.SetVisibility(progressBarUpdate, visible);
             SafeThread.InvokeMethod(this, this.Refresh, false);
         }
 
@@ -903,9 +903,9 @@ namespace DrariRel.Forms
         /// <param name="visible">Bool</param>
         private void VisiblePnlBottom(bool visible)
         {
-            SafeThread.SetVisibility(pictureBox2, visible);
+            SafeThread.SetVisibility(picWaitWavDownload, visible);
             SafeThread.SetVisibility(pnlLabelStatus, visible);
-            SafeThread.SetVisibility(progressBar1, visible);
+            SafeThread.SetVisibility(progressBarUpdate, visible);
         }
     }
 }

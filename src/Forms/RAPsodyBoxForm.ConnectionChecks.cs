@@ -201,27 +201,27 @@ namespace DrariRel.Forms
         {
             if (!InvokeRequired)
             {
-                icon1.Visible = false;
-                icon2.Visible = false;
-                icon3.Visible = false;
-                icon4.Visible = false;
-                icon5.Visible = false;
-                tb1.Visible = false;
-                tb2.Visible = false;
-                tb3.Visible = false;
-                tb4.Visible = false;
-                tb5.Visible = false;
-                icon1.Image = Properties.Resources.status_question;
-                icon2.Image = Properties.Resources.status_question;
-                icon3.Image = Properties.Resources.status_question;
-                icon4.Image = Properties.Resources.status_question;
-                icon5.Image = Properties.Resources.status_question;
+                picStatus1.Visible = false;
+                picStatus2.Visible = false;
+                picStatus3.Visible = false;
+                picStatus4.Visible = false;
+                picStatus5.Visible = false;
+                txtStatus1.Visible = false;
+                txtStatus2.Visible = false;
+                txtStatus3.Visible = false;
+                txtStatus4.Visible = false;
+                txtStatus5.Visible = false;
+                picStatus1.Image = Properties.Resources.status_question;
+                picStatus2.Image = Properties.Resources.status_question;
+                picStatus3.Image = Properties.Resources.status_question;
+                picStatus4.Image = Properties.Resources.status_question;
+                picStatus5.Image = Properties.Resources.status_question;
                 // "-" marks a slot as free for InitTextBoxAndIcon, so reset must restore it.
-                tb1.Text = "-";
-                tb2.Text = "-";
-                tb3.Text = "-";
-                tb4.Text = "-";
-                tb5.Text = "-";
+                txtStatus1.Text = "-";
+                txtStatus2.Text = "-";
+                txtStatus3.Text = "-";
+                txtStatus4.Text = "-";
+                txtStatus5.Text = "-";
             }
             else
             {
@@ -242,28 +242,28 @@ namespace DrariRel.Forms
         {
             if (!InvokeRequired)
             {
-                // Slots are tried in order tb1 to tb5. A slot is free when its text is "-". An
+                // Slots are tried in order txtStatus1 to txtStatus5. A slot is free when its text is "-". An
                 // earlier free slot wins over the textBox passed in. When all five are taken and
                 // none matches textBox, nothing is shown.
-                if (tb1.Text.Equals("-") || (textBox != null && textBox == tb1))
+                if (txtStatus1.Text.Equals("-") || (textBox != null && textBox == txtStatus1))
                 {
-                    SetTextBoxAndImage(tb1, icon1, text, status);
+                    SetTextBoxAndImage(txtStatus1, picStatus1, text, status);
                 }
-                else if (tb2.Text.Equals("-") || (textBox != null && textBox == tb2))
+                else if (txtStatus2.Text.Equals("-") || (textBox != null && textBox == txtStatus2))
                 {
-                    SetTextBoxAndImage(tb2, icon2, text, status);
+                    SetTextBoxAndImage(txtStatus2, picStatus2, text, status);
                 }
-                else if (tb3.Text.Equals("-") || (textBox != null && textBox == tb3))
+                else if (txtStatus3.Text.Equals("-") || (textBox != null && textBox == txtStatus3))
                 {
-                    SetTextBoxAndImage(tb3, icon3, text, status);
+                    SetTextBoxAndImage(txtStatus3, picStatus3, text, status);
                 }
-                else if (tb4.Text.Equals("-") || (textBox != null && textBox == tb4))
+                else if (txtStatus4.Text.Equals("-") || (textBox != null && textBox == txtStatus4))
                 {
-                    SetTextBoxAndImage(tb4, icon4, text, status);
+                    SetTextBoxAndImage(txtStatus4, picStatus4, text, status);
                 }
-                else if (tb5.Text.Equals("-") || (textBox != null && textBox == tb5))
+                else if (txtStatus5.Text.Equals("-") || (textBox != null && textBox == txtStatus5))
                 {
-                    SetTextBoxAndImage(tb5, icon5, text, status);
+                    SetTextBoxAndImage(txtStatus5, picStatus5, text, status);
                 }
             }
             else

@@ -440,11 +440,11 @@ namespace DrariRel.Forms {
         }
 
         private void EditTagImageStatus() {
-            icon1.Tag = STATUS_ICON.QUESTION;
-            icon2.Tag = STATUS_ICON.QUESTION;
-            icon3.Tag = STATUS_ICON.QUESTION;
-            icon4.Tag = STATUS_ICON.QUESTION;
-            icon5.Tag = STATUS_ICON.QUESTION;
+            picStatus1.Tag = STATUS_ICON.QUESTION;
+            picStatus2.Tag = STATUS_ICON.QUESTION;
+            picStatus3.Tag = STATUS_ICON.QUESTION;
+            picStatus4.Tag = STATUS_ICON.QUESTION;
+            picStatus5.Tag = STATUS_ICON.QUESTION;
         }
         private void CopyFilesSelectedInRAPsodyBox(Object parameters) {
             // The parameter is the object array built by AddFileInRapsodyBox, with the list of

@@ -436,7 +436,7 @@ namespace DrariRel.Forms
 					SafeThread.SetVisibility(pnlLabelStatus, visible);
 				}
 
-				SafeThread.SetVisibility(progressBar1, visible);
+				SafeThread.SetVisibility(progressBarUpdate, visible);
 				SafeThread.InvokeMethod(this, Refresh, false);
 			}
 		}
@@ -448,10 +448,10 @@ namespace DrariRel.Forms
 		{
 			try
 			{
-				SafeThread.SetMinimumValue(progressBar1, min);
+				SafeThread.SetMinimumValue(progressBarUpdate, min);
 				// max must fit in an int; the cast does not check the range.
-				SafeThread.SetMaximumValue(progressBar1, (int)max);
-				SafeThread.SetValue(progressBar1, value);
+				SafeThread.SetMaximumValue(progressBarUpdate, (int)max);
+				SafeThread.SetValue(progressBarUpdate, value);
 			}
 			catch (Exception e)
 			{
@@ -470,10 +470,10 @@ namespace DrariRel.Forms
 			// The animated picture is shown only while the panel is visible and a wav copy or
 			// decompression is running.
 			bool waitCopyWav = Utils.WaitUpdateWavFilesFtpServer || Utils.p_waitDecompress;
-			SafeThread.SetVisibility(pictureBox2, pnlLabelStatus.Visible && waitCopyWav);
-			SafeThread.InvokeMethod(pictureBox2, pictureBox2.BringToFront);
+			SafeThread.SetVisibility(picWaitWavDownload, pnlLabelStatus.Visible && waitCopyWav);
+			SafeThread.InvokeMethod(picWaitWavDownload, picWaitWavDownload.BringToFront);
 
-			if (pictureBox2.Visible)
+			if (picWaitWavDownload.Visible)
 			{
 				SafeThread.StartThread(ThreadShowPicture);
 			}

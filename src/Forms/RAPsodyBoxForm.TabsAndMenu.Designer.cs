@@ -512,14 +512,14 @@ namespace DrariRel.Forms
 
          this.ultraTabPageConnection.ResumeLayout(false);
          this.ultraTabPageConnection.PerformLayout();
-         ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picWaitWavDownload)).EndInit();
          this.pnlLabelStatus.ResumeLayout(false);
-         ((System.ComponentModel.ISupportInitialize)(this.icon5)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.icon3)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.icon4)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.icon2)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.icon1)).EndInit();
-         ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picStatus5)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picStatus3)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picStatus4)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picStatus2)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picStatus1)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.picBoxCheckInternet)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.picWaitUpdate)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.picLoading)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.picBoxCheckConnection)).EndInit();

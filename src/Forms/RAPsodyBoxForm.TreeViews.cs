@@ -157,25 +157,25 @@ namespace DrariRel.Forms
             // after it are not checked.
             try
             {
-                if (tb1.Text.Equals(downloadingWavFilesInTreeviews) && icon1.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                if (txtStatus1.Text.Equals(downloadingWavFilesInTreeviews) && picStatus1.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb1);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, txtStatus1);
                 }
-                else if (tb2.Text.Equals(downloadingWavFilesInTreeviews) && icon2.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (txtStatus2.Text.Equals(downloadingWavFilesInTreeviews) && picStatus2.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb2);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, txtStatus2);
                 }
-                else if (tb3.Text.Equals(downloadingWavFilesInTreeviews) && icon3.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (txtStatus3.Text.Equals(downloadingWavFilesInTreeviews) && picStatus3.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb3);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, txtStatus3);
                 }
-                else if (tb4.Text.Equals(downloadingWavFilesInTreeviews) && icon4.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (txtStatus4.Text.Equals(downloadingWavFilesInTreeviews) && picStatus4.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb4);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, txtStatus4);
                 }
-                else if (tb5.Text.Equals(downloadingWavFilesInTreeviews) && icon5.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
+                else if (txtStatus5.Text.Equals(downloadingWavFilesInTreeviews) && picStatus5.Tag.Equals(Enums.STATUS_ICON.UNCHECKED))
                 {
-                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, tb5);
+                    this.InitTextBoxAndIcon(downloadingWavFilesInTreeviews, Enums.STATUS_ICON.CHECKED, txtStatus5);
                 }
             }
             catch (Exception)

@@ -146,8 +146,8 @@ namespace DrariRel.Forms
 			// Icons and text boxes are paired by index.
 			if (!this.InvokeRequired)
 			{
-				List<PictureBox> picBox = new List<PictureBox> { icon1, icon2, icon3, icon4, icon5 };
-				List<TextBox> txtBox = new List<TextBox> { tb1, tb2, tb3, tb4, tb5 };
+				List<PictureBox> picBox = new List<PictureBox> { picStatus1, picStatus2, picStatus3, picStatus4, picStatus5 };
+				List<TextBox> txtBox = new List<TextBox> { txtStatus1, txtStatus2, txtStatus3, txtStatus4, txtStatus5 };
 
 				for (int i = 0; i < picBox.Count; i++)
 				{
@@ -221,10 +221,10 @@ namespace DrariRel.Forms
 				// Bobs the picture 25 px above and below Size.Height - 252 every 500 ms, or 10 px
 				// while the progress bar shows. With a height of 800 it alternates between 573 and
 				// 523.
-				if (!progressBar1.Visible)
-					pictureBox2.SetLocation(new Point(pictureBox2.Location.X, Size.Height - 252 + ((variation == true) ? 25 : -25)));
+				if (!progressBarUpdate.Visible)
+					picWaitWavDownload.SetLocation(new Point(picWaitWavDownload.Location.X, Size.Height - 252 + ((variation == true) ? 25 : -25)));
 				else
-					pictureBox2.SetLocation(new Point(pictureBox2.Location.X, Size.Height - 252 + ((variation == true) ? 10 : -10)));
+					picWaitWavDownload.SetLocation(new Point(picWaitWavDownload.Location.X, Size.Height - 252 + ((variation == true) ? 10 : -10)));
 
 				variation = !variation;
 
@@ -232,7 +232,7 @@ namespace DrariRel.Forms
 			}
 
 			// Hidden once both the download and decompression flags are cleared.
-			pictureBox2.SetVisibility(false);
+			picWaitWavDownload.SetVisibility(false);
 			lblWaitUpdate.SetVisibility(false);
 			picWaitUpdate.SetVisibility(false);
 		}
@@ -356,9 +356,9 @@ namespace DrariRel.Forms
 			finally
 			{
 				// Runs on success and on error so the bar never stays shown.
-				progressBar1.SetVisibility(false);
+				progressBarUpdate.SetVisibility(false);
 
-				this.InvokeMethod(new ThreadStart(progressBar1.Refresh), false);
+				this.InvokeMethod(new ThreadStart(progressBarUpdate.Refresh), false);
 			}
 		}
 
@@ -587,9 +587,9 @@ namespace DrariRel.Forms
 			else
 			{
 				// Out-of-range values are dropped instead of reaching the progress bar.
-				if (value <= progressBar1.Maximum && value >= progressBar1.Minimum)
+				if (value <= progressBarUpdate.Maximum && value >= progressBarUpdate.Minimum)
 				{
-					progressBar1.SetValue(value);
+					progressBarUpdate.SetValue(value);
 				}
 			}
 		}
@@ -603,9 +603,9 @@ namespace DrariRel.Forms
 			else
 			{
 				// The value is set last so it applies within the new range.
-				progressBar1.SetMinimumValue(min);
-				progressBar1.SetMaximumValue(max);
-				progressBar1.SetValue(value);
+				progressBarUpdate.SetMinimumValue(min);
+				progressBarUpdate.SetMaximumValue(max);
+				progressBarUpdate.SetValue(value);
 			}
 		}
 

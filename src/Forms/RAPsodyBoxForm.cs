@@ -547,22 +547,22 @@ namespace DrariRel.Forms
         private PictureBox picLoading;
         private Panel pnlDescriptionWavInteractive;
         private Panel pnlActionScenario;
-        private PictureBox pictureBox1;
+        private PictureBox picBoxCheckInternet;
         private ToolStripMenuItem LicensetoolStripMenuItem;
         private ToolStripMenuItem toolStripMenuItem1;
-        private TextBox tb3;
-        private TextBox tb2;
-        private PictureBox icon3;
-        private PictureBox icon2;
-        private PictureBox icon1;
-        private TextBox tb1;
-        private TextBox tb5;
-        private TextBox tb4;
-        private PictureBox icon5;
-        private PictureBox icon4;
+        private TextBox txtStatus3;
+        private TextBox txtStatus2;
+        private PictureBox picStatus3;
+        private PictureBox picStatus2;
+        private PictureBox picStatus1;
+        private TextBox txtStatus1;
+        private TextBox txtStatus5;
+        private TextBox txtStatus4;
+        private PictureBox picStatus5;
+        private PictureBox picStatus4;
         private PictureBox picWaitUpdate;
         private Label lblWaitUpdate;
-        private ProgressBar progressBar1;
+        private ProgressBar progressBarUpdate;
         private Panel pnlLabelStatus;
         private Label lblBluetooth;
         private Button btnAddDescription;
@@ -580,7 +580,7 @@ namespace DrariRel.Forms
         private Button btnDeleteContinuous;
         private Button btnDeletePillars;
         private Label lblDeviceNotRegistered;
-        private PictureBox pictureBox2;
+        private PictureBox picWaitWavDownload;
         private Label lblRAPsodyBoxNotRegistered;
         #endregion
 
@@ -667,8 +667,8 @@ namespace DrariRel.Forms
 
             //picBox
             picBoxCheckConnection.Parent = picBoxConnection;
-            pictureBox1.Parent = picBoxConnection;
-            pictureBox2.Parent = picBoxConnection;
+            picBoxCheckInternet.Parent = picBoxConnection;
+            picWaitWavDownload.Parent = picBoxConnection;
 
             //label
             lblUpdateStatus.Parent = pnlLabelStatus;
@@ -788,7 +788,7 @@ namespace DrariRel.Forms
                         // The status text and progress bar are reset whether the download
                         // succeeded or failed.
                         lblUpdateStatus.Text = string.Empty;
-                        progressBar1.Visible = false;
+                        progressBarUpdate.Visible = false;
 
                         SetCursors(Cursors.Default);
                     }

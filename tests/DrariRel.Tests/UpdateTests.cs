@@ -124,11 +124,11 @@ namespace DrariRel.Tests
                     driver.Click("btnConnect");
                     FormDriver.WaitFor(() => Dialogs.Answer("An update of the WAV files is available", "Yes"), 30000, "the question of the WAV update");
                     // The row of the WAV copy in the connection's status list, once the copy has ended.
-                    System.Func<int> row = () => driver.Get(() => Enumerable.Range(1, 5).FirstOrDefault(i => driver.Control<TextBox>("tb" + i).Text == "WAV files up to date."));
+                    System.Func<int> row = () => driver.Get(() => Enumerable.Range(1, 5).FirstOrDefault(i => driver.Control<TextBox>("txtStatus" + i).Text == "WAV files up to date."));
                     FormDriver.WaitFor(() => row() != 0, 60000, "the end of the copy");
                     driver.WaitConnected();
 
-                    Assert.Equal(DrariRel.Enums.STATUS_ICON.UNCHECKED, driver.Get(() => driver.Control<PictureBox>("icon" + row()).Tag));
+                    Assert.Equal(DrariRel.Enums.STATUS_ICON.UNCHECKED, driver.Get(() => driver.Control<PictureBox>("picStatus" + row()).Tag));
                     Assert.Equal("version: 101900", File.ReadAllText(versionLog).Trim());
                 }
             }
