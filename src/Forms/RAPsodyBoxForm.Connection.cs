@@ -345,9 +345,9 @@ namespace DrariRel.Forms
         /// </summary>
         private void InitVar()
         {
-            // Every menuStrip1 item must be a ToolStripMenuItem, because any other item type makes
+            // Every menuStripMain item must be a ToolStripMenuItem, because any other item type makes
             // the cast throw.
-            foreach (var item in menuStrip1.Items)
+            foreach (var item in menuStripMain.Items)
             {
                 ((ToolStripMenuItem)item).Visible = true;
             }

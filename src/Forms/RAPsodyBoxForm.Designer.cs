@@ -200,9 +200,9 @@ namespace DrariRel.Forms
             this.lblDuration_Pillars = new System.Windows.Forms.Label();
             this.lblPrecision_Pillars = new System.Windows.Forms.Label();
             this.lblBitRate_PillarsTop = new System.Windows.Forms.Label();
-            this.ultraTabSharedControlsPage2 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ultraTabSharedControlsPageGeneral = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.ultraTabGeneral = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
-            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.menuStripMain = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -214,7 +214,7 @@ namespace DrariRel.Forms
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.updateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.updateFirmwareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.licenceFormToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlEqNumber = new System.Windows.Forms.Panel();
             this.lblTopPanelEquipNoSinuTest = new System.Windows.Forms.Label();
@@ -223,7 +223,7 @@ namespace DrariRel.Forms
             this.btnConnect = new System.Windows.Forms.Button();
             this.cbPortCom = new System.Windows.Forms.ComboBox();
             this.lblTopPanelGARRALIADevice = new System.Windows.Forms.Label();
-            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.flpTopPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlView = new System.Windows.Forms.Panel();
             this.lblTopView = new System.Windows.Forms.Label();
             this.txtTopView = new System.Windows.Forms.TextBox();
@@ -329,9 +329,9 @@ namespace DrariRel.Forms
             this.gbInfosFileWavPillars.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraTabGeneral)).BeginInit();
             this.ultraTabGeneral.SuspendLayout();
-            this.menuStrip1.SuspendLayout();
+            this.menuStripMain.SuspendLayout();
             this.pnlEqNumber.SuspendLayout();
-            this.flowLayoutPanel1.SuspendLayout();
+            this.flpTopPanel.SuspendLayout();
             this.pnlView.SuspendLayout();
             this.pnlMode.SuspendLayout();
             this.panelGeneral.SuspendLayout();

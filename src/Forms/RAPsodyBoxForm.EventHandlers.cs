@@ -458,7 +458,7 @@ namespace DrariRel.Forms
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void licenceFormToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

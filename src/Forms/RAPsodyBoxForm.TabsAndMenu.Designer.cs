@@ -20,7 +20,7 @@ namespace DrariRel.Forms
          Infragistics.Win.UltraWinTabControl.UltraTab ultraTabInteractiveSequence = new Infragistics.Win.UltraWinTabControl.UltraTab();
          Infragistics.Win.UltraWinTabControl.UltraTab ultraTabDemoSignals = new Infragistics.Win.UltraWinTabControl.UltraTab();
          Infragistics.Win.UltraWinTabControl.UltraTab ultraTabContinuousSignals = new Infragistics.Win.UltraWinTabControl.UltraTab();
-         Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2ndPairPillars = new Infragistics.Win.UltraWinTabControl.UltraTab();
+         Infragistics.Win.UltraWinTabControl.UltraTab ultraTabPillars = new Infragistics.Win.UltraWinTabControl.UltraTab();
          this.lblDuration_Pillars.Name = "lblDuration_Pillars";
          // 
          // lblDuration_Pillars
@@ -55,17 +55,17 @@ namespace DrariRel.Forms
          this.lblBitRate_PillarsTop.TabIndex = 10;
          this.lblBitRate_PillarsTop.Text = "Bit Rate :";
          // 
-         // ultraTabSharedControlsPage2
+         // ultraTabSharedControlsPageGeneral
          // 
-         this.ultraTabSharedControlsPage2.Location = new System.Drawing.Point(-10000, -10000);
-         this.ultraTabSharedControlsPage2.Name = "ultraTabSharedControlsPage2";
-         this.ultraTabSharedControlsPage2.Size = new System.Drawing.Size(1004, 633);
+         this.ultraTabSharedControlsPageGeneral.Location = new System.Drawing.Point(-10000, -10000);
+         this.ultraTabSharedControlsPageGeneral.Name = "ultraTabSharedControlsPageGeneral";
+         this.ultraTabSharedControlsPageGeneral.Size = new System.Drawing.Size(1004, 633);
          // 
          // ultraTabGeneral
          // 
          appearance1.BackColor = System.Drawing.Color.White;
          this.ultraTabGeneral.Appearance = appearance1;
-         this.ultraTabGeneral.Controls.Add(this.ultraTabSharedControlsPage2);
+         this.ultraTabGeneral.Controls.Add(this.ultraTabSharedControlsPageGeneral);
          this.ultraTabGeneral.Controls.Add(this.ultraTabPageConnection);
          this.ultraTabGeneral.Controls.Add(this.ultraTabPageInteractiveSequence);
          this.ultraTabGeneral.Controls.Add(this.ultraTabPageDemoSignals);
@@ -76,7 +76,7 @@ namespace DrariRel.Forms
          this.ultraTabGeneral.Location = new System.Drawing.Point(0, 7);
          this.ultraTabGeneral.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
          this.ultraTabGeneral.Name = "ultraTabGeneral";
-         this.ultraTabGeneral.SharedControlsPage = this.ultraTabSharedControlsPage2;
+         this.ultraTabGeneral.SharedControlsPage = this.ultraTabSharedControlsPageGeneral;
          this.ultraTabGeneral.Size = new System.Drawing.Size(1008, 661);
          appearance2.BackColor = System.Drawing.SystemColors.Control;
          this.ultraTabGeneral.TabHeaderAreaAppearance = appearance2;
@@ -95,32 +95,32 @@ namespace DrariRel.Forms
          ultraTabContinuousSignals.Key = "Continuous Signals";
          ultraTabContinuousSignals.TabPage = this.ultraTabPageContinuousSignals;
          ultraTabContinuousSignals.Text = "Continuous Signals";
-         ultraTab2ndPairPillars.Key = "Pillars";
-         ultraTab2ndPairPillars.TabPage = this.ultraTabPage_Pillars;
-         ultraTab2ndPairPillars.Text = "Pillars";
+         ultraTabPillars.Key = "Pillars";
+         ultraTabPillars.TabPage = this.ultraTabPage_Pillars;
+         ultraTabPillars.Text = "Pillars";
          this.ultraTabGeneral.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTabConnection,
             ultraTabInteractiveSequence,
             ultraTabDemoSignals,
             ultraTabContinuousSignals,
-            ultraTab2ndPairPillars});
+            ultraTabPillars});
          this.ultraTabGeneral.Tag = "";
          this.ultraTabGeneral.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.ultraTabGeneral_SelectedTabChanged);
          // 
-         // menuStrip1
+         // menuStripMain
          // 
-         this.menuStrip1.BackColor = System.Drawing.SystemColors.Control;
-         this.menuStrip1.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-         this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+         this.menuStripMain.BackColor = System.Drawing.SystemColors.Control;
+         this.menuStripMain.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+         this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.viewToolStripMenuItem,
             this.modeToolStripMenuItem,
             this.helpToolStripMenuItem});
-         this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-         this.menuStrip1.Name = "menuStrip1";
-         this.menuStrip1.Size = new System.Drawing.Size(1008, 24);
-         this.menuStrip1.TabIndex = 1;
-         this.menuStrip1.Text = "menuStrip1";
+         this.menuStripMain.Location = new System.Drawing.Point(0, 0);
+         this.menuStripMain.Name = "menuStripMain";
+         this.menuStripMain.Size = new System.Drawing.Size(1008, 24);
+         this.menuStripMain.TabIndex = 1;
+         this.menuStripMain.Text = "menuStrip1";
          // 
          // fileToolStripMenuItem
          // 
@@ -199,7 +199,7 @@ namespace DrariRel.Forms
          this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.updateToolStripMenuItem,
             this.updateFirmwareToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.licenceFormToolStripMenuItem,
             this.aboutToolStripMenuItem});
          this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
          this.helpToolStripMenuItem.Size = new System.Drawing.Size(50, 20);
@@ -224,12 +224,12 @@ namespace DrariRel.Forms
          this.updateFirmwareToolStripMenuItem.Text = "Update Firmware/WAV files";
          this.updateFirmwareToolStripMenuItem.Click += new System.EventHandler(this.updateFirmwareToolStripMenuItem_Click);
 
-         this.toolStripMenuItem1.Font = new System.Drawing.Font("Century Gothic", 9F);
-         this.toolStripMenuItem1.Image = global::DrariRel.Properties.Resources.icoLicense_64;
-         this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-         this.toolStripMenuItem1.Size = new System.Drawing.Size(240, 22);
-         this.toolStripMenuItem1.Text = "License";
-         this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+         this.licenceFormToolStripMenuItem.Font = new System.Drawing.Font("Century Gothic", 9F);
+         this.licenceFormToolStripMenuItem.Image = global::DrariRel.Properties.Resources.icoLicense_64;
+         this.licenceFormToolStripMenuItem.Name = "licenceFormToolStripMenuItem";
+         this.licenceFormToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+         this.licenceFormToolStripMenuItem.Text = "License";
+         this.licenceFormToolStripMenuItem.Click += new System.EventHandler(this.licenceFormToolStripMenuItem_Click);
 
          // 
          // aboutToolStripMenuItem
@@ -337,26 +337,26 @@ namespace DrariRel.Forms
          this.lblTopPanelGARRALIADevice.Text = "Serial port :";
          this.lblTopPanelGARRALIADevice.Visible = false;
          // 
-         // flowLayoutPanel1
+         // flpTopPanel
          // 
-         this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-         this.flowLayoutPanel1.Controls.Add(this.pnlView);
-         this.flowLayoutPanel1.Controls.Add(this.pnlMode);
-         this.flowLayoutPanel1.Controls.Add(this.lblTopPanelGARRALIADevice);
-         this.flowLayoutPanel1.Controls.Add(this.cbPortCom);
-         this.flowLayoutPanel1.Controls.Add(this.btnConnect);
-         this.flowLayoutPanel1.Controls.Add(this.btnDisconnect);
-         this.flowLayoutPanel1.Controls.Add(this.pnlEqNumber);
-         this.flowLayoutPanel1.Controls.Add(this.lblWarningFirmwareIsNotUptoDate);
-         this.flowLayoutPanel1.Controls.Add(this.btnRefreshSound);
-         this.flowLayoutPanel1.Controls.Add(this.lblDeviceNotRegistered);
-         this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
-         this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 24);
-         this.flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 8);
-         this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-         this.flowLayoutPanel1.Padding = new System.Windows.Forms.Padding(6, 3, 0, 0);
-         this.flowLayoutPanel1.Size = new System.Drawing.Size(1008, 37);
-         this.flowLayoutPanel1.TabIndex = 0;
+         this.flpTopPanel.BackColor = System.Drawing.Color.White;
+         this.flpTopPanel.Controls.Add(this.pnlView);
+         this.flpTopPanel.Controls.Add(this.pnlMode);
+         this.flpTopPanel.Controls.Add(this.lblTopPanelGARRALIADevice);
+         this.flpTopPanel.Controls.Add(this.cbPortCom);
+         this.flpTopPanel.Controls.Add(this.btnConnect);
+         this.flpTopPanel.Controls.Add(this.btnDisconnect);
+         this.flpTopPanel.Controls.Add(this.pnlEqNumber);
+         this.flpTopPanel.Controls.Add(this.lblWarningFirmwareIsNotUptoDate);
+         this.flpTopPanel.Controls.Add(this.btnRefreshSound);
+         this.flpTopPanel.Controls.Add(this.lblDeviceNotRegistered);
+         this.flpTopPanel.Dock = System.Windows.Forms.DockStyle.Top;
+         this.flpTopPanel.Location = new System.Drawing.Point(0, 24);
+         this.flpTopPanel.Margin = new System.Windows.Forms.Padding(3, 4, 3, 8);
+         this.flpTopPanel.Name = "flpTopPanel";
+         this.flpTopPanel.Padding = new System.Windows.Forms.Padding(6, 3, 0, 0);
+         this.flpTopPanel.Size = new System.Drawing.Size(1008, 37);
+         this.flpTopPanel.TabIndex = 0;
          // 
          // pnlView
          // 
@@ -496,11 +496,11 @@ namespace DrariRel.Forms
          this.BackColor = System.Drawing.SystemColors.Control;
          this.ClientSize = new System.Drawing.Size(1008, 729);
          this.Controls.Add(this.panelGeneral);
-         this.Controls.Add(this.flowLayoutPanel1);
-         this.Controls.Add(this.menuStrip1);
+         this.Controls.Add(this.flpTopPanel);
+         this.Controls.Add(this.menuStripMain);
          this.Font = new System.Drawing.Font("Century Gothic", 9F);
          this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-         this.MainMenuStrip = this.menuStrip1;
+         this.MainMenuStrip = this.menuStripMain;
          this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
          this.MinimumSize = new System.Drawing.Size(1024, 768);
          this.Name = "RAPsodyBoxForm";
@@ -617,12 +617,12 @@ namespace DrariRel.Forms
          this.gbInfosFileWavPillars.PerformLayout();
          ((System.ComponentModel.ISupportInitialize)(this.ultraTabGeneral)).EndInit();
          this.ultraTabGeneral.ResumeLayout(false);
-         this.menuStrip1.ResumeLayout(false);
-         this.menuStrip1.PerformLayout();
+         this.menuStripMain.ResumeLayout(false);
+         this.menuStripMain.PerformLayout();
          this.pnlEqNumber.ResumeLayout(false);
          this.pnlEqNumber.PerformLayout();
-         this.flowLayoutPanel1.ResumeLayout(false);
-         this.flowLayoutPanel1.PerformLayout();
+         this.flpTopPanel.ResumeLayout(false);
+         this.flpTopPanel.PerformLayout();
          this.pnlView.ResumeLayout(false);
          this.pnlView.PerformLayout();
          this.pnlMode.ResumeLayout(false);

@@ -353,9 +353,9 @@ namespace DrariRel.Forms
 
         #region Controls
         private System.ComponentModel.IContainer components;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage2;
+        private UltraTabSharedControlsPage ultraTabSharedControlsPageGeneral;
         private UltraTabControl ultraTabGeneral;
-        private MenuStrip menuStrip1;
+        private MenuStrip menuStripMain;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem viewToolStripMenuItem;
         private ToolStripMenuItem modeToolStripMenuItem;
@@ -407,7 +407,7 @@ namespace DrariRel.Forms
         private Button btnConnect;
         private ComboBox cbPortCom;
         private Label lblTopPanelGARRALIADevice;
-        private FlowLayoutPanel flowLayoutPanel1;
+        private FlowLayoutPanel flpTopPanel;
         private Button btnLeaksPillar;
         private Button btnHydraulicsPillar;
         private Button btnTightnessPillar;
@@ -549,7 +549,7 @@ namespace DrariRel.Forms
         private Panel pnlActionScenario;
         private PictureBox picBoxCheckInternet;
         private ToolStripMenuItem LicensetoolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem licenceFormToolStripMenuItem;
         private TextBox txtStatus3;
         private TextBox txtStatus2;
         private PictureBox picStatus3;

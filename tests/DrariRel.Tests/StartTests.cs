@@ -15,7 +15,7 @@ namespace DrariRel.Tests
                 Assert.Equal("Connection", driver.Get(() => driver.Control<UltraTabControl>("ultraTabGeneral").SelectedTab.Key));
                 Assert.True(driver.Get(() => driver.Control<Button>("btnConnect").Visible));
                 Assert.NotNull(driver.Get(() => driver.Control<PictureBox>("picBoxConnection").Image));
-                Assert.True(driver.Get(() => driver.Control<MenuStrip>("menuStrip1").Items.Count > 0));
+                Assert.True(driver.Get(() => driver.Control<MenuStrip>("menuStripMain").Items.Count > 0));
             }
         }
 

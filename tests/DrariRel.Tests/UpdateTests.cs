@@ -144,7 +144,7 @@ namespace DrariRel.Tests
         {
             using (FormDriver driver = FormDriver.StartProgram())
             {
-                driver.ClickMenu("toolStripMenuItem1");
+                driver.ClickMenu("licenceFormToolStripMenuItem");
                 Form licence = Dialogs.WaitFor("Update licence number");
                 string[] values = (string[])licence.Invoke(new System.Func<string[]>(() => new[] { "txtSerialNumber", "txtHardwareCode", "txtUsername", "txtCompany", "txtUpdateLicenceNumber" }
                     .Select(name => licence.Controls.Find(name, true).Single().Text).ToArray()));
