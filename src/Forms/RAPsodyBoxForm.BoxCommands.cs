@@ -605,18 +605,18 @@ namespace DrariRel.Forms
         {
             if (control != null)
             {
-                toolTip1.BackColor = SharedFormsStyles.Colors.BLUE_LIGHT_GENERAL;
-                toolTip1.ForeColor = Color.White;
+                toolTipControls.BackColor = SharedFormsStyles.Colors.BLUE_LIGHT_GENERAL;
+                toolTipControls.ForeColor = Color.White;
                 // Times are in milliseconds: the tip appears after 50 ms and stays 6 s. The shared
-                // toolTip1 is restyled on every call.
-                toolTip1.AutoPopDelay = 6000;
-                toolTip1.InitialDelay = 50;
-                toolTip1.ReshowDelay = 50;
-                toolTip1.ShowAlways = true;
+                // toolTipControls is restyled on every call.
+                toolTipControls.AutoPopDelay = 6000;
+                toolTipControls.InitialDelay = 50;
+                toolTipControls.ReshowDelay = 50;
+                toolTipControls.ShowAlways = true;
 
                 // An empty message falls back to the text derived from the control's Tag.
                 string messageToShow = message != string.Empty ? message : GetMessageToolTip(control);
-                toolTip1.SetToolTip(control, messageToShow);
+                toolTipControls.SetToolTip(control, messageToShow);
             }
         }
 

@@ -422,7 +422,7 @@ namespace DrariRel.Forms
             pcbID = 0;
             view = Enums.ViewMode.NO_MODE;
             mode = Enums.Mode.NOMODE;
-            toolTip1 = new ToolTip();
+            toolTipControls = new ToolTip();
             reconnectWithDefaultPort = false;
             waitDetection = false;
         }

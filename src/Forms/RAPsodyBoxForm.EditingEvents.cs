@@ -236,7 +236,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnAddDirectory_MouseEnter(object sender, EventArgs e)
 		{
-			ToolTip toolTip = toolTip1;
+			ToolTip toolTip = toolTipControls;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;
@@ -271,7 +271,7 @@ namespace DrariRel.Forms
 		private void btnAddFile_MouseEnter(object sender, EventArgs e)
 		{
 
-			ToolTip toolTip = toolTip1;
+			ToolTip toolTip = toolTipControls;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;
@@ -704,7 +704,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnDelete_MouseEnter(object sender, EventArgs e)
 		{
-			ToolTip toolTip = toolTip1;
+			ToolTip toolTip = toolTipControls;
 			toolTip.BackColor = Colors.BLUE_LIGHT_GENERAL;
 			toolTip.ForeColor = Color.White;
 			toolTip.AutoPopDelay = 6000;

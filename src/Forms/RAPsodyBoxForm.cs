@@ -149,7 +149,7 @@ namespace DrariRel.Forms
         #endregion
 
         #region ToolTips
-        private ToolTip toolTip1;
+        private ToolTip toolTipControls;
         #endregion
 
         #region doubles
