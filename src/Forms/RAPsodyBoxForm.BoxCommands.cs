@@ -127,7 +127,7 @@ namespace DrariRel.Forms
         /// <summary>
         /// Gets pcb serial id and equipment number.
         /// </summary>
-        private void GetPCBSerailIdAndEquipmentNumber()
+        private void GetPCBSerialIdAndEquipmentNumber()
         {
             // Get serial Id number
             string result = string.Empty;
@@ -827,10 +827,10 @@ namespace DrariRel.Forms
         }
 
         /// <summary>
-        /// Recieves the result.
+        /// Receives the result.
         /// </summary>
         /// <param name="result">The result.</param>
-        private void RecieveResult(string result)
+        private void ReceiveResult(string result)
         {
             // WriteCommandAndGetResponse polls this field until it is non-empty.
             this.resultCommand = result;
@@ -889,7 +889,7 @@ namespace DrariRel.Forms
                 if (!command.Contains("play "))
                 {
                     DateTime startTime = DateTime.Now;
-                    // Polls resultCommand, which RecieveResult fills, for at most 6000 ms while
+                    // Polls resultCommand, which ReceiveResult fills, for at most 6000 ms while
                     // pumping messages. The wait also ends on disconnect, form close or a write
                     // error.
                     while (resultCommand == string.Empty & waitResponse && !waitDisconnect && !formIsClosed && !command.Contains("play ") && !m_serialCommunication.p_WriteException && (DateTime.Now - startTime).TotalMilliseconds <= 6000)

@@ -192,10 +192,10 @@ namespace DrariRel.Forms
                     return false;
                 }
                 // Ctrl+B shows the Bluetooth removal button only in USB mode but hides it in any
-                // mode. It is ignored while waitResoleBluetoothProblem is set.
+                // mode. It is ignored while waitResolveBluetoothProblem is set.
                 if (keyData == (Keys.Control | Keys.B))
                 {
-                    if (!waitResoleBluetoothProblem)
+                    if (!waitResolveBluetoothProblem)
                     {
                         if (mode == Mode.USB && !btnRemoveBluetooth.Visible)
                         {
@@ -368,7 +368,7 @@ namespace DrariRel.Forms
             wavSelectedIndex = -1;
             scenarioPlayedIndex = -1;
             pillarPlayed = Enums.Pillar.NOPILLAR;
-            waitResoleBluetoothProblem = false;
+            waitResolveBluetoothProblem = false;
             connectWithButton = false;
             sameSerialPort = false;
             refreshWavFilesInTreeviews = false;
@@ -461,12 +461,12 @@ namespace DrariRel.Forms
                     if (isConnected)
                     {
                         DateTime t2 = DateTime.Now;
-                        SafeThread.InvokeMethod(this, GetPCBSerailIdAndEquipmentNumber, formIsClosed);
+                        SafeThread.InvokeMethod(this, GetPCBSerialIdAndEquipmentNumber, formIsClosed);
                         // Polls for up to 6000 ms while the equipment number is still 0, which
                         // counts as not yet received. The loop also ends if m_deviceInfo is null.
                         while (m_deviceInfo != null && m_deviceInfo.p_EquipmentNr == 0 && (DateTime.Now - t2).TotalMilliseconds < 6000)
                         {
-                            SafeThread.InvokeMethod(this, GetPCBSerailIdAndEquipmentNumber, formIsClosed);
+                            SafeThread.InvokeMethod(this, GetPCBSerialIdAndEquipmentNumber, formIsClosed);
                         }
                     }
                 }

@@ -433,7 +433,7 @@ namespace DrariRel.Forms {
             } finally {
                 // Runs on every path, so the controls and the cursor come back even after an
                 // error.
-                waitResoleBluetoothProblem = false;
+                waitResolveBluetoothProblem = false;
                 EnableAllControls(true);
                 SetCursors(Cursors.Default);
             }

@@ -331,7 +331,7 @@ namespace DrariRel.Forms
 			// begin.
 			if (!waitUpdateFirmware && !Utils.p_waitDecompress && !waitCopyWavFiles)
 			{
-				waitResoleBluetoothProblem = true;
+				waitResolveBluetoothProblem = true;
 				SetCursors(Cursors.WaitCursor);
 				EnableAllControls(false);
 				btnRemoveBluetooth.Enabled = false;

@@ -246,8 +246,8 @@ namespace DrariRel.Forms
 				updateForm = new UpdateForm();
 
 				updateForm.delegateSetCheckBoxForceUpdateFirmware += new DrariRel.Delegates.DelegateSetCheckBoxForceUpdateFirmware(SetForceUpdateFirmware);
-				updateForm.delegateSetCheckBoxUpdateWavFiles += new DrariRel.Delegates.DelegateSetCheckBoxUpdateWavFiles(SetForceUpdatewavFiles);
-				updateForm.delegateSetCheckBoxUpdateWavImageFiles += new DrariRel.Delegates.DelegateSetCheckBoxUpdateWavImagesFiles(SetForceUpdatewavImagesFiles);
+				updateForm.delegateSetCheckBoxUpdateWavFiles += new DrariRel.Delegates.DelegateSetCheckBoxUpdateWavFiles(SetForceUpdateWavFiles);
+				updateForm.delegateSetCheckBoxUpdateWavImageFiles += new DrariRel.Delegates.DelegateSetCheckBoxUpdateWavImagesFiles(SetForceUpdateWavImagesFiles);
 				updateForm.delegateSetCheckBoxUpdateFirmware += new DrariRel.Delegates.DelegateSetCheckBoxUpdateFirmware(SetUpdateFirmware);
 				updateForm.delegateStartUpdateProcess += new DrariRel.Delegates.DelegateStartUpdateProcess(StartUpdateProcess);
 				updateForm.isDispose += new DrariRel.Delegates.DelegateIsDispose(UpdateFormDispose);
@@ -737,15 +737,15 @@ namespace DrariRel.Forms
 		}
 		#endregion
 
-		#region DelegateSetCheckBoxForceUpdatewavFiles
-		private void SetForceUpdatewavFiles(bool forceUpdate)
+		#region DelegateSetCheckBoxForceUpdateWavFiles
+		private void SetForceUpdateWavFiles(bool forceUpdate)
 		{
 			m_forceUpdateWavFiles = forceUpdate;
 		}
 		#endregion
 
-		#region DelegateSetCheckBoxForceUpdatewavImagesFiles
-		private void SetForceUpdatewavImagesFiles(bool forceUpdate)
+		#region DelegateSetCheckBoxForceUpdateWavImagesFiles
+		private void SetForceUpdateWavImagesFiles(bool forceUpdate)
 		{
 			m_forceUpdateWavFilesInPC = forceUpdate;
 		}

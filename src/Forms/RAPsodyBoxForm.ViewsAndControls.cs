@@ -251,7 +251,7 @@ namespace DrariRel.Forms
             // delegateApplicationDoEvent belongs to this instance only.
             RAPsodyboxSerialCommunication.delegateClickSelectButton = ClickSelectButtonChanged;
             m_serialCommunication.delegateApplicationDoEvent += ApplicationDoEventDelegate;
-            RAPsodyboxSerialCommunication.delegateSendResult = RecieveResult;
+            RAPsodyboxSerialCommunication.delegateSendResult = ReceiveResult;
         }
 
         private List<string> FileSelected()

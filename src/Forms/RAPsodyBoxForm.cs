@@ -252,7 +252,7 @@ namespace DrariRel.Forms
 
         #region Fun with image
 
-        private bool waitResoleBluetoothProblem;
+        private bool waitResolveBluetoothProblem;
         private bool connectWithButton;
         private bool sameSerialPort;
         private int versionWAVFilesInFolder;
