@@ -402,7 +402,7 @@ namespace DrariRel.Forms
 						// An adapter counts as the box only if its description names GARRALIA2xx
 						// and its DNS suffix matches neither known suffix. Each matching adapter
 						// starts its own check thread.
-						if (n.Description.Contains("GARRALIA2xx") && n.GetIPProperties().DnsSuffix != suffix_GARRALIA2xx && n.GetIPProperties().DnsSuffix != suffix_GARRALIA340)
+						if (n.Description.Contains("GARRALIA2xx") && n.GetIPProperties().DnsSuffix != suffix_GARRALIA270 && n.GetIPProperties().DnsSuffix != suffix_GARRALIA280)
 						{
 							SafeThread.StartThread(CheckIfRAPsodyIsConnected, true, "connectThread");
 						}

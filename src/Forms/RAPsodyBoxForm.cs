@@ -195,9 +195,9 @@ namespace DrariRel.Forms
         private string resultCommand;
         #endregion
 
-        #region constantes int
-        private const string suffix_GARRALIA2xx = "garralia270.net";
-        private const string suffix_GARRALIA340 = "garralia280.net";
+        #region constantes
+        private const string suffix_GARRALIA270 = "garralia270.net";
+        private const string suffix_GARRALIA280 = "garralia280.net";
         /// <summary>
         /// The Shown handler downloads the WAV library whenever versionWAVFilesInFolder is below
         /// this value.
@@ -250,7 +250,7 @@ namespace DrariRel.Forms
         private TreeNode nodePlayed;
         #endregion
 
-        #region Fun with image
+        #region Connection flags, WAV version and zoom cursor
 
         private bool waitResolveBluetoothProblem;
         private bool connectWithButton;
