@@ -34,19 +34,19 @@ namespace DrariRel.Forms
             {
                 for (int i = 0; i < listAllScenario.Count; i++)
                 {
-                    Button buttonScenrio = new Button();
-                    buttonScenrio.Size = new Size(225, 27);
-                    buttonScenrio.Font = btnConnect.Font;
-                    buttonScenrio.Name = listAllScenario.ElementAt(i);
-                    buttonScenrio.Text = listAllScenario.ElementAt(i);
-                    buttonScenrio.FlatStyle = FlatStyle.Flat;
-                    buttonScenrio.ForeColor = Color.White;
-                    buttonScenrio.BackColor = SharedFormsStyles.Colors.BLUE_LIGHT_GENERAL;
-                    buttonScenrio.Click += BtnScenario_Click;
-                    buttonScenrio.Margin = new System.Windows.Forms.Padding(5, 4, 4, 4);
+                    Button buttonScenario = new Button();
+                    buttonScenario.Size = new Size(225, 27);
+                    buttonScenario.Font = btnConnect.Font;
+                    buttonScenario.Name = listAllScenario.ElementAt(i);
+                    buttonScenario.Text = listAllScenario.ElementAt(i);
+                    buttonScenario.FlatStyle = FlatStyle.Flat;
+                    buttonScenario.ForeColor = Color.White;
+                    buttonScenario.BackColor = SharedFormsStyles.Colors.BLUE_LIGHT_GENERAL;
+                    buttonScenario.Click += BtnScenario_Click;
+                    buttonScenario.Margin = new System.Windows.Forms.Padding(5, 4, 4, 4);
                     if (!flpButtonsScenarios.InvokeRequired)
                     {
-                        flpButtonsScenarios.Controls.Add(buttonScenrio);
+                        flpButtonsScenarios.Controls.Add(buttonScenario);
                     }
                     else
                     {
@@ -55,7 +55,7 @@ namespace DrariRel.Forms
                         // order.
                         flpButtonsScenarios.BeginInvoke((MethodInvoker)delegate
                         {
-                            flpButtonsScenarios.Controls.Add(buttonScenrio);
+                            flpButtonsScenarios.Controls.Add(buttonScenario);
                         });
                     }
                 }

@@ -47,32 +47,32 @@ namespace DrariRel.Forms
             try
             {
                 bool isUpdateAvailable = false;
-                string versionWAVFIles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
+                string versionWAVFiles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
                 // Only in Bluetooth mode is an empty reply retried once.
-                if (versionWAVFIles == string.Empty && mode == Mode.BLUETOOTH)
+                if (versionWAVFiles == string.Empty && mode == Mode.BLUETOOTH)
                 {
-                    versionWAVFIles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
+                    versionWAVFiles = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", false, true, 500);
                 }
                 // Output containing "cat:" means the version log could not be read. This is
                 // treated like a missing version, so an update is offered.
-                if (versionWAVFIles.Contains("No such file or directory") || versionWAVFIles.Contains("cat:"))
+                if (versionWAVFiles.Contains("No such file or directory") || versionWAVFiles.Contains("cat:"))
                 {
                     isUpdateAvailable = true;
                 }
-                else if (!versionWAVFIles.Contains("version:"))
+                else if (!versionWAVFiles.Contains("version:"))
                 {
                     isUpdateAvailable = true;
                 }
-                else if (versionWAVFIles.Contains("version:"))
+                else if (versionWAVFiles.Contains("version:"))
                 {
                     int versionWAVFilesInRAPsodyBox = -1;
-                    if (versionWAVFIles.Contains("version: "))
+                    if (versionWAVFiles.Contains("version: "))
                     {
-                        versionWAVFIles = versionWAVFIles.Replace("version: ", string.Empty);
+                        versionWAVFiles = versionWAVFiles.Replace("version: ", string.Empty);
                     }
                     // TryParse accepts surrounding white space including line breaks. For example,
                     // "version: 12\n" gives 12. If the text does not parse, no update is flagged.
-                    bool isOk = Int32.TryParse(versionWAVFIles, out versionWAVFilesInRAPsodyBox);
+                    bool isOk = Int32.TryParse(versionWAVFiles, out versionWAVFilesInRAPsodyBox);
                     if (isOk)
                     {
                         if (versionWAVFilesInFolder > versionWAVFilesInRAPsodyBox)
@@ -669,14 +669,14 @@ namespace DrariRel.Forms
         /// <returns></returns>
         private bool CheckUpdateFirmwareAvailable()
         {
-            bool updateisAvailable = false;
+            bool updateIsAvailable = false;
             // A reply containing "cat:" means the log could not be read. That case counts as an
             // update being available. When pcbID is -1, the forced firmware update also starts
             // right away, before this method returns.
             string contentFileUpdate = RunCommand("cat /home/pi/GARRALIA/RAPsodyBoxUpdatePackage.log", true, true, 500);
             if (contentFileUpdate.Contains("No such file or directory") || contentFileUpdate.Contains("cat:"))
             {
-                updateisAvailable = true;
+                updateIsAvailable = true;
                 if (pcbID == -1)
                 {
                     ForceUpdateFirmware(isPCConnectedToInternet);
@@ -697,7 +697,7 @@ namespace DrariRel.Forms
                     bool isOk = Int32.TryParse(contentFileUpdate, out versionFirmwareInRAPsodyBox);
                     if (isOk && versionFirmwareInRAPsodyBox.Equals(0))
                     {
-                        updateisAvailable = true;
+                        updateIsAvailable = true;
                         if (pcbID == -1)
                         {
                             ForceUpdateFirmware(isPCConnectedToInternet);
@@ -707,7 +707,7 @@ namespace DrariRel.Forms
             }
             /// Check Update Firmware Available
             InitTextBoxAndIcon(checkUpdateFirmware, STATUS_ICON.CHECKED);
-            return updateisAvailable;
+            return updateIsAvailable;
         }
         #endregion 
 

@@ -33,11 +33,11 @@ namespace DrariRel.Forms
 				string fullPath = ((nodeCurrent.TreeView == treeViewDemoSignals) ? "GARRALIA 8 Pillars/" : string.Empty) + nodeCurrent.FullPath.Replace("\\", "/");
 				// Device paths carry the Pi prefix, shell-escaped spaces and a trailing slash. For
 				// example, "/home/pi/GARRALIA/wav/A\ B/" becomes "A B".
-				string sorucePath = nodeSourceFullPath.Replace("/home/pi/GARRALIA/wav/", String.Empty).Replace("\\ ", " ");
-				if (sorucePath.Substring(sorucePath.Length - 1).Equals("/"))
-					sorucePath = sorucePath.Substring(0, sorucePath.Length - 1);
+				string sourcePath = nodeSourceFullPath.Replace("/home/pi/GARRALIA/wav/", String.Empty).Replace("\\ ", " ");
+				if (sourcePath.Substring(sourcePath.Length - 1).Equals("/"))
+					sourcePath = sourcePath.Substring(0, sourcePath.Length - 1);
 
-				if (fullPath.Replace("\\", "/").Equals(sorucePath))
+				if (fullPath.Replace("\\", "/").Equals(sourcePath))
 				{
 					nodeSelected = nodeCurrent;
 					_continue = false;
