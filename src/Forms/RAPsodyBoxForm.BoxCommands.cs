@@ -94,7 +94,6 @@ namespace DrariRel.Forms
             int equipmentNr;
             string result = string.Empty;
             result = RunCommand("cat /home/pi/GARRALIA/serial", false, true, 500);
-            string temp = result;
             if (result != string.Empty)
             {
                 int index = result.LastIndexOf("cat /home/pi/GARRALIA/serial\r\n");
@@ -229,7 +228,7 @@ namespace DrariRel.Forms
             string date = DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
             string timer = DateTime.Now.Hour + ":" + DateTime.Now.Minute + ":" + DateTime.Now.Second;
             string commandDateTimer = "sudo date -s \"" + date + " " + timer + "\"";
-            string result = RunCommand(commandDateTimer, true, false, 500);
+            RunCommand(commandDateTimer, true, false, 500);
         }
 
         /// <summary>
@@ -246,7 +245,7 @@ namespace DrariRel.Forms
                 string[] initializeGpio = { "gpio mode 25 in", "gpio mode 26 in", "gpio mode 25 up", "gpio mode 26 up", "gpio-watch -e falling 26 &" };
                 for (int i = 0; i < initializeGpio.Length; i++)
                 {
-                    string result = RunCommand(initializeGpio[i], true, false, 500);
+                    RunCommand(initializeGpio[i], true, false, 500);
                 }
                 gpioStart = true;
             }
@@ -419,7 +418,7 @@ namespace DrariRel.Forms
                 // -y suppresses the i2cset confirmation prompt. The total goes to address 0x44 on
                 // I2C bus 1.
                 string command = "i2cset -y 1 0x44 " + totalPiezo + " c";
-                string result = RunCommand(command, true, false, 500);
+                RunCommand(command, true, false, 500);
             }
         }
         private void SendValuePiezo(System.Windows.Forms.CheckBox cbBox, MeasuringMode measuringMode)

@@ -435,7 +435,6 @@ namespace DrariRel.Forms
             Utils.LogMessage("Start connection " + (mode == Mode.USB ? "USB." : "BLUETOOTH."), LogLevel.INFO);
 
             waitConnection = true;
-            DateTime t1 = DateTime.Now;
             try
             {
                 SetCursors(Cursors.WaitCursor);
@@ -747,7 +746,6 @@ namespace DrariRel.Forms
         /// </summary>
         private void ConnectionBluetooth()
         {
-            DateTime t1 = DateTime.Now;
             // Bluetooth mode drops the SSH object so no USB session is used.
             m_rapsodyBoxSSHCommunication = null;
             SafeThread.InvokeMethod(this, populateCbPortCom, false);

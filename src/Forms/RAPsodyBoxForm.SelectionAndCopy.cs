@@ -142,10 +142,9 @@ namespace DrariRel.Forms
                         this.listBoxSoundWav.Items.Clear();
 
                         List<String> tmpListWav;
-                        bool isExist = false;
                         // The dictionary key is the item's ToString(), and its list holds the
                         // entries of that scenario.
-                        isExist = this.dicPillarSelected.TryGetValue(listBoxScenarios.SelectedItem.ToString(), out tmpListWav);
+                        this.dicPillarSelected.TryGetValue(listBoxScenarios.SelectedItem.ToString(), out tmpListWav);
                         //loop of dictionnary contain all song of files in selected pillar
                         for (int i = 0; i < tmpListWav.Count; i++)
                         {
@@ -198,14 +197,11 @@ namespace DrariRel.Forms
             bool isParent = false;
             if (this.selectedNodePlayed != null)
             {
-                List<TreeNode> tmpNode = new List<TreeNode>();
-                TreeNode tmpNode2 = new TreeNode();
-                tmpNode2 = selectedNodePlayed.Parent;
+                TreeNode tmpNode2 = selectedNodePlayed.Parent;
 
                 isParent = tmpNode2 == currentNode;
                 while (tmpNode2 != null && tmpNode2.Parent != null && !isParent)
                 {
-                    tmpNode.Add(tmpNode2);
                     tmpNode2 = tmpNode2.Parent;
 
                     isParent = tmpNode2 == currentNode;
@@ -498,7 +494,7 @@ namespace DrariRel.Forms
                 if ((treeView.Nodes.Count > 0 && treeView.SelectedNode == null)
                 || (treeView.Nodes.Count > 0 && treeView.SelectedNode != null && !treeView.SelectedNode.Name.Contains(".wav")))
                 {
-                    TreeNode tmpNode = null; ;
+                    TreeNode tmpNode = null;
                     findWav = false;
                     // Only the subtree of the first root node is searched.
                     if (treeView.SelectedNode == null || (treeView.SelectedNode != null && !treeView.SelectedNode.Name.Contains(".wav"))) //I'm looking for the wav first file
@@ -720,7 +716,7 @@ namespace DrariRel.Forms
                     // to the unchecked icon.
                     InitTextBoxAndIcon(updateWavFiles, STATUS_ICON.CHECKED);                    
                     // Only a finished copy records the new version, so a failed one is offered again.
-                    string result = RunCommand("echo version: " + versionWAVFilesInFolder + " > /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", true, true, 500);
+                    RunCommand("echo version: " + versionWAVFilesInFolder + " > /home/pi/GARRALIA/RAPsodyBoxVersionWAVFiles.log", true, true, 500);
                 }
             }
             catch (Exception) 
@@ -731,9 +727,6 @@ namespace DrariRel.Forms
             {
                 // This finally block runs even when the copy threw or WAV_FILE is empty. So the
                 // wait flags are always cleared, which lets the play buttons enable again.
-                string dateBegin = (DateTime.Now.Day) + "/" + (DateTime.Now.Month) + "/" + DateTime.Now.Year;
-                string timeBegin = (DateTime.Now.Hour) + ":" + (DateTime.Now.Minute) + ":" + (DateTime.Now.Second);
-
                 // The play buttons and pillar selection check these flags. Leaving either set
                 // would keep them disabled.
                 if (updateForm != null)
@@ -754,8 +747,6 @@ namespace DrariRel.Forms
             try
             {
                 UpdateStatus("The copy of the WAV files will be launched please wait until the end of the download.");
-
-                DateTime deb = DateTime.Now;
 
                 //Get all files in the directory
                 allFilesInDirectory = Directory.GetFiles(General.GetResourcesFolder(Utils.APP_NAME) + "\\" + WAV_FILE, "*.*", SearchOption.AllDirectories).Where(s => s.EndsWith(".wav")).ToList();
@@ -827,7 +818,7 @@ namespace DrariRel.Forms
                                 fileCopied++;
 
                                 // For example, 3 of 8 files gives 0.375, shown as 37%.
-                                double progressPercent = ((double)fileCopied / (double)allFilesInDirectory.Count);
+                                double progressPercent = ((double)fileCopied / allFilesInDirectory.Count);
                                 int percentage = (int)(progressPercent * 100);
                                 UpdateStatus(percentage + "% copy file : " + currentFilePath);
                             }
@@ -874,11 +865,11 @@ namespace DrariRel.Forms
             // output is checked, so the success message is always shown afterwards.
             if (mode == Mode.USB)
             {
-                String output = RunCommand("sudo bluetoothctl", true);
-                output = RunCommand("sudo bluetoothctl", true);
+                RunCommand("sudo bluetoothctl", true);
+                RunCommand("sudo bluetoothctl", true);
 
-                output = RunCommand("remove \"*\" ", true);
-                output = RunCommand("remove *", true);
+                RunCommand("remove \"*\" ", true);
+                RunCommand("remove *", true);
 
                 removeBluetooth = false;
                 this.btnRemoveBluetooth.Visible = false;
