@@ -343,8 +343,6 @@ namespace DrariRel.Forms
 
                     if (node.Text.Contains(".wav"))
                     {
-                        this.CurrentSelectedSoundPath = ((this.selectedTab == SelectedTab.CONTINUOUS_SIGNAL ? "/home/pi/GARRALIA/wav/" : "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/") + "/" + node.FullPath).Replace("\\", "/").Replace(" ", "\\ ").Replace("\r", String.Empty);
-                                                
                         // Builds the sound path on the box from the node path. Backslashes become
                         // "/" before spaces are escaped, because the other order would turn the
                         // escape backslashes into slashes. For example, on the demo tab
