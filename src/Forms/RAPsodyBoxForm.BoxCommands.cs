@@ -695,7 +695,7 @@ namespace DrariRel.Forms
                 dictionaryAllWavesInformations = new Dictionary<string, List<string>>();
 
                 cbPortCom.Items.Clear();
-                populateCbPortCom();
+                PopulateCbPortCom();
                 serialId = string.Empty;
                 stringAllFilesWavSave = string.Empty;
                 updater = null;

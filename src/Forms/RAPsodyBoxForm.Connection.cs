@@ -750,7 +750,7 @@ namespace DrariRel.Forms
             DateTime t1 = DateTime.Now;
             // Bluetooth mode drops the SSH object so no USB session is used.
             m_rapsodyBoxSSHCommunication = null;
-            SafeThread.InvokeMethod(this, populateCbPortCom, false);
+            SafeThread.InvokeMethod(this, PopulateCbPortCom, false);
             List<string> names = GARRALIA.SharedClasses.Helpers.SharedMethods.GetPortsName_Sort();
 
             int index = FindRapsody(names);

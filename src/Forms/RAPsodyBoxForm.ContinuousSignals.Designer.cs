@@ -470,7 +470,7 @@ namespace DrariRel.Forms
 						this.btnAddFile_Continuous.TabIndex = 180;
 						this.btnAddFile_Continuous.Tag = "";
 						this.btnAddFile_Continuous.UseVisualStyleBackColor = false;
-						this.btnAddFile_Continuous.Click += new System.EventHandler(this.btnAddFile__Click);
+						this.btnAddFile_Continuous.Click += new System.EventHandler(this.btnAddFile_Click);
 						this.btnAddFile_Continuous.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
 						this.btnAddFile_Continuous.MouseHover += new System.EventHandler(this.btnAddFile_MouseEnter);
 						// 

@@ -189,7 +189,7 @@ namespace DrariRel.Forms
 		/// <summary>
 		/// The handler for the btnFile click to add a file
 		/// </summary>
-		private void btnAddFile__Click(object sender, EventArgs e)
+		private void btnAddFile_Click(object sender, EventArgs e)
 		{
 			bool canAddFileOrfolder = CanAddAFolderOrFile();
 
@@ -493,7 +493,7 @@ namespace DrariRel.Forms
 		/// <summary>
 		/// delete directory.
 		/// </summary>
-		private void DeleteDirecory(string path)
+		private void DeleteDirectory(string path)
 		{
 			// The remote list file is rebuilt from the in-memory list rather than edited in place:
 			// it is truncated, then every remaining entry is appended in list order, one remote
@@ -604,7 +604,7 @@ namespace DrariRel.Forms
 
 					// The stored lists hold real spaces, so the placeholder is replaced before the
 					// lookup. The bookkeeping entry is removed before the remote rm runs.
-					DeleteDirecory(CurrentSelectedDirectoryPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE));
+					DeleteDirectory(CurrentSelectedDirectoryPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE));
 				}
 				else if (dirOrFile == DirectoryOrFile.FILE)
 				{
@@ -661,7 +661,7 @@ namespace DrariRel.Forms
 		/// <summary>
 		/// Gets the element directory or file.
 		/// </summary>
-		private DirectoryOrFile GetDirectory_File()
+		private DirectoryOrFile GetDirectoryOrFile()
 		{
 			DirectoryOrFile DirectoryOrFileAux = DirectoryOrFile.DIRECTORY;
 
@@ -693,7 +693,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void VisibleDeleteButtons()
 		{
-			bool added = GetDirectory_File() == DirectoryOrFile.FILE
+			bool added = GetDirectoryOrFile() == DirectoryOrFile.FILE
 				? listAllAddedFiles.Contains(CurrentSelectedSoundPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE))
 				: listAllAddedDirectories.Contains(CurrentSelectedDirectoryPath.Replace(Constants.SPACE_REPLACE, Constants.SPACE));
 			btnDeleteDemo.Visible = btnDeleteContinuous.Visible = btnDeletePillars.Visible = added;
@@ -711,7 +711,7 @@ namespace DrariRel.Forms
 			toolTip.InitialDelay = 500;
 			toolTip.ReshowDelay = 500;
 			toolTip.ShowAlways = true;
-			string message = "Delete " + (GetDirectory_File() == DirectoryOrFile.FILE ? "file" : "directory") + " in RAPsodyBox";
+			string message = "Delete " + (GetDirectoryOrFile() == DirectoryOrFile.FILE ? "file" : "directory") + " in RAPsodyBox";
 
 			switch (selectedTab)
 			{

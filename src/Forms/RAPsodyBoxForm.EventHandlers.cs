@@ -592,7 +592,7 @@ namespace DrariRel.Forms
         private void cbPortCom_Click(object sender, EventArgs e)
         {
             // Refill the port list on each click so that it reflects the ports currently present.
-            SafeThread.InvokeMethod(cbPortCom, populateCbPortCom);
+            SafeThread.InvokeMethod(cbPortCom, PopulateCbPortCom);
         }
 
         private void RAPsodyBoxForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -808,7 +808,7 @@ namespace DrariRel.Forms
         /// Enables or disables tabs different connection tab
         /// </summary>
         /// <param name="enable"></param>
-        private void EnableTabInultraTabGeneral(bool enable, UltraTab tab)
+        private void EnableTabInUltraTabGeneral(bool enable, UltraTab tab)
         {
             // Tabs may only be changed on the UI thread. From another thread the call is queued
             // with BeginInvoke and returns before the tabs change.
@@ -826,7 +826,7 @@ namespace DrariRel.Forms
             }
             else
             {
-                this.BeginInvoke(new MethodInvoker(() => this.EnableTabInultraTabGeneral(enable, tab)));
+                this.BeginInvoke(new MethodInvoker(() => this.EnableTabInUltraTabGeneral(enable, tab)));
             }
         }
 

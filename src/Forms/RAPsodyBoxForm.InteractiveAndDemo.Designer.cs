@@ -797,7 +797,7 @@ namespace DrariRel.Forms
             this.btnAddFile_demo.TabIndex = 174;
             this.btnAddFile_demo.Tag = "";
             this.btnAddFile_demo.UseVisualStyleBackColor = false;
-            this.btnAddFile_demo.Click += new System.EventHandler(this.btnAddFile__Click);
+            this.btnAddFile_demo.Click += new System.EventHandler(this.btnAddFile_Click);
             this.btnAddFile_demo.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
             this.btnAddFile_demo.MouseHover += new System.EventHandler(this.btnAddFile_MouseEnter);
 

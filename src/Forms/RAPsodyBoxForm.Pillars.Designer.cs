@@ -544,7 +544,7 @@ namespace DrariRel.Forms
             this.btnAddFile_pillar.TabIndex = 181;
             this.btnAddFile_pillar.Tag = "";
             this.btnAddFile_pillar.UseVisualStyleBackColor = false;
-            this.btnAddFile_pillar.Click += new System.EventHandler(this.btnAddFile__Click);
+            this.btnAddFile_pillar.Click += new System.EventHandler(this.btnAddFile_Click);
             this.btnAddFile_pillar.MouseEnter += new System.EventHandler(this.btnAddFile_MouseEnter);
             this.btnAddFile_pillar.MouseLeave += new System.EventHandler(this.btnAddFile_MouseLeave);
             //

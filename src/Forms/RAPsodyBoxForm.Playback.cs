@@ -550,7 +550,7 @@ namespace DrariRel.Forms
         /// <summary>
         /// Create all public folders used by the rapsody box
         /// </summary>
-        private void CreateAndVCopyPublicFolders()
+        private void CreatePublicFolders()
         {
             General.CreateSaveStorageFolder(Helpers.Utils.APP_NAME);
             General.CreateUpdateFolder(Helpers.Utils.APP_NAME);

@@ -835,7 +835,7 @@ namespace DrariRel.Forms
         /// </summary>
         /// <param name="strPillar">String equals to Leaks, Electrical,...</param>
         /// <returns>Return an enum pillar</returns>
-        private Enums.Pillar GetPIPllar(string strPillar)
+        private Enums.Pillar GetPillar(string strPillar)
         {
             Enums.Pillar pillar = Enums.Pillar.NOPILLAR;
             // Folder names must match exactly, with case. Anything else gives NOPILLAR.
@@ -881,7 +881,7 @@ namespace DrariRel.Forms
             {
                 // Top-level demo nodes are pillar folders, their children are scenarios, and their
                 // grandchildren are wav files.
-                Enums.Pillar pillar = this.GetPIPllar(treeViewDemoSignals.Nodes[i].Name);
+                Enums.Pillar pillar = this.GetPillar(treeViewDemoSignals.Nodes[i].Name);
                 Dictionary<string, List<string>> scenarioWav = new Dictionary<string, List<string>>();
 
                 for (int j = 0; j < treeViewDemoSignals.Nodes[i].Nodes.Count; j++) //scenario

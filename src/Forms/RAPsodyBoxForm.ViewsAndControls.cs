@@ -368,7 +368,7 @@ namespace DrariRel.Forms
                 if (mode == Mode.BLUETOOTH)
                 {
                     lblBluetooth.Visible = true;
-                    populateCbPortCom();
+                    PopulateCbPortCom();
                 }
                 else if(mode == Mode.USB)
                 {
@@ -545,7 +545,7 @@ namespace DrariRel.Forms
             list = newPorts;
         }
 
-        private void populateCbPortCom()
+        private void PopulateCbPortCom()
         {
             List<string> ports = SharedMethods.GetPortsName_Sort();
             EliminateDuplicatesPort(ref ports);

@@ -694,7 +694,7 @@ namespace DrariRel.Forms
 
             InitRAPsodyBoxSerialClass();
 
-            populateCbPortCom();
+            PopulateCbPortCom();
 
             // The default volume is set before LoadUsersSettings runs.
             volume = 50;
@@ -719,7 +719,7 @@ namespace DrariRel.Forms
             // Cleared only once all the startup initialisation above is done.
             initForm = false;
 
-            CreateAndVCopyPublicFolders();
+            CreatePublicFolders();
 
             // Désenregistre les observeurs du Splash logger
             Log.Instance.UnregisterObserver(Log.Instance.GetSplashLogger());
