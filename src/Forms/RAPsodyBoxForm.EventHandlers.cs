@@ -229,7 +229,7 @@ namespace DrariRel.Forms
             this.ShowMessageBoxYesNo("Are you Sure?", "Change default value compensation", false);
             if (m_dialogResult)
             {
-                _Compensation();
+                KeepFirstCompensationLine();
                 SetCompensation(this.numericUpDown1.Value.ToString(), false);
             }
             // compensationAuto takes the box value whatever the user answers. cbAuto_Click later

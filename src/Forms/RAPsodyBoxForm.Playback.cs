@@ -117,7 +117,7 @@ namespace DrariRel.Forms
         /// Check the content of the compensation file (same value on all lines)
         /// </summary>
         /// <returns>the value</returns>
-        private string _Compensation()
+        private string KeepFirstCompensationLine()
         {
             string result = string.Empty;
 
