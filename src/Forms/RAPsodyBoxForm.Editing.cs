@@ -681,9 +681,9 @@ namespace DrariRel.Forms {
                             // again.
                             int i = GetElementInListBoxDirectories(nameOfDirectoryToAdd != string.Empty ? nameOfDirectoryToAdd : listBoxScenarios.GetItemText(listBoxScenarios.SelectedItem), listBoxScenarios);
                             if (i != -1) {
-                                Object z = listBoxScenarios.Items[i];
-                                SelectDirectoryInPillar(z);
-                                SelectSound(z);
+                                Object scenario = listBoxScenarios.Items[i];
+                                SelectDirectoryInPillar(scenario);
+                                SelectSound(scenario);
                             }
                         } else if (selectedTab == SelectedTab.DEMO_SIGNAL) {
                             SelectNodeAdded(treeViewDemoSignals, serverFilePath.Replace("/home/pi/GARRALIA/wav/", string.Empty).Replace("\\ ", " "), true);
@@ -714,13 +714,13 @@ namespace DrariRel.Forms {
             // Tree views must be read on the UI thread, so a call from another thread re-runs this
             // method through Invoke.
             if (!InvokeRequired) {
-                TreeNode z = new TreeNode();
+                TreeNode nodeSelected = new TreeNode();
                 bool findSelectedNode = true;
                 // The search stops as soon as findSelectedNode turns false. nodePlayed keeps the
                 // result of the last root searched, and selectedNodePlayed changes only when a
                 // node was found.
                 for (int k = 0; k < treeView.Nodes.Count & findSelectedNode; k++) {
-                    nodePlayed = GetTreeNode(treeView.Nodes[k], nameOfPlayedNode, ref findSelectedNode, ref z);
+                    nodePlayed = GetTreeNode(treeView.Nodes[k], nameOfPlayedNode, ref findSelectedNode, ref nodeSelected);
                 }
                 if (nodePlayed != null) {
                     selectedNodePlayed = nodePlayed;
@@ -767,18 +767,18 @@ namespace DrariRel.Forms {
         /// <param name="nameOfDirectoryToAdd">the name of the node to add</param>
         private void SelectNodeAdded(TreeView treeView, string nameOfDirectoryToAdd, bool modifySelectedNode = true) {
             if (!InvokeRequired) {
-                TreeNode z = new TreeNode();
+                TreeNode nodeSelected = new TreeNode();
                 bool findSelectedNode = true;
                 //searching through all of the nodes in the treeview
                 for (int k = 0; k < treeView.Nodes.Count & findSelectedNode; k++) {
-                    // addedNode keeps the result of the last root searched, and z receives the
+                    // addedNode keeps the result of the last root searched, and nodeSelected receives the
                     // node handed to ModifyNodeSelected.
-                    addedNode = GetTreeNode(treeView.Nodes[k], nameOfDirectoryToAdd, ref findSelectedNode, ref z);
+                    addedNode = GetTreeNode(treeView.Nodes[k], nameOfDirectoryToAdd, ref findSelectedNode, ref nodeSelected);
                 }
                 // With modifySelectedNode false only addedNode is set, and the tree selection is
                 // left as it is.
                 if(modifySelectedNode) {
-                    ModifyNodeSelected(z, false);
+                    ModifyNodeSelected(nodeSelected, false);
                 }
             } else {
                 this.Invoke(new MethodInvoker(delegate {

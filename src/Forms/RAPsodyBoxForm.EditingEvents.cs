@@ -65,20 +65,20 @@ namespace DrariRel.Forms
 		private void cbAddFileOrDirectory_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			ComboBox comboBox = (ComboBox)sender;
-			DirectoryOrFile DirectoryOrFile = DirectoryOrFile.DIRECTORY;
+			DirectoryOrFile directoryOrFile = DirectoryOrFile.DIRECTORY;
 
 			// Any index other than 0 or 1, such as -1 after the selection is cleared, keeps the
 			// DIRECTORY default and still opens the directory dialog.
 			if (comboBox.SelectedIndex == 0)
 			{
-				DirectoryOrFile = DirectoryOrFile.DIRECTORY;
+				directoryOrFile = DirectoryOrFile.DIRECTORY;
 			}
 			else if (comboBox.SelectedIndex == 1)
 			{
-				DirectoryOrFile = DirectoryOrFile.FILE;
+				directoryOrFile = DirectoryOrFile.FILE;
 			}
 
-			if (DirectoryOrFile == DirectoryOrFile.DIRECTORY)
+			if (directoryOrFile == DirectoryOrFile.DIRECTORY)
 			{
 				string currentSelectedDir = CurrentSelectedDirectoryPath;
 
@@ -107,7 +107,7 @@ namespace DrariRel.Forms
 				addDirectoryInRAPsodyForm.StartPosition = FormStartPosition.CenterParent;
                 addDirectoryInRAPsodyForm.ShowDialog(this);
 			}
-			else if (DirectoryOrFile == DirectoryOrFile.FILE)
+			else if (directoryOrFile == DirectoryOrFile.FILE)
 			{
 				addFileInRAPsodyForm = new AddFileInRAPsodyBox(CurrentSelectedDirectoryPath);
 				addFileInRAPsodyForm.delegateAddFile += AddFileInRapsodyBox;
@@ -122,8 +122,8 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void picSignal_MouseEnter(object sender, EventArgs e)
 		{
-			PictureBox currenControl = (PictureBox)sender;
-			currenControl.Cursor = cursorZoom;
+			PictureBox currentControl = (PictureBox)sender;
+			currentControl.Cursor = cursorZoom;
 		}
 
 		/// <summary>
@@ -131,8 +131,8 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void picSignal_MouseLeave(object sender, EventArgs e)
 		{
-			PictureBox currenControl = (PictureBox)sender;
-			currenControl.Cursor = Cursors.Default;
+			PictureBox currentControl = (PictureBox)sender;
+			currentControl.Cursor = Cursors.Default;
 		}
 
 		/// <summary>
@@ -140,9 +140,9 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnAddDirectory_Click(object sender, EventArgs e)
 		{
-			bool canAddFileOrfolder = CanAddAFolderOrFile();
+			bool canAddFileOrFolder = CanAddAFolderOrFile();
 
-			if (canAddFileOrfolder)
+			if (canAddFileOrFolder)
 			{
 				if (CurrentSelectedDirectoryPath == string.Empty && selectedTab == SelectedTab.PILLAR)
 				{
@@ -191,9 +191,9 @@ namespace DrariRel.Forms
 		/// </summary>
 		private void btnAddFile_Click(object sender, EventArgs e)
 		{
-			bool canAddFileOrfolder = CanAddAFolderOrFile();
+			bool canAddFileOrFolder = CanAddAFolderOrFile();
 
-			if (canAddFileOrfolder)
+			if (canAddFileOrFolder)
 			{
 				if (CurrentSelectedDirectoryPath == string.Empty && selectedTab == SelectedTab.PILLAR)
 				{
@@ -366,8 +366,8 @@ namespace DrariRel.Forms
 		{
 			if (mode == Mode.USB)
 			{
-				bool isbiggerNbNetworkadapters = false;
-				bool isLowerNbNetworkadapters = false;
+				bool isBiggerNbNetworkAdapters = false;
+				bool isLowerNbNetworkAdapters = false;
 				NetworkInterface[] interfaces = NetworkInterface.GetAllNetworkInterfaces();
 				int nbNetworkAdapters = interfaces.Length;
 
@@ -376,14 +376,14 @@ namespace DrariRel.Forms
 				// plugged in.
 				if (NbnetworkAdapters > nbNetworkAdapters)
 				{
-					isLowerNbNetworkadapters = true;
+					isLowerNbNetworkAdapters = true;
 				}
 				else if (NbnetworkAdapters < nbNetworkAdapters)
 				{
-					isbiggerNbNetworkadapters = true;
+					isBiggerNbNetworkAdapters = true;
 				}
 
-				if (isConnected && isLowerNbNetworkadapters)
+				if (isConnected && isLowerNbNetworkAdapters)
 				{
 					connectionDeviceWithPc = DeviceDetection.IsDeviceConnected(DeviceFamilyType.RAPsodyBox);
 
@@ -395,7 +395,7 @@ namespace DrariRel.Forms
 						waitDetection = false;
 					}
 				}
-				else if (!isConnected && isbiggerNbNetworkadapters)
+				else if (!isConnected && isBiggerNbNetworkAdapters)
 				{
 					foreach (NetworkInterface n in interfaces)
 					{
@@ -663,7 +663,7 @@ namespace DrariRel.Forms
 		/// </summary>
 		private DirectoryOrFile GetDirectoryOrFile()
 		{
-			DirectoryOrFile DirectoryOrFileAux = DirectoryOrFile.DIRECTORY;
+			DirectoryOrFile directoryOrFile = DirectoryOrFile.DIRECTORY;
 
 			switch (selectedTab)
 			{
@@ -673,19 +673,19 @@ namespace DrariRel.Forms
 					// return DIRECTORY.
 					if (selectedNode.Text.Contains(".wav"))
 					{
-						DirectoryOrFileAux = DirectoryOrFile.FILE;
+						directoryOrFile = DirectoryOrFile.FILE;
 					}
 					else
 					{
-						DirectoryOrFileAux = DirectoryOrFile.DIRECTORY;
+						directoryOrFile = DirectoryOrFile.DIRECTORY;
 					}
 					break;
 				case SelectedTab.PILLAR:
-					DirectoryOrFileAux = elementSelectedPillars;
+					directoryOrFile = elementSelectedPillars;
 					break;
 			}
 
-			return DirectoryOrFileAux;
+			return directoryOrFile;
 		}
 
 		/// <summary>

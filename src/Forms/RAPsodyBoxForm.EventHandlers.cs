@@ -534,9 +534,9 @@ namespace DrariRel.Forms
         /// </summary>
         private void btn_MouseEnter(object sender, EventArgs e)
         {
-            Button btnPlayDemoSignals = (Button)sender;
-            InitToolTip(btnPlayDemoSignals, "");
-            ModifyImagesActions(btnPlayDemoSignals, true);
+            Button btn = (Button)sender;
+            InitToolTip(btn, "");
+            ModifyImagesActions(btn, true);
         }
 
         /// <summary>
@@ -544,8 +544,8 @@ namespace DrariRel.Forms
         /// </summary>
         private void btn_MouseLeave(object sender, EventArgs e)
         {
-            Button btnPlayDemoSignals = (Button)sender;
-            ModifyImagesActions(btnPlayDemoSignals, false);
+            Button btn = (Button)sender;
+            ModifyImagesActions(btn, false);
         }
 
         /// <summary>
@@ -666,7 +666,7 @@ namespace DrariRel.Forms
             {
                 // Keep the previous tab so that leaving the interactive sequence tab can be
                 // cleaned up below.
-                SelectedTab temp = selectedTab;
+                SelectedTab previousTab = selectedTab;
 
                 if (ultraTabGeneral.SelectedTab != null)
                 {
@@ -707,7 +707,7 @@ namespace DrariRel.Forms
 
                 // Leaving the interactive tab: re-enable the compensation controls, stop playback
                 // and GPIO, and send the volume again.
-                if (!waitDisconnect && !formIsClosed && temp == SelectedTab.INTERACTIVE_SEQUENCE)
+                if (!waitDisconnect && !formIsClosed && previousTab == SelectedTab.INTERACTIVE_SEQUENCE)
                 {
                     cbAuto.Enabled = true;
                     cbManual.Enabled = true;

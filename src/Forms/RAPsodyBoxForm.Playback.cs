@@ -205,8 +205,8 @@ namespace DrariRel.Forms
                                     double[] dBcancel = new double[0];
                                     double[] dBverb = new double[0];
 
-                                    string lolist = Resources.scenarii;
-                                    lolist = lolist.ToUpper();
+                                    string scenarios = Resources.scenarii;
+                                    scenarios = scenarios.ToUpper();
 
                                     try
                                     {
@@ -214,9 +214,9 @@ namespace DrariRel.Forms
                                         // "END". Both are upper-cased, so the match ignores case.
                                         // If either is missing, Substring throws and the catch
                                         // leaves both dB tables empty.
-                                        lolist = lolist.Substring(lolist.IndexOf(pillar.ToUpper()), lolist.IndexOf("END", lolist.IndexOf(pillar.ToUpper())) - lolist.IndexOf(pillar.ToUpper()));
+                                        scenarios = scenarios.Substring(scenarios.IndexOf(pillar.ToUpper()), scenarios.IndexOf("END", scenarios.IndexOf(pillar.ToUpper())) - scenarios.IndexOf(pillar.ToUpper()));
 
-                                        StringReader reader = new StringReader(lolist);
+                                        StringReader reader = new StringReader(scenarios);
 
                                         // Section layout: the pillar name line, a number line, a
                                         // "cancel;verb" duration line in seconds, then one

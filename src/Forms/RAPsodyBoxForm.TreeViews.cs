@@ -236,21 +236,21 @@ namespace DrariRel.Forms
 
                     if (end != -1)
                     {
-                        string pTemp = stringAllFilesWav.Substring(0, end);
+                        string line = stringAllFilesWav.Substring(0, end);
 
                         // ls -R prints each folder as a header line with its full path and a
                         // trailing colon. Only those headers and .wav lines are kept, so folders
                         // come from the headers alone.
-                        if (pTemp.Contains(".wav") || pTemp.Contains(PATH_WAV_FILES))
+                        if (line.Contains(".wav") || line.Contains(PATH_WAV_FILES))
                         {
-                            if (pTemp.Contains(PATH_WAV_FILES))
+                            if (line.Contains(PATH_WAV_FILES))
                             {
                                 // For example, "/home/pi/GARRALIA/wav/GARRALIA 8 Pillars/Leaks:"
                                 // gives "GARRALIA 8 Pillars/Leaks:". The header sets the folder
                                 // for every file line after it.
-                                name = pTemp.Substring(pTemp.IndexOf("wav/") + 4).Replace("\r", string.Empty);
+                                name = line.Substring(line.IndexOf("wav/") + 4).Replace("\r", string.Empty);
                             }
-                            path = pTemp.Contains(".wav") ? pTemp : string.Empty;
+                            path = line.Contains(".wav") ? line : string.Empty;
 
                             if (path != string.Empty)
                             {
@@ -320,9 +320,9 @@ namespace DrariRel.Forms
             // demo source.
             TreeNode parentNodeDemo = treeViewContinuousSignals.Nodes[0].Nodes[indexDemoTab]; // filter demo signals
             List<string> list = new List<string>();
-            string[] treeViewPath3 = InitListWithTreeNodes(parentNodeDemo, list);
+            string[] treeViewPath = InitListWithTreeNodes(parentNodeDemo, list);
 
-            treeViewDemoSignals.Nodes.Add(PopulateTreeNode(treeViewPath3, "/"));
+            treeViewDemoSignals.Nodes.Add(PopulateTreeNode(treeViewPath, "/"));
             treeViewDemoSignals.Nodes[0].Text = pillar;
             this.RemoveTreeviewSourceNode(Enums.SelectedTab.DEMO_SIGNAL);
             this.ChangeColorNodeWavInTreeview(treeViewDemoSignals.Nodes[0]);
@@ -481,7 +481,7 @@ namespace DrariRel.Forms
         /// <returns></returns>
         private TreeNode PopulateTreeNode(String[] paths, String pathSeparator)
         {
-            TreeNode treeView = new TreeNode();
+            TreeNode rootNode = new TreeNode();
 
             if (paths == null)
             {
@@ -490,7 +490,7 @@ namespace DrariRel.Forms
             char[] pathSeparatorChar = pathSeparator.ToCharArray();
             foreach (String path in paths)
             {
-                TreeNode lastNode = treeView;
+                TreeNode lastNode = rootNode;
 
                 foreach (String subPath in path.Split(pathSeparatorChar))
                 {
@@ -512,7 +512,7 @@ namespace DrariRel.Forms
                 }
             }
 
-            return treeView;
+            return rootNode;
         }
 
         /// <summary>
@@ -715,16 +715,16 @@ namespace DrariRel.Forms
             Image image = Resources.NoImage;
             // For example, FullPath "Leaks\Scenario1\a.wav" gives the folder "Leaks\Scenario1" and
             // the name "a.wav".
-            int findFirstLastBackSplashSlShFiles = node.FullPath.LastIndexOf("\\");
-            string tmpImgName = node.FullPath.Substring(findFirstLastBackSplashSlShFiles + 1);
-            string pathImage = General.GetSaveStorageFolder(Utils.APP_NAME) + (demoTab ? PATH_WINDOWS_FOLDER_DEMO : PATH_WINDOWS_WAV_FOLDER) + node.FullPath.Substring(0, findFirstLastBackSplashSlShFiles);
+            int lastBackslashIndex = node.FullPath.LastIndexOf("\\");
+            string tmpImgName = node.FullPath.Substring(lastBackslashIndex + 1);
+            string pathImage = General.GetSaveStorageFolder(Utils.APP_NAME) + (demoTab ? PATH_WINDOWS_FOLDER_DEMO : PATH_WINDOWS_WAV_FOLDER) + node.FullPath.Substring(0, lastBackslashIndex);
             bool directoryExist = Directory.Exists(pathImage);
 
             if (!directoryExist)
             {
                 // The fallback is the custom folder of the current equipment number, with
                 // "Resources\" removed from the joined path.
-                pathImage = (General.GetSaveStorageFolder(Utils.APP_NAME) + RAPSODYBOX_PUBLIC_CUSTOM + txtTopEquipmentNumber.Text + @"\" + (demoTab ? PATH_WINDOWS_FOLDER_DEMO : PATH_WINDOWS_WAV_FOLDER) + node.FullPath.Substring(0, findFirstLastBackSplashSlShFiles)).Replace("Resources\\", string.Empty);
+                pathImage = (General.GetSaveStorageFolder(Utils.APP_NAME) + RAPSODYBOX_PUBLIC_CUSTOM + txtTopEquipmentNumber.Text + @"\" + (demoTab ? PATH_WINDOWS_FOLDER_DEMO : PATH_WINDOWS_WAV_FOLDER) + node.FullPath.Substring(0, lastBackslashIndex)).Replace("Resources\\", string.Empty);
             }
 
             if (Directory.Exists(pathImage) && Directory.GetFiles(pathImage).Length > 0)

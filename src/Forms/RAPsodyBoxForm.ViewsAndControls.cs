@@ -98,16 +98,16 @@ namespace DrariRel.Forms
                     Dictionary<TagDescriptionFilePillar, string> listTag = new Dictionary<TagDescriptionFilePillar, string>();
                     List<TagDescriptionFilePillar> list =
                         Enum.GetValues(typeof(TagDescriptionFilePillar)).Cast<TagDescriptionFilePillar>().ToList();
-                    int index2 = 0;
+                    int tagIndex = 0;
                     // Each line becomes the value of the next TagDescriptionFilePillar in enum
                     // declaration order. The field lines of an entry must therefore follow that
                     // order, starting at SENSOR TYPE. The loop stops once no line break remains,
                     // so a last line with no trailing newline is not read, or after the last tag.
                     while ((specificLines.Contains("\n") || specificLines.Contains("\r")) &&
-                           specificLines != "_" && index2 < list.Count)
+                           specificLines != "_" && tagIndex < list.Count)
                     {
-                        TagDescriptionFilePillar tagDescriptionFile = list[index2];
-                        index2++;
+                        TagDescriptionFilePillar tagDescriptionFile = list[tagIndex];
+                        tagIndex++;
                         index = specificLines.IndexOf("\n");
                         string lineDescription = string.Empty;
                         if (index != -1)
@@ -137,13 +137,13 @@ namespace DrariRel.Forms
                         }
                     }
 
-                    List<Label> gressList = new List<Label>();
+                    List<Label> labels = new List<Label>();
                     // Each pillar description label is filled by matching its Tag against the
                     // parsed values.
-                    gressList = GetListLabelsInGroupBoxInfosFileWavByTab(SelectedTab.PILLAR, gbDescriptionWavPillars);
-                    for (int i = 0; i < gressList.Count; i++)
+                    labels = GetListLabelsInGroupBoxInfosFileWavByTab(SelectedTab.PILLAR, gbDescriptionWavPillars);
+                    for (int i = 0; i < labels.Count; i++)
                     {
-                        SetTextLabel(gressList[i], listTag);
+                        SetTextLabel(labels[i], listTag);
                     }
 
                     Refresh();
@@ -258,19 +258,19 @@ namespace DrariRel.Forms
         {
             string file = string.Empty;
             List<string> filePaths = new List<string>();
-            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog1.Multiselect = true;
-                openFileDialog1.InitialDirectory = @"c:\Document\";
-                openFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+                openFileDialog.Multiselect = true;
+                openFileDialog.InitialDirectory = @"c:\Document\";
+                openFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 // FilterIndex is 1-based, so 2 preselects "All files".
-                openFileDialog1.FilterIndex = 2;
-                openFileDialog1.RestoreDirectory = true;
+                openFileDialog.FilterIndex = 2;
+                openFileDialog.RestoreDirectory = true;
 
                 // Cancelling returns an empty list, never null.
-                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    filePaths = new List<string>(openFileDialog1.FileNames);
+                    filePaths = new List<string>(openFileDialog.FileNames);
                 }
             }
 
