@@ -860,7 +860,6 @@ namespace DrariRel.Forms
 				InitListBox();
 
 				string name = listBoxSoundWav.GetItemText(listBoxSoundWav.SelectedItem);
-				string dir = pillarSelected.GetNamePillar() + Constants.SEPARATOR + listBoxScenarios.GetItemText(listBoxScenarios.SelectedItem) + Constants.SEPARATOR + name;
 
 				// The piezo value is sent before playback starts.
 				SendValuePiezo();

@@ -239,7 +239,6 @@ namespace DrariRel.Forms
 
         private void btnResetValueCompensation_Click(object sender, EventArgs e)
         {
-            string keyToSearch = string.Empty;
             this.ShowMessageBoxYesNo("Are you Sure?", "Reset default value compensation", false);
             if (m_dialogResult)
             {
@@ -264,7 +263,6 @@ namespace DrariRel.Forms
         private void btnPillars_Click(object sender, EventArgs e)
         {
             Button btnPillars = (Button)sender;
-            Color backColorInit = btnPillars.BackColor;
             ModifyCurrentPillars(btnPillars);
         }
 
@@ -643,11 +641,11 @@ namespace DrariRel.Forms
                         this.changeValueUltraTrackBar = false;
                         ChangeValueUltraTrackBar(volumeIn);
                         ultraTrackBar.Value = volumeIn;
-                        string mess = SendVolume(volumeIn, true);
+                        SendVolume(volumeIn, true);
                     }
                     else
                     {
-                        ((MaskedTextBox)(sender)).Text = ultraTrackBar.Value.ToString();
+                        mskTBox.Text = ultraTrackBar.Value.ToString();
                     }
                     // Reset in both branches so that later trackbar moves send the volume again.
                     this.changeValueUltraTrackBar = true;
@@ -715,7 +713,6 @@ namespace DrariRel.Forms
                     btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
-                    var isPlayState = btnPlaySoundInteractive.Image.Equals(Resources.icoStop);
                     btnPlaySoundInteractive.Image = Resources.icoPlay_64;
                     if (selectedNode == null)
                     {

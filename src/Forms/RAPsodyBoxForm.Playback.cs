@@ -742,9 +742,7 @@ namespace DrariRel.Forms
             // The flag is cleared before the remote gpio processes are killed.
             gpioStart = false;
 
-            string _response = string.Empty;
-
-            _response = RunCommand("sudo pkill -9 -f gpio", false, true, 500);
+            RunCommand("sudo pkill -9 -f gpio", false, true, 500);
         }
 
         #endregion GPIO

@@ -225,8 +225,6 @@ namespace DrariRel.Forms
 
                 listSound.Clear();
 
-                int cpt = 0;
-
                 // Only text that ends in a line break is parsed, so an entry after the last break
                 // is ignored. A "\n" is preferred as the cut; with "\r\n" the "\r" stays on the
                 // line and is stripped later.
@@ -269,7 +267,6 @@ namespace DrariRel.Forms
                         }
 
                         stringAllFilesWav = stringAllFilesWav.Substring(end + 1);
-                        cpt++;
                     }
                 }
 
@@ -328,7 +325,6 @@ namespace DrariRel.Forms
             this.ChangeColorNodeWavInTreeview(treeViewDemoSignals.Nodes[0]);
 
 
-            int count1 = treeViewContinuousSignals.Nodes[0].Nodes[indexDemoTab].Nodes.Count;
             treeViewDemoSignals.Enabled = true;
         }
 

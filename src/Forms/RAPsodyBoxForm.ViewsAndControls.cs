@@ -191,7 +191,6 @@ namespace DrariRel.Forms
             {
                 // Every label passed in must carry a TagDescriptionFilePillar in Tag; any other
                 // Tag makes the cast throw.
-                TagDescriptionFilePillar str = (TagDescriptionFilePillar)label.Tag;
                 if ((TagDescriptionFilePillar)label.Tag == list.Keys.ElementAt(i))
                 {
                     label.Text = list.Values.ElementAt(i);
@@ -256,7 +255,6 @@ namespace DrariRel.Forms
 
         private List<string> FileSelected()
         {
-            string file = string.Empty;
             List<string> filePaths = new List<string>();
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
