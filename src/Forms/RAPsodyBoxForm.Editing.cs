@@ -372,7 +372,7 @@ namespace DrariRel.Forms {
         }
 
         /// <summary>
-        /// Call when the widget AddDirectieInRAPsody is disposed
+        /// Call when the widget AddDirectoryInRAPsody is disposed
         /// </summary>
         private void AddDirectoryInRAPsodyIsDispose() {
             addDirectoryInRAPsodyForm = null;

@@ -322,7 +322,7 @@ namespace DrariRel.Forms
 		}
 
 		/// <summary>
-		/// Handles the clic event of the btnRemoveBtooth event
+		/// Handles the clic event of the btnRemoveBluetooth event
 		/// </summary>
 		private void btnRemoveBluetooth_Click(object sender, EventArgs e)
 		{
