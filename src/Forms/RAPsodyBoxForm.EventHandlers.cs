@@ -229,7 +229,7 @@ namespace DrariRel.Forms
             this.ShowMessageBoxYesNo("Are you Sure?", "Change default value compensation", false);
             if (m_dialogResult)
             {
-                _Compensation();
+                KeepFirstCompensationLine();
                 SetCompensation(this.numericUpDownCompensation.Value.ToString(), false);
             }
             // compensationAuto takes the box value whatever the user answers. cbAuto_Click later
@@ -239,7 +239,6 @@ namespace DrariRel.Forms
 
         private void btnResetValueCompensation_Click(object sender, EventArgs e)
         {
-            string keyToSearch = string.Empty;
             this.ShowMessageBoxYesNo("Are you Sure?", "Reset default value compensation", false);
             if (m_dialogResult)
             {
@@ -264,7 +263,6 @@ namespace DrariRel.Forms
         private void btnPillars_Click(object sender, EventArgs e)
         {
             Button btnPillars = (Button)sender;
-            Color backColorInit = btnPillars.BackColor;
             ModifyCurrentPillars(btnPillars);
         }
 
@@ -534,9 +532,9 @@ namespace DrariRel.Forms
         /// </summary>
         private void btn_MouseEnter(object sender, EventArgs e)
         {
-            Button btnPlayDemoSignals = (Button)sender;
-            InitToolTip(btnPlayDemoSignals, "");
-            ModifyImagesActions(btnPlayDemoSignals, true);
+            Button btn = (Button)sender;
+            InitToolTip(btn, "");
+            ModifyImagesActions(btn, true);
         }
 
         /// <summary>
@@ -544,8 +542,8 @@ namespace DrariRel.Forms
         /// </summary>
         private void btn_MouseLeave(object sender, EventArgs e)
         {
-            Button btnPlayDemoSignals = (Button)sender;
-            ModifyImagesActions(btnPlayDemoSignals, false);
+            Button btn = (Button)sender;
+            ModifyImagesActions(btn, false);
         }
 
         /// <summary>
@@ -592,7 +590,7 @@ namespace DrariRel.Forms
         private void cbPortCom_Click(object sender, EventArgs e)
         {
             // Refill the port list on each click so that it reflects the ports currently present.
-            SafeThread.InvokeMethod(cbPortCom, populateCbPortCom);
+            SafeThread.InvokeMethod(cbPortCom, PopulateCbPortCom);
         }
 
         private void RAPsodyBoxForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -643,11 +641,11 @@ namespace DrariRel.Forms
                         this.changeValueUltraTrackBar = false;
                         ChangeValueUltraTrackBar(volumeIn);
                         ultraTrackBar.Value = volumeIn;
-                        string mess = SendVolume(volumeIn, true);
+                        SendVolume(volumeIn, true);
                     }
                     else
                     {
-                        ((MaskedTextBox)(sender)).Text = ultraTrackBar.Value.ToString();
+                        mskTBox.Text = ultraTrackBar.Value.ToString();
                     }
                     // Reset in both branches so that later trackbar moves send the volume again.
                     this.changeValueUltraTrackBar = true;
@@ -666,7 +664,7 @@ namespace DrariRel.Forms
             {
                 // Keep the previous tab so that leaving the interactive sequence tab can be
                 // cleaned up below.
-                SelectedTab temp = selectedTab;
+                SelectedTab previousTab = selectedTab;
 
                 if (ultraTabGeneral.SelectedTab != null)
                 {
@@ -707,7 +705,7 @@ namespace DrariRel.Forms
 
                 // Leaving the interactive tab: re-enable the compensation controls, stop playback
                 // and GPIO, and send the volume again.
-                if (!waitDisconnect && !formIsClosed && temp == SelectedTab.INTERACTIVE_SEQUENCE)
+                if (!waitDisconnect && !formIsClosed && previousTab == SelectedTab.INTERACTIVE_SEQUENCE)
                 {
                     cbAuto.Enabled = true;
                     cbManual.Enabled = true;
@@ -715,7 +713,6 @@ namespace DrariRel.Forms
                     btnSetDefaultCompensation.Enabled = cbManual.Checked;
                     btnResetCompensation.Enabled = true;
 
-                    var isPlayState = btnPlaySoundInteractive.Image.Equals(Resources.icoStop);
                     btnPlaySoundInteractive.Image = Resources.icoPlay_64;
                     if (selectedNode == null)
                     {
@@ -808,7 +805,7 @@ namespace DrariRel.Forms
         /// Enables or disables tabs different connection tab
         /// </summary>
         /// <param name="enable"></param>
-        private void EnableTabInultraTabGeneral(bool enable, UltraTab tab)
+        private void EnableTabInUltraTabGeneral(bool enable, UltraTab tab)
         {
             // Tabs may only be changed on the UI thread. From another thread the call is queued
             // with BeginInvoke and returns before the tabs change.
@@ -826,7 +823,7 @@ namespace DrariRel.Forms
             }
             else
             {
-                this.BeginInvoke(new MethodInvoker(() => this.EnableTabInultraTabGeneral(enable, tab)));
+                this.BeginInvoke(new MethodInvoker(() => this.EnableTabInUltraTabGeneral(enable, tab)));
             }
         }
 

@@ -117,7 +117,7 @@ namespace DrariRel.Forms
         /// Check the content of the compensation file (same value on all lines)
         /// </summary>
         /// <returns>the value</returns>
-        private string _Compensation()
+        private string KeepFirstCompensationLine()
         {
             string result = string.Empty;
 
@@ -205,8 +205,8 @@ namespace DrariRel.Forms
                                     double[] dBcancel = new double[0];
                                     double[] dBverb = new double[0];
 
-                                    string lolist = Resources.scenarii;
-                                    lolist = lolist.ToUpper();
+                                    string scenarios = Resources.scenarii;
+                                    scenarios = scenarios.ToUpper();
 
                                     try
                                     {
@@ -214,9 +214,9 @@ namespace DrariRel.Forms
                                         // "END". Both are upper-cased, so the match ignores case.
                                         // If either is missing, Substring throws and the catch
                                         // leaves both dB tables empty.
-                                        lolist = lolist.Substring(lolist.IndexOf(pillar.ToUpper()), lolist.IndexOf("END", lolist.IndexOf(pillar.ToUpper())) - lolist.IndexOf(pillar.ToUpper()));
+                                        scenarios = scenarios.Substring(scenarios.IndexOf(pillar.ToUpper()), scenarios.IndexOf("END", scenarios.IndexOf(pillar.ToUpper())) - scenarios.IndexOf(pillar.ToUpper()));
 
-                                        StringReader reader = new StringReader(lolist);
+                                        StringReader reader = new StringReader(scenarios);
 
                                         // Section layout: the pillar name line, a number line, a
                                         // "cancel;verb" duration line in seconds, then one
@@ -550,7 +550,7 @@ namespace DrariRel.Forms
         /// <summary>
         /// Create all public folders used by the rapsody box
         /// </summary>
-        private void CreateAndVCopyPublicFolders()
+        private void CreatePublicFolders()
         {
             General.CreateSaveStorageFolder(Helpers.Utils.APP_NAME);
             General.CreateUpdateFolder(Helpers.Utils.APP_NAME);
@@ -742,9 +742,7 @@ namespace DrariRel.Forms
             // The flag is cleared before the remote gpio processes are killed.
             gpioStart = false;
 
-            string _response = string.Empty;
-
-            _response = RunCommand("sudo pkill -9 -f gpio", false, true, 500);
+            RunCommand("sudo pkill -9 -f gpio", false, true, 500);
         }
 
         #endregion GPIO
