@@ -12,7 +12,7 @@ namespace DrariRel.Forms
     public partial class AddDescription : Form
     {
         public Delegates.DelegateIsDispose isDispose;
-        public DelegateAdddescription delegateAdddescription;
+        public DelegateAddDescription delegateAddDescription;
 
         private readonly TextBox[] fields;
 
@@ -30,7 +30,7 @@ namespace DrariRel.Forms
             }
         }
 
-        public void SetLabelresponseWrite(string msg)
+        public void SetLabelResponseWrite(string msg)
         {
             SafeThread.SetText(this.lblResponseWrite, msg);
         }
@@ -42,7 +42,7 @@ namespace DrariRel.Forms
             {
                 list.Add(field.Text.Replace("\r", " ").Replace("\n", " "));
             }
-            delegateAdddescription?.Invoke(list);
+            delegateAddDescription?.Invoke(list);
         }
 
         private void AddDescription_FormClosing(object sender, FormClosingEventArgs e)

@@ -5,5 +5,5 @@ namespace DrariRel.Forms {
     /// <summary>
     /// Receives the whole description list in a single call.
     /// </summary>
-    public delegate void DelegateAdddescription(List<String> listDescription);
+    public delegate void DelegateAddDescription(List<String> listDescription);
 }

@@ -232,9 +232,9 @@ namespace DrariRel.Forms {
                 }
 
                 CreateContentFileDescription(saveContentFile, descriptionfileName, list);
-                addDescriptionForm.SetLabelresponseWrite("The description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file has been saved.");
+                addDescriptionForm.SetLabelResponseWrite("The description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file has been saved.");
             } catch(Exception) {
-                addDescriptionForm.SetLabelresponseWrite("Writing the description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file failed.");
+                addDescriptionForm.SetLabelResponseWrite("Writing the description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file failed.");
             } finally {
                 GetDescriptionSoundFilePillars();
             }

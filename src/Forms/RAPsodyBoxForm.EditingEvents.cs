@@ -46,7 +46,7 @@ namespace DrariRel.Forms
 				addDescriptionForm = new AddDescription(listBoxSoundWav.GetItemText(listBoxSoundWav.SelectedItem), descriptions);
 				addDescriptionForm.StartPosition = FormStartPosition.CenterParent;
 				addDescriptionForm.isDispose += AddDescriptionFormIsDispose;
-				addDescriptionForm.delegateAdddescription += AddCustomDescriptionSound;
+				addDescriptionForm.delegateAddDescription += AddCustomDescriptionSound;
 				addDescriptionForm.ShowDialog(this);
 			}
 		}

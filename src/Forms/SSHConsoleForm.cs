@@ -67,7 +67,7 @@ namespace DrariRel.Forms
 
         }
 
-        public void RichtextBoxScrollToCaret()
+        public void RichTextBoxScrollToCaret()
         {
             if (!this.textBox1.InvokeRequired)
             {
@@ -81,7 +81,7 @@ namespace DrariRel.Forms
                 this.textBox1.Invoke(new MethodInvoker(
                     () =>
                     {
-                        RichtextBoxScrollToCaret();
+                        RichTextBoxScrollToCaret();
                     }
                 ));
             }
@@ -111,7 +111,7 @@ namespace DrariRel.Forms
 
                     }
                     if (text.Length > 0) SafeThread.SetText(textBox1, textBox1.Text + Environment.NewLine + text);
-                    this.RichtextBoxScrollToCaret();
+                    this.RichTextBoxScrollToCaret();
                 }
                 else
                 {
