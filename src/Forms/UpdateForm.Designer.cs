@@ -30,18 +30,18 @@ namespace DrariRel.Forms
             this.cbForceUpdateFilesWav = new System.Windows.Forms.CheckBox();
             this.cbForceUpdate = new System.Windows.Forms.CheckBox();
             this.lblUpdateFirmware = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.btnstartProcessUpdate = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblWavFiles = new System.Windows.Forms.Label();
+            this.progressBarUpdate = new System.Windows.Forms.ProgressBar();
+            this.btnStartProcessUpdate = new System.Windows.Forms.Button();
+            this.lblWavImagesFiles = new System.Windows.Forms.Label();
             this.cbForceUpdateImagesAndSoundsFilesWav = new System.Windows.Forms.CheckBox();
             this.lblUpdateStatus = new Infragistics.Win.Misc.UltraLabel();
             this.pnlUpdateStatus = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.pnlEqNumber = new System.Windows.Forms.Panel();
+            this.pnlLabelUpdateStatus = new System.Windows.Forms.Panel();
+            this.pnlStartProcessUpdate = new System.Windows.Forms.Panel();
             this.pnlUpdateStatus.SuspendLayout();
-            this.panel2.SuspendLayout();
-            this.pnlEqNumber.SuspendLayout();
+            this.pnlLabelUpdateStatus.SuspendLayout();
+            this.pnlStartProcessUpdate.SuspendLayout();
             this.SuspendLayout();
             // 
             // cbUpdate
@@ -99,58 +99,58 @@ namespace DrariRel.Forms
             this.lblUpdateFirmware.TabIndex = 6;
             this.lblUpdateFirmware.Text = "Firmware:";
             // 
-            // label1
+            // lblWavFiles
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.White;
-            this.label1.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.Black;
-            this.label1.Location = new System.Drawing.Point(9, 9);
-            this.label1.Margin = new System.Windows.Forms.Padding(3);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(73, 16);
-            this.label1.TabIndex = 6;
-            this.label1.Text = "WAV files:";
+            this.lblWavFiles.AutoSize = true;
+            this.lblWavFiles.BackColor = System.Drawing.Color.White;
+            this.lblWavFiles.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWavFiles.ForeColor = System.Drawing.Color.Black;
+            this.lblWavFiles.Location = new System.Drawing.Point(9, 9);
+            this.lblWavFiles.Margin = new System.Windows.Forms.Padding(3);
+            this.lblWavFiles.Name = "lblWavFiles";
+            this.lblWavFiles.Size = new System.Drawing.Size(73, 16);
+            this.lblWavFiles.TabIndex = 6;
+            this.lblWavFiles.Text = "WAV files:";
             // 
-            // progressBar1
+            // progressBarUpdate
             // 
-            this.progressBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.progressBar1.Location = new System.Drawing.Point(0, 73);
-            this.progressBar1.Margin = new System.Windows.Forms.Padding(0);
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(589, 15);
-            this.progressBar1.TabIndex = 7;
-            this.progressBar1.Visible = false;
+            this.progressBarUpdate.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.progressBarUpdate.Location = new System.Drawing.Point(0, 73);
+            this.progressBarUpdate.Margin = new System.Windows.Forms.Padding(0);
+            this.progressBarUpdate.Name = "progressBarUpdate";
+            this.progressBarUpdate.Size = new System.Drawing.Size(589, 15);
+            this.progressBarUpdate.TabIndex = 7;
+            this.progressBarUpdate.Visible = false;
             // 
-            // btnstartProcessUpdate
+            // btnStartProcessUpdate
             // 
-            this.btnstartProcessUpdate.AutoSize = true;
-            this.btnstartProcessUpdate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.btnstartProcessUpdate.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
-            this.btnstartProcessUpdate.FlatAppearance.BorderSize = 0;
-            this.btnstartProcessUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnstartProcessUpdate.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold);
-            this.btnstartProcessUpdate.ForeColor = System.Drawing.Color.White;
-            this.btnstartProcessUpdate.Location = new System.Drawing.Point(405, 7);
-            this.btnstartProcessUpdate.Name = "btnstartProcessUpdate";
-            this.btnstartProcessUpdate.Size = new System.Drawing.Size(176, 32);
-            this.btnstartProcessUpdate.TabIndex = 3;
-            this.btnstartProcessUpdate.Text = "Update";
-            this.btnstartProcessUpdate.UseVisualStyleBackColor = false;
-            this.btnstartProcessUpdate.Click += new System.EventHandler(this.btnstartProcessUpdate_Click);
+            this.btnStartProcessUpdate.AutoSize = true;
+            this.btnStartProcessUpdate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.btnStartProcessUpdate.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(99)))), ((int)(((byte)(176)))));
+            this.btnStartProcessUpdate.FlatAppearance.BorderSize = 0;
+            this.btnStartProcessUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnStartProcessUpdate.Font = new System.Drawing.Font("Century Gothic", 9F, System.Drawing.FontStyle.Bold);
+            this.btnStartProcessUpdate.ForeColor = System.Drawing.Color.White;
+            this.btnStartProcessUpdate.Location = new System.Drawing.Point(405, 7);
+            this.btnStartProcessUpdate.Name = "btnStartProcessUpdate";
+            this.btnStartProcessUpdate.Size = new System.Drawing.Size(176, 32);
+            this.btnStartProcessUpdate.TabIndex = 3;
+            this.btnStartProcessUpdate.Text = "Update";
+            this.btnStartProcessUpdate.UseVisualStyleBackColor = false;
+            this.btnStartProcessUpdate.Click += new System.EventHandler(this.btnStartProcessUpdate_Click);
             // 
-            // label2
+            // lblWavImagesFiles
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.White;
-            this.label2.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.Black;
-            this.label2.Location = new System.Drawing.Point(342, 9);
-            this.label2.Margin = new System.Windows.Forms.Padding(3);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(125, 16);
-            this.label2.TabIndex = 6;
-            this.label2.Text = "WAV images files:";
+            this.lblWavImagesFiles.AutoSize = true;
+            this.lblWavImagesFiles.BackColor = System.Drawing.Color.White;
+            this.lblWavImagesFiles.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWavImagesFiles.ForeColor = System.Drawing.Color.Black;
+            this.lblWavImagesFiles.Location = new System.Drawing.Point(342, 9);
+            this.lblWavImagesFiles.Margin = new System.Windows.Forms.Padding(3);
+            this.lblWavImagesFiles.Name = "lblWavImagesFiles";
+            this.lblWavImagesFiles.Size = new System.Drawing.Size(125, 16);
+            this.lblWavImagesFiles.TabIndex = 6;
+            this.lblWavImagesFiles.Text = "WAV images files:";
             // 
             // cbForceUpdateImagesAndSoundsFilesWav
             // 
@@ -182,8 +182,8 @@ namespace DrariRel.Forms
             // 
             // pnlUpdateStatus
             // 
-            this.pnlUpdateStatus.Controls.Add(this.panel2);
-            this.pnlUpdateStatus.Controls.Add(this.progressBar1);
+            this.pnlUpdateStatus.Controls.Add(this.pnlLabelUpdateStatus);
+            this.pnlUpdateStatus.Controls.Add(this.progressBarUpdate);
             this.pnlUpdateStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlUpdateStatus.Location = new System.Drawing.Point(0, 107);
             this.pnlUpdateStatus.Name = "pnlUpdateStatus";
@@ -191,26 +191,26 @@ namespace DrariRel.Forms
             this.pnlUpdateStatus.TabIndex = 432;
             this.pnlUpdateStatus.Visible = false;
             // 
-            // panel2
+            // pnlLabelUpdateStatus
             // 
-            this.panel2.BackColor = System.Drawing.Color.White;
-            this.panel2.Controls.Add(this.lblUpdateStatus);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel2.Location = new System.Drawing.Point(0, 3);
-            this.panel2.Name = "panel2";
-            this.panel2.Padding = new System.Windows.Forms.Padding(12, 3, 9, 5);
-            this.panel2.Size = new System.Drawing.Size(589, 70);
-            this.panel2.TabIndex = 435;
+            this.pnlLabelUpdateStatus.BackColor = System.Drawing.Color.White;
+            this.pnlLabelUpdateStatus.Controls.Add(this.lblUpdateStatus);
+            this.pnlLabelUpdateStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlLabelUpdateStatus.Location = new System.Drawing.Point(0, 3);
+            this.pnlLabelUpdateStatus.Name = "pnlLabelUpdateStatus";
+            this.pnlLabelUpdateStatus.Padding = new System.Windows.Forms.Padding(12, 3, 9, 5);
+            this.pnlLabelUpdateStatus.Size = new System.Drawing.Size(589, 70);
+            this.pnlLabelUpdateStatus.TabIndex = 435;
             // 
-            // pnlEqNumber
+            // pnlStartProcessUpdate
             // 
-            this.pnlEqNumber.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.pnlEqNumber.Controls.Add(this.btnstartProcessUpdate);
-            this.pnlEqNumber.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlEqNumber.Location = new System.Drawing.Point(0, 195);
-            this.pnlEqNumber.Name = "pnlEqNumber";
-            this.pnlEqNumber.Size = new System.Drawing.Size(589, 45);
-            this.pnlEqNumber.TabIndex = 433;
+            this.pnlStartProcessUpdate.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.pnlStartProcessUpdate.Controls.Add(this.btnStartProcessUpdate);
+            this.pnlStartProcessUpdate.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlStartProcessUpdate.Location = new System.Drawing.Point(0, 195);
+            this.pnlStartProcessUpdate.Name = "pnlStartProcessUpdate";
+            this.pnlStartProcessUpdate.Size = new System.Drawing.Size(589, 45);
+            this.pnlStartProcessUpdate.TabIndex = 433;
             // 
             // UpdateForm
             // 
@@ -223,10 +223,10 @@ namespace DrariRel.Forms
             this.Controls.Add(this.cbForceUpdateImagesAndSoundsFilesWav);
             this.Controls.Add(this.cbForceUpdateFilesWav);
             this.Controls.Add(this.cbForceUpdate);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblWavImagesFiles);
+            this.Controls.Add(this.lblWavFiles);
             this.Controls.Add(this.lblUpdateFirmware);
-            this.Controls.Add(this.pnlEqNumber);
+            this.Controls.Add(this.pnlStartProcessUpdate);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -236,9 +236,9 @@ namespace DrariRel.Forms
             this.Text = "Update RAPsodyBox";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UpdateForm_FormClosing);
             this.pnlUpdateStatus.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
-            this.pnlEqNumber.ResumeLayout(false);
-            this.pnlEqNumber.PerformLayout();
+            this.pnlLabelUpdateStatus.ResumeLayout(false);
+            this.pnlStartProcessUpdate.ResumeLayout(false);
+            this.pnlStartProcessUpdate.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -250,14 +250,14 @@ namespace DrariRel.Forms
         private System.Windows.Forms.CheckBox cbForceUpdateFilesWav;
         private System.Windows.Forms.CheckBox cbForceUpdate;
         private System.Windows.Forms.Label lblUpdateFirmware;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Button btnstartProcessUpdate;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblWavFiles;
+        private System.Windows.Forms.ProgressBar progressBarUpdate;
+        private System.Windows.Forms.Button btnStartProcessUpdate;
+        private System.Windows.Forms.Label lblWavImagesFiles;
         private System.Windows.Forms.CheckBox cbForceUpdateImagesAndSoundsFilesWav;
         private Infragistics.Win.Misc.UltraLabel lblUpdateStatus;
         private System.Windows.Forms.Panel pnlUpdateStatus;
-        private System.Windows.Forms.Panel pnlEqNumber;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel pnlStartProcessUpdate;
+        private System.Windows.Forms.Panel pnlLabelUpdateStatus;
     }
 }

@@ -84,7 +84,7 @@ namespace DrariRel.Forms
                 this.cbUpdate.Enabled = enable;
                 this.cbForceUpdateFilesWav.Enabled = enable;
                 this.cbForceUpdateImagesAndSoundsFilesWav.Enabled = enable;
-                this.btnstartProcessUpdate.Enabled = enable;
+                this.btnStartProcessUpdate.Enabled = enable;
             }
             else
             {
@@ -109,9 +109,9 @@ namespace DrariRel.Forms
             {
                 // Value is set before Minimum and Maximum, so it must lie within the range already
                 // in effect or ProgressBar throws; (0, 0, 100) fits the default 0..100.
-                this.progressBar1.Value = value;
-                this.progressBar1.Minimum = min;
-                this.progressBar1.Maximum = max;
+                this.progressBarUpdate.Value = value;
+                this.progressBarUpdate.Minimum = min;
+                this.progressBarUpdate.Maximum = max;
             }
             else
             {
@@ -125,7 +125,7 @@ namespace DrariRel.Forms
         }
         public void SetVisibleProgressBar(bool visible)
         {
-            SafeThread.SetVisibility(this.progressBar1, visible);
+            SafeThread.SetVisibility(this.progressBarUpdate, visible);
         }
         public void UpdateProgressBar(int value)
         {
@@ -133,18 +133,18 @@ namespace DrariRel.Forms
             {
                 // Zero hides the bar and any positive value shows it; values outside
                 // Minimum..Maximum change nothing else, and negative values are ignored entirely.
-                if (value > 0 && !this.progressBar1.Visible)
+                if (value > 0 && !this.progressBarUpdate.Visible)
                 {
-                    this.progressBar1.Visible = true;
+                    this.progressBarUpdate.Visible = true;
                 }
                 else if (value == 0)
                 {
-                    this.progressBar1.Visible = false;
+                    this.progressBarUpdate.Visible = false;
                 }
 
-                if (value <= this.progressBar1.Maximum && value >= this.progressBar1.Minimum)
+                if (value <= this.progressBarUpdate.Maximum && value >= this.progressBarUpdate.Minimum)
                 {
-                    this.progressBar1.Value = value;
+                    this.progressBarUpdate.Value = value;
                 }
             }
             else
@@ -197,7 +197,7 @@ namespace DrariRel.Forms
             this.cbForceUpdateFilesWav.Checked = setCheckBoxWavFiles;
             this.cbForceUpdate.Checked = setCheckBoxUpdateFirmware;
             
-            this.btnstartProcessUpdate.Enabled = false;
+            this.btnStartProcessUpdate.Enabled = false;
         }
 
         /// <summary>
@@ -232,9 +232,9 @@ namespace DrariRel.Forms
                     }
 
                     this.SetupProgressBar(0, 0, 100);
-                    SafeThread.SetVisibility(this.progressBar1, false);
+                    SafeThread.SetVisibility(this.progressBarUpdate, false);
                     this.EnableControls(true);
-                    progressBar1.Refresh();
+                    progressBarUpdate.Refresh();
                     SetCursor(Cursors.Default);
 
                 }
@@ -346,7 +346,7 @@ namespace DrariRel.Forms
                 delegateSetCheckBoxUpdateWavImageFiles(this.cbForceUpdateImagesAndSoundsFilesWav.Checked);
         }
 
-        private void btnstartProcessUpdate_Click(object sender, EventArgs e)
+        private void btnStartProcessUpdate_Click(object sender, EventArgs e)
         {
             VisiblePnlBottom(true, false);
             this.Update();
