@@ -25,32 +25,32 @@ namespace DrariRel.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SSHConsoleForm));
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.textBox1 = new System.Windows.Forms.RichTextBox();
-            this.panel1.SuspendLayout();
+            this.pnlConsole = new System.Windows.Forms.Panel();
+            this.richTextBoxConsole = new System.Windows.Forms.RichTextBox();
+            this.pnlConsole.SuspendLayout();
             this.SuspendLayout();
             // 
-            // panel1
+            // pnlConsole
             // 
-            this.panel1.Controls.Add(this.textBox1);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panel1.Name = "panel1";
-            this.panel1.Padding = new System.Windows.Forms.Padding(6, 7, 6, 5);
-            this.panel1.Size = new System.Drawing.Size(906, 559);
-            this.panel1.TabIndex = 1;
+            this.pnlConsole.Controls.Add(this.richTextBoxConsole);
+            this.pnlConsole.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlConsole.Location = new System.Drawing.Point(0, 0);
+            this.pnlConsole.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pnlConsole.Name = "pnlConsole";
+            this.pnlConsole.Padding = new System.Windows.Forms.Padding(6, 7, 6, 5);
+            this.pnlConsole.Size = new System.Drawing.Size(906, 559);
+            this.pnlConsole.TabIndex = 1;
             // 
-            // textBox1
+            // richTextBoxConsole
             // 
-            this.textBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textBox1.Location = new System.Drawing.Point(6, 7);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(894, 547);
-            this.textBox1.TabIndex = 3;
-            this.textBox1.Text = "";
+            this.richTextBoxConsole.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.richTextBoxConsole.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.richTextBoxConsole.Location = new System.Drawing.Point(6, 7);
+            this.richTextBoxConsole.Name = "richTextBoxConsole";
+            this.richTextBoxConsole.ReadOnly = true;
+            this.richTextBoxConsole.Size = new System.Drawing.Size(894, 547);
+            this.richTextBoxConsole.TabIndex = 3;
+            this.richTextBoxConsole.Text = "";
             // 
             // SSHConsoleForm
             // 
@@ -58,7 +58,7 @@ namespace DrariRel.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(906, 559);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.pnlConsole);
             this.Font = new System.Drawing.Font("Century Gothic", 9F);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -66,14 +66,14 @@ namespace DrariRel.Forms
             this.Name = "SSHConsoleForm";
             this.Text = "Console";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SSHConsoleForm_FormClosing);
-            this.panel1.ResumeLayout(false);
+            this.pnlConsole.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.RichTextBox textBox1;
+        private System.Windows.Forms.Panel pnlConsole;
+        private System.Windows.Forms.RichTextBox richTextBoxConsole;
     }
 }

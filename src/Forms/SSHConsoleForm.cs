@@ -31,15 +31,15 @@ namespace DrariRel.Forms
                 bool textEmpty = false;
                 // Reads the text on the UI thread; Invoke blocks until the delegate has run, so
                 // textEmpty is set before it is returned.
-                if (!this.textBox1.InvokeRequired)
+                if (!this.richTextBoxConsole.InvokeRequired)
                 {
-                    textEmpty = (this.textBox1.Text == string.Empty);
+                    textEmpty = (this.richTextBoxConsole.Text == string.Empty);
                 }
                 else
                 {
-                    textBox1.Invoke(new MethodInvoker(() =>
+                    richTextBoxConsole.Invoke(new MethodInvoker(() =>
                         {
-                            textEmpty = (this.textBox1.Text == string.Empty);
+                            textEmpty = (this.richTextBoxConsole.Text == string.Empty);
                         }
                         ));
                 }
@@ -69,16 +69,16 @@ namespace DrariRel.Forms
 
         public void RichTextBoxScrollToCaret()
         {
-            if (!this.textBox1.InvokeRequired)
+            if (!this.richTextBoxConsole.InvokeRequired)
             {
                 // Collapses the selection to the end of the text so ScrollToCaret brings the
                 // newest line into view.
-                this.textBox1.Select(this.textBox1.Text.Length - 1, 0);
-                this.textBox1.ScrollToCaret();
+                this.richTextBoxConsole.Select(this.richTextBoxConsole.Text.Length - 1, 0);
+                this.richTextBoxConsole.ScrollToCaret();
             }
             else
             {
-                this.textBox1.Invoke(new MethodInvoker(
+                this.richTextBoxConsole.Invoke(new MethodInvoker(
                     () =>
                     {
                         RichTextBoxScrollToCaret();
@@ -89,7 +89,7 @@ namespace DrariRel.Forms
 
         public void AppendText(string text)
         {
-            if (!this.textBox1.InvokeRequired)
+            if (!this.richTextBoxConsole.InvokeRequired)
             {
                 // Each segment ending in a newline goes on its own line, prefixed by
                 // Environment.NewLine: "a\nb\n" adds "a" and "b" as two new lines, and the piece after
@@ -103,24 +103,24 @@ namespace DrariRel.Forms
                         {
                             textToSet = text.Substring(0, text.IndexOf("\n"));
                         }
-                        SafeThread.SetText(this.textBox1, this.textBox1.Text + Environment.NewLine + textToSet);
+                        SafeThread.SetText(this.richTextBoxConsole, this.richTextBoxConsole.Text + Environment.NewLine + textToSet);
                         if (text.IndexOf("\n") != -1)
                         {
                             text = text.Substring(text.IndexOf("\n") + 1);
                         }
 
                     }
-                    if (text.Length > 0) SafeThread.SetText(textBox1, textBox1.Text + Environment.NewLine + text);
+                    if (text.Length > 0) SafeThread.SetText(richTextBoxConsole, richTextBoxConsole.Text + Environment.NewLine + text);
                     this.RichTextBoxScrollToCaret();
                 }
                 else
                 {
-                    SafeThread.SetText(this.textBox1, this.textBox1.Text + Environment.NewLine + text);
+                    SafeThread.SetText(this.richTextBoxConsole, this.richTextBoxConsole.Text + Environment.NewLine + text);
                 }
             }
             else
             {
-                this.textBox1.Invoke(new MethodInvoker(
+                this.richTextBoxConsole.Invoke(new MethodInvoker(
                         () =>
                         {
                             AppendText(text);

@@ -100,7 +100,7 @@ namespace DrariRel.Tests
                 driver.Connect();
                 driver.PressKeys(Keys.Control | Keys.S);
 
-                string console = driver.Get(() => ((RichTextBox)Application.OpenForms.OfType<Forms.SSHConsoleForm>().Single().Controls.Find("textBox1", true).Single()).Text);
+                string console = driver.Get(() => ((RichTextBox)Application.OpenForms.OfType<Forms.SSHConsoleForm>().Single().Controls.Find("richTextBoxConsole", true).Single()).Text);
                 Assert.Contains("ls -1 -R /home/pi/GARRALIA/wav/", console);
                 Assert.EndsWith("pi@raspberrypi:~$ ", console);
             }
