@@ -413,7 +413,7 @@ namespace DrariRel.Forms
             rapsodySettings.p_volume = ultraTrackBarDemo.Value.ToString();
 
             rapsodySettings.p_appname = Properties.DrariRel.Default.APPNAME;
-            rapsodySettings.p_sotwareCode = SoftwareCode.RAPSODY_BOX.ToString();
+            rapsodySettings.p_softwareCode = SoftwareCode.RAPSODY_BOX.ToString();
             rapsodySettings.p_pathResources = pathResource;
 
             rapsodySettings.p_defaultComPort = defaultPortCom;

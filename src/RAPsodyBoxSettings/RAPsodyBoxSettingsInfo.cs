@@ -6,7 +6,7 @@ namespace DrariRel.RAPsodyBoxSettings
     /// </summary>
     class RAPsodyBoxSettingsInfo
     {
-        private string m_sotwareCode;
+        private string m_softwareCode;
         private string m_appname;
         private string m_lastVersionFTP; 
         private string m_pathResources;
@@ -15,10 +15,10 @@ namespace DrariRel.RAPsodyBoxSettings
         private string m_viewMode;
         private string m_modeConnection;
 
-        public string p_sotwareCode
+        public string p_softwareCode
         {
-            get { return m_sotwareCode; }
-            set { m_sotwareCode = value; }
+            get { return m_softwareCode; }
+            set { m_softwareCode = value; }
         }
 
 

@@ -1064,7 +1064,7 @@ namespace DrariRel.XML
         /// Element names in the settings file; every value is stored as text.
         /// </summary>
         private string m_settingsElement = "SettingsParameters";
-        private string m_sotwareCode = "AppSoftwareCode";
+        private string m_softwareCode = "AppSoftwareCode";
         private string m_appname = "APPNAME";
         private string m_lastVersionFTP = "LastVersionFTP";
         private string m_pathResources = "PathResources";
@@ -1185,7 +1185,7 @@ namespace DrariRel.XML
             {
                 // Absent elements give null. An exception stops the remaining reads and is only
                 // logged.
-                settings.p_sotwareCode = ReadSubElement(m_settingsElement, m_sotwareCode);
+                settings.p_softwareCode = ReadSubElement(m_settingsElement, m_softwareCode);
                 settings.p_appname = ReadSubElement(m_settingsElement, m_appname);
                 settings.p_lastVersionFTP = ReadSubElement(m_settingsElement, m_lastVersionFTP);
                 settings.p_pathResources = ReadSubElement(m_settingsElement, m_pathResources);
@@ -1212,7 +1212,7 @@ namespace DrariRel.XML
             {
                 // The write order sets the element order in a new file. Values are stored as text,
                 // so a path like "C:\a&b" is kept as it is.
-                WriteSubElement(m_settingsElement, m_sotwareCode, rapsodyBoxSettings.p_sotwareCode);
+                WriteSubElement(m_settingsElement, m_softwareCode, rapsodyBoxSettings.p_softwareCode);
                 WriteSubElement(m_settingsElement, m_appname, rapsodyBoxSettings.p_appname);
                 WriteSubElement(m_settingsElement, m_lastVersionFTP, rapsodyBoxSettings.p_lastVersionFTP);
                 WriteSubElement(m_settingsElement, m_modeConnection, rapsodyBoxSettings.p_modeConnection);
@@ -1283,7 +1283,7 @@ namespace DrariRel.XML
         {
             string str = "XMLSettingsConfig: ";
 
-            str += "SotwareCode " + this.m_sotwareCode;
+            str += "SotwareCode " + this.m_softwareCode;
             str += ", Appname " + this.m_appname;
             str += ", VersionWavFiles " + this.m_lastVersionFTP;
             str += ", DefaultComPort " + this.m_defaultComPort;

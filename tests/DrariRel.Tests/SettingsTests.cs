@@ -20,7 +20,7 @@ namespace DrariRel.Tests
             xml.OpenDocument();
             RAPsodyBoxSettingsInfo stored = new RAPsodyBoxSettingsInfo
             {
-                p_sotwareCode = "RAPSODYBOX",
+                p_softwareCode = "RAPSODYBOX",
                 p_appname = "DrariRel",
                 p_lastVersionFTP = "1.0.1911",
                 p_modeConnection = "BLUETOOTH",
