@@ -169,8 +169,7 @@ namespace DrariRel.Helpers
             // Cleared in the finally block, so pollers never see it stuck after a failure.
             p_waitDecompress = true;
             delegateUpdateStatus?.Invoke("Decompression of the WAV folder.");
-            const LogLevel valuei = LogLevel.VERBOSE;
-            LogMessage("Decompression of the WAV folder.", valuei);
+            LogMessage("Decompression of the WAV folder.", LogLevel.VERBOSE);
             bool success = true;
             string zipName = string.Empty;
             string nameFolder = string.Empty;
@@ -238,8 +237,7 @@ namespace DrariRel.Helpers
                 // Decompress
                 ZipFile.ExtractToDirectory(zipPath, extractPath);
                 delegateUpdateStatus?.Invoke("The WAV folder has been decompressed.");
-                const LogLevel Success = LogLevel.SUCCESS;
-                LogMessage("The WAV folder has been decompressed.", Success);
+                LogMessage("The WAV folder has been decompressed.", LogLevel.SUCCESS);
 
                 try
                 {
@@ -255,16 +253,14 @@ namespace DrariRel.Helpers
                     // A failed delete is logged, but success stays true because the files were
                     // already extracted.
                     delegateUpdateStatus?.Invoke("The decompression failed." + ex.Message);
-                    const LogLevel valuek = LogLevel.ERROR;
-                    LogMessage("The decompression failed." + ex.Message, valuek);
+                    LogMessage("The decompression failed." + ex.Message, LogLevel.ERROR);
                 }
             }
             catch (Exception ex)
             {
                 success = false;
                 delegateUpdateStatus?.Invoke("The decompression failed." + ex.Message);
-                const LogLevel value = LogLevel.ERROR;
-                LogMessage("The decompression failed." + ex.Message, value);
+                LogMessage("The decompression failed." + ex.Message, LogLevel.ERROR);
             }
             finally
             {
@@ -598,8 +594,7 @@ namespace DrariRel.Helpers
                 else
                 {
                     delegateUpdateStatus?.Invoke("Failed to download wave files from the server. Please check your Internet connection.");
-                    const LogLevel value = LogLevel.WARNING;
-                    LogMessage("Failed to download wave files from the server. Please check your Internet connection.", value);
+                    LogMessage("Failed to download wave files from the server. Please check your Internet connection.", LogLevel.WARNING);
                     Utils.p_forceUpdate = false;
                     WaitUpdateWavFilesFtpServer = false;
                 }
@@ -636,8 +631,7 @@ namespace DrariRel.Helpers
                 //file
                 if (!File.Exists(pathLogFile))
                 {
-                    const LogLevel value = LogLevel.VERBOSE;
-                    LogMessage("Create file", value);
+                    LogMessage("Create file", LogLevel.VERBOSE);
                 }
             }
             catch (Exception)
