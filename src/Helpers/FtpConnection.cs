@@ -66,7 +66,7 @@ namespace DrariRel.Helpers
             m_passwd = password;
             // default ftp port
             ftp.Host = m_server;
-            ftp.Port = Convert.ToInt32("21");
+            ftp.Port = 21;
         }
 
         public void DownloadFile(string path)
@@ -207,7 +207,7 @@ namespace DrariRel.Helpers
         {
             // Add to the bytes transferred
             m_BytesTransferred += e.BytesTransferred;
-            int prog = (int)((double)m_BytesTransferred / (double)m_filesize * 100);
+            int prog = (int)((double)m_BytesTransferred / m_filesize * 100);
             if (prog > 100) prog = 100;
             if (prog != progressBackup)
             {

@@ -245,7 +245,7 @@ namespace DrariRel.Helpers
                     {
                         // The zip path is rebuilt from extractPath rather than zipPath, so the
                         // file is found only when the archive sits in the extraction folder.
-                        File.Delete(extractPath + @zipName + ".zip"); // suppression du fchier ZIP
+                        File.Delete(extractPath + zipName + ".zip"); // suppression du fchier ZIP
                     }
                 }
                 catch (Exception ex)
