@@ -39,7 +39,7 @@ namespace DrariRel.Helpers
         private int progressBackup;
         #endregion
 
-        #region "Contructor"
+        #region "Constructor"
 
         public FtpConnection(DrariRel.Delegates.DelegateUpdateProgressBar upb, 
                              DrariRel.Delegates.DelegateSetupProgressBar spb,
