@@ -363,11 +363,11 @@ namespace DrariRel.Forms {
             if (zoomPicture == null) {
                 zoomPicture = new ZoomPicture();
                 zoomPicture.isDispose = ZoomPictureIsDispose;
-                zoomPicture.changeTitle(historyName, image);
+                zoomPicture.ChangeTitle(historyName, image);
                 zoomPicture.ShowDialog(this);
             }
             if (zoomPicture != null) {
-                zoomPicture.changeTitle(historyName, image);
+                zoomPicture.ChangeTitle(historyName, image);
             }
         }
 

@@ -21,7 +21,7 @@ namespace DrariRel.Forms
         /// <summary>
         /// Shows the given picture under the given title.
         /// </summary>
-        public void changeTitle(string title, Image image)
+        public void ChangeTitle(string title, Image image)
         {
             this.Text = title;
             this.pictureBox.Image = image;
