@@ -232,9 +232,9 @@ namespace DrariRel.Forms {
                 }
 
                 CreateContentFileDescription(saveContentFile, descriptionfileName, list);
-                addDescriptionForm.SetLabelresponseWrite("The description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file has been saved.");
+                addDescriptionForm.SetLabelResponseWrite("The description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file has been saved.");
             } catch(Exception) {
-                addDescriptionForm.SetLabelresponseWrite("Writing the description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file failed.");
+                addDescriptionForm.SetLabelResponseWrite("Writing the description of the " + this.listBoxSoundWav.GetItemText(this.listBoxSoundWav.SelectedItem) + " file failed.");
             } finally {
                 GetDescriptionSoundFilePillars();
             }
@@ -363,11 +363,11 @@ namespace DrariRel.Forms {
             if (zoomPicture == null) {
                 zoomPicture = new ZoomPicture();
                 zoomPicture.isDispose = ZoomPictureIsDispose;
-                zoomPicture.changeTitle(historyName, image);
+                zoomPicture.ChangeTitle(historyName, image);
                 zoomPicture.ShowDialog(this);
             }
             if (zoomPicture != null) {
-                zoomPicture.changeTitle(historyName, image);
+                zoomPicture.ChangeTitle(historyName, image);
             }
         }
 
