@@ -412,7 +412,7 @@ namespace DrariRel.Forms
         {
             // totalPiezo is the sum of the checked outputs, contact 34 plus airborne 17, so the
             // expected totals are 0, 17, 34 and 51. Larger totals are not sent.
-            if (totalPiezo <= Utils.CONTACTVALUE_VALUE + Utils.AIRBORNEVALUE_VALUE)
+            if (totalPiezo <= Utils.CONTACT_VALUE + Utils.AIRBORNE_VALUE)
             {
 
                 // -y suppresses the i2cset confirmation prompt. The total goes to address 0x44 on
@@ -428,11 +428,11 @@ namespace DrariRel.Forms
             // 17 = 51.
             if (cbBox.Checked)
             {
-                totalPiezo += measuringMode == MeasuringMode.CONTACT ? Utils.CONTACTVALUE_VALUE : Utils.AIRBORNEVALUE_VALUE;
+                totalPiezo += measuringMode == MeasuringMode.CONTACT ? Utils.CONTACT_VALUE : Utils.AIRBORNE_VALUE;
             }
             else
             {
-                totalPiezo -= measuringMode == MeasuringMode.CONTACT ? Utils.CONTACTVALUE_VALUE : Utils.AIRBORNEVALUE_VALUE;
+                totalPiezo -= measuringMode == MeasuringMode.CONTACT ? Utils.CONTACT_VALUE : Utils.AIRBORNE_VALUE;
             }
             SendValuePiezo();
         }
@@ -659,8 +659,8 @@ namespace DrariRel.Forms
                             // Leaving passive view: the total is rebuilt from the interactive
                             // check boxes rather than adjusted. Both boxes checked gives 51.
                             totalPiezo = 0;
-                            if (cbContactInteractive.Checked) totalPiezo += Utils.CONTACTVALUE_VALUE;
-                            if (cbAirborneInteractive.Checked) totalPiezo += Utils.AIRBORNEVALUE_VALUE;
+                            if (cbContactInteractive.Checked) totalPiezo += Utils.CONTACT_VALUE;
+                            if (cbAirborneInteractive.Checked) totalPiezo += Utils.AIRBORNE_VALUE;
                         }
                     }
                 }

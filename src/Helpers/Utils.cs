@@ -26,8 +26,8 @@ namespace DrariRel.Helpers
         public const string TIGHTNESS_PILLAR = "Tightness";
         public const string HYDRAULICS_PILLAR = "Hydraulics";
 
-        public const int AIRBORNEVALUE_VALUE = 17;
-        public const int CONTACTVALUE_VALUE = 34;
+        public const int AIRBORNE_VALUE = 17;
+        public const int CONTACT_VALUE = 34;
         #endregion Settings
 
         #region Paths
